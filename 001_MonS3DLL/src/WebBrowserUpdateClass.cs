@@ -1,0 +1,105 @@
+using System;
+using WebDriverManager.DriverConfigs;
+using WebDriverManager;
+using WebDriverManager.Helpers;
+using System.Diagnostics;
+using WebDriverManager.DriverConfigs.Impl;
+using System.IO;
+
+namespace MonS3DLL
+{
+    public static class WebBrowserUpdateClass
+    {
+        /// <summary>
+        /// Kills running driver instances so their executables can be replaced. It first tries the
+        /// driver version matching the installed browser, then falls back to the latest version.
+        /// </summary>
+        public static void Download(IDriverConfig config, string binary)
+        {
+            KillDriver(binary);
+            Architecture architecture = Environment.Is64BitOperatingSystem ? Architecture.X64 : Architecture.X32;
+            PrepareDirectoryAndSet();
+
+            try
+            {
+                bool isError = false;
+                try
+                {
+                    new DriverManager().SetUpDriver(config, VersionResolveStrategy.MatchingBrowser, architecture);
+                }
+                catch
+                {
+                    isError = true;
+                }
+
+                if (isError)
+                {
+                    try
+                    {
+                        // The browser version is not yet supported, will automatically choose the latest driver version
+                        new DriverManager().SetUpDriver(config, VersionResolveStrategy.Latest, architecture);
+                    }
+                    catch (Exception ex)
+                    {
+                        GlobalsClass.Log(ex.Message);
+                    }
+                }
+
+            }
+            finally
+            {
+                // SetUpDriver works in the current directory, so it is pointed at the driver
+                // folder and then restored to the program path.
+                Directory.SetCurrentDirectory(GlobalsClass.programPath);
+            }
+        }
+
+        private static void KillDriver(string name)
+        {
+            try
+            {
+                var service = Process.GetProcessesByName(name);
+                foreach (var s in service)
+                    s.Kill();
+            }
+            catch { }
+        }
+
+        public static void KillAllDrivers()
+        {
+            KillDriver("chromedriver");
+            KillDriver("geckodriver");
+            KillDriver("msedgedriver");
+        }
+        
+        public static void PrepareDirectoryAndSet()
+        {
+            Directory.SetCurrentDirectory(GetDriverLocation());
+        }
+
+        public static string GetDriverLocation()
+        {
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ExampleVendor");
+        }
+
+
+        public static string GetBinaryName(EnumBrowser enumBrowser)
+        {
+            switch(enumBrowser)
+            {
+                case EnumBrowser.Chrome:
+                    return "chromedriver";
+                case EnumBrowser.Firefox:
+                    return "geckodriver";
+                case EnumBrowser.Edge:
+                    return "msedgedriver";
+                default:
+                    // An unknown browser gives an empty name, and no process matches it.
+                    return "";
+            }
+
+        }
+
+
+}
+}

@@ -1,0 +1,7 @@
+namespace Sollaren.Tunnel.Definition
+{
+    public class Constants
+    {
+        public const string TunnelClientHeaderId = "X-TunnelClient";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Sollaren.Tunnel.Definition
+{
+    public record StorageConfiguration
+    {
+        public required string? ConnectionString { get; set; }
+    }
+}

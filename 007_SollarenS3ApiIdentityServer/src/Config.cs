@@ -1,0 +1,16 @@
+using IdentityServer4.Models;
+
+namespace Sollaren.S3Api.IdentityServer
+{
+    public static class Config
+    {
+        public static IEnumerable<IdentityResource> IdentityResources => new IdentityResource[]
+        {
+            new IdentityResources.OpenId()
+        };
+
+        public static IEnumerable<ApiScope> ApiScopes => new[] {
+            new ApiScope("s3api", "The public S3 API"),
+        };
+    }
+}

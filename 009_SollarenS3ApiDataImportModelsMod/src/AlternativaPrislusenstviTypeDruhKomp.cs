@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+
+namespace Sollaren.S3Api.Data.ImportModels.Models {
+    [GeneratedCode("XmlSchemaClassGenerator", "2.1.1094.0")]
+    [Serializable]
+    [XmlType("AlternativaPrislusenstviTypeDruhKomp", Namespace="", AnonymousType=true)]
+    public enum AlternativaPrislusenstviTypeDruhKomp {
+        A,
+
+        N,
+    }
+}

@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace Sollaren.S3Api.Data.ImportModels.Models;
+
+[Serializable]
+[DesignerCategory("code")]
+[XmlType("SkDokladFirmaTypeSeznamBankSpojeni", Namespace = "", AnonymousType = true)]
+[GeneratedCode("XmlSchemaClassGenerator", "2.1.1094.0")]
+public class SkDokladFirmaTypeSeznamBankSpojeni
+{
+    [XmlIgnore]
+    private BankSpojeniType[] _bankSpojeni;
+
+    public SkDokladFirmaTypeSeznamBankSpojeni()
+    {
+        _bankSpojeni = [];
+    }
+
+    [XmlElement("BankSpojeni")]
+    public BankSpojeniType[] BankSpojeni
+    {
+        get => _bankSpojeni;
+        set => _bankSpojeni = value;
+    }
+
+    [XmlIgnore]
+    public bool BankSpojeniSpecified => BankSpojeni is { Length: not 0 };
+}

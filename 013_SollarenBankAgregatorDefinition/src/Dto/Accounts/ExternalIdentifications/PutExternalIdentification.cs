@@ -1,0 +1,8 @@
+using Sollaren.BankAgregator.Definition.Enums;
+
+namespace Sollaren.BankAgregator.Definition.Dto.Accounts.ExternalIdentifications;
+/// <summary>
+/// Update request; adds nothing, so it shares the base JSON contract.
+/// </summary>
+public record PutExternalIdentification : BasePostPutExternalIdentification
+{ }

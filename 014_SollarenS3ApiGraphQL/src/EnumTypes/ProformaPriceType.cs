@@ -1,0 +1,18 @@
+using HotChocolate.Types;
+using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
+
+namespace Sollaren.S3Api.GraphQL.EnumTypes
+{
+    /// <summary>
+    /// Same enum for proformas, with ReservationQuotation left out of the schema.
+    /// </summary>
+    public class ProformaPriceType : EnumType<PriceType>
+    {
+        protected override void Configure(IEnumTypeDescriptor<PriceType> descriptor)
+        {
+            descriptor.Name("ProformaPriceType");
+
+            descriptor.Ignore(PriceType.ReservationQuotation);
+        }
+    }
+}

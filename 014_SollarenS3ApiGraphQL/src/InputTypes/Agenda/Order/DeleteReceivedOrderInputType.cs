@@ -1,0 +1,16 @@
+using HotChocolate.Types;
+using Sollaren.S3Api.GraphQL.InputTypes.Bases;
+using Sollaren.S3Api.Data.InputModels.Agenda.Order;
+
+namespace Sollaren.S3Api.GraphQL.InputTypes.Agenda.Order;
+
+public class DeleteReceivedOrderInputType : BaseDeleteInputObjectType<ReceivedOrder>
+{
+    protected override void Configure(IInputObjectTypeDescriptor<ReceivedOrder> descriptor)
+    {
+        base.Configure(descriptor);
+        // The Id is declared non-null, so a delete request without an Id is rejected by schema
+        // validation before any resolver runs.
+        descriptor.Field(_ => _.Id).Type<NonNullType<IntType>>();
+    }
+}

@@ -1,0 +1,10 @@
+using Sollaren.S3Api.Data.InputModels.Agenda.Order;
+
+namespace Sollaren.S3Api.GraphQL.InputTypes.Agenda.Order;
+
+/// <summary>
+/// Upravit vydanou poptávku.
+/// </summary>
+public class UpdateIssuedInquiryInputType : UpdateOrderDocumentInputType<IssuedInquiry>
+{
+}

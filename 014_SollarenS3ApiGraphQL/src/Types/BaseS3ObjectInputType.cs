@@ -1,0 +1,22 @@
+using HotChocolate.Types;
+
+namespace Sollaren.S3Api.GraphQL.Types;
+
+/// <summary>
+/// Abstract class which provides basic configuration of fields
+/// </summary>
+/// <typeparam name="TGraphType"> The .NET type to which this type will be mapped.</typeparam>
+public abstract class BaseS3ObjectInputType<TGraphType> : InputObjectType<TGraphType>
+{
+    /// <inheritdoc/>
+    protected override void Configure(IInputObjectTypeDescriptor<TGraphType> descriptor)
+    {
+        // The base configuration runs first so that the explicit binding below is applied on top
+        // of whatever it sets.
+        base.Configure(descriptor);
+
+        // Only fields declared in subclasses become input fields; other properties of the type
+        // stay hidden from the schema.
+        descriptor.BindFieldsExplicitly();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
+
+/// <summary>
+/// Reference by ShortCut only.
+/// </summary>
+public class VatPurposeRef
+{
+	public string? ShortCut { get; set; }
+}

@@ -1,0 +1,20 @@
+using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
+using Sollaren.S3Api.Data.Extensions;
+using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
+using Sollaren.S3Api.Data.Queryable.ExpressionPrediction.Interfaces;
+using System;
+
+namespace Sollaren.S3Api.Data.Queryable.Mappers.Agenda.CodeList;
+
+/// <summary>
+/// Maps filters on the movement type of a VAT accounting setting to the backend's enum values.
+/// </summary>
+public class VatAccountingAccQueryMapper : QueryMapper<IVatAccountingAcc>
+{
+    public VatAccountingAccQueryMapper(Type entityType) : base(entityType)
+    {
+        // Filters on Type compare the value after MapAccountingMovementType converts it, not the
+        // raw enum.
+        MapWhereEnum<AccountingMovementType>(_ => _.Type, nameof(IVatAccountingAcc.Type), (e) => e.MapAccountingMovementType());
+    }
+}

@@ -1,0 +1,12 @@
+namespace Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing
+{
+    /// <summary>
+    /// IssuingDocument is 0 and is the unset value.
+    /// </summary>
+    public enum VatMode
+    {
+        IssuingDocument = 0,        //vmONaruzceDokladu
+        AfterPaymentFullVat = 1,    //vmPoZaplaceniPlnaDPH
+        AfterPayment = 2,           //vmPoZaplacení
+    }
+}

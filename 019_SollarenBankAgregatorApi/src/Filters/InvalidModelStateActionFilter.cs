@@ -1,0 +1,29 @@
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Filters;
+using Sollaren.BankAgregator.Definition.Exceptions;
+
+namespace Sollaren.BankAgregator.Api.Filters;
+
+/// <summary>
+/// Runs before the action and turns failed model validation into an InvalidModelException.
+/// </summary>
+public class InvalidModelStateActionFilter : IAsyncActionFilter
+{
+    public async Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
+    {
+        // A request with exactly one model error does not enter this branch and reaches the
+        // action.
+        if (!context.ModelState.IsValid && context.ModelState.ErrorCount > 1)
+        {
+            // Only entries whose key starts with "$" are joined, so the message can be empty even
+            // when errors exist.
+            var errorMessage = string.Join(';', context.ModelState
+                .Where(a => a.Key.StartsWith("$"))
+                .SelectMany(a => a.Value.Errors.Select(c => c.ErrorMessage)));
+            
+            throw new InvalidModelException(BankAgregator.Definition.Enums.ErrorCode.ModelValidationError, errorMessage);
+        }
+
+        await next();
+    }
+}

@@ -1,0 +1,37 @@
+using FluentValidation;
+using Sollaren.BankAgregator.Definition.Dto.Accounts.PaymentOrders;
+using Sollaren.BankAgregator.Definition.Enums;
+using Sollaren.BankAgregator.Definition.Extensions;
+
+namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders;
+
+public class PostPaymentOrderItemValidator : AbstractValidator<PostPaymentOrderItem>
+{
+    public PostPaymentOrderItemValidator()
+    {
+        RuleFor(x => x.PaymentType)
+            .IsInEnum()
+            .WithError(ErrorCode.PaymentItemTypeNotPresented);
+
+        // Item numbers longer than 35 characters are rejected; null passes, since MaximumLength
+        // does not check null.
+        RuleFor(x => x.ItemNumber)
+            .MaximumLength(35)
+            .WithError(ErrorCode.InvalidParameter);
+
+        RuleFor(x => x.Currency)
+            .NotEmpty()
+            .WithError(ErrorCode.InvalidParameter);
+
+        RuleFor(x => x.Amount)
+            .NotEmpty()
+            .WithError(ErrorCode.InvalidParameter);
+
+        // Charges details are required only for DomesticCz items; other payment types may leave
+        // them empty.
+        RuleFor(x => x.DetailsOfCharges)
+            .NotEmpty()
+            .When(a => a.PaymentType == PaymentType.DomesticCz)
+            .WithError(ErrorCode.InvalidParameter_1054);
+    }
+}
