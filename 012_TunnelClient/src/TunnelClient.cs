@@ -286,7 +286,7 @@ namespace TunnelClient
             if (envelop == null) return [];
 
             // incoming forwarded request from the tunnel server
-            if (envelop.MessageType == MessageType.HttpRequest && envelop.HasData)
+            if (envelop.MessageType == MessageType.Request && envelop.HasData)
             {
                 // The returned bytes are the reply to the relay for this request. A rethrown error
                 // is left to WebSocketManager to handle.
@@ -309,7 +309,7 @@ namespace TunnelClient
             }
 
             // incoming websocket message
-            if (envelop.MessageType == MessageType.WebSocketRequest && envelop.HasData)
+            if (envelop.MessageType == MessageType.WebSocket && envelop.HasData)
             {
                 // * Incoming request indicates either new websocket or message incoming
                 // * WebSocket exists or not
@@ -464,7 +464,7 @@ namespace TunnelClient
 
             await _webSocketManager.OnlyWriteAsync(MemoryPackSerializer.Serialize(new TunnelEnvelop
             {
-                MessageType = MessageType.WebSocketRequest,
+                MessageType = MessageType.WebSocket,
                 Data = MemoryPackSerializer.Serialize(packedMessage)
             }));
         }

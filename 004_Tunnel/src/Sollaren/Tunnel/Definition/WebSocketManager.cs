@@ -6,7 +6,6 @@ using System.Net.WebSockets;
 using System.Threading.Channels;
 using Tunnel.Definition;
 using Tunnel.Definition.Interfaces;
-using Tunnel.Definition.Models.WebSocketService;
 using Tunnel.WebSocketService;
 using WebSocketEnvelop = Tunnel.WebSocketService.WebSocketEnvelop;
 
