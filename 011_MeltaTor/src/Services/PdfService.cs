@@ -127,9 +127,13 @@ namespace MeltaTor.Services
                 embeddedFiles.Elements.Add("/Names", files.Reference);
             }
 
-            // Create AF in catalog
-            PdfArray afArray = new PdfArray();
-            ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.Add("/AF", afArray);
+            // Create AF in catalog if it doesn't exist
+            var afArray = ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.GetArray("/AF");
+            if (afArray == null)
+            {
+                afArray = new PdfArray();
+                ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.Add("/AF", afArray);
+            }
 
             // Add attachments to PDF
             foreach (var attachment in attachments)
