@@ -148,6 +148,7 @@ namespace MonS3DLL.DatoveSchrankyAccessService {
     public partial class GetOwnerInfoFromLoginRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://isds.czechpoint.cz/v20", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://isds.czechpoint.cz/v20")]
         public tDummyInput GetOwnerInfoFromLogin;
         
         public GetOwnerInfoFromLoginRequest() {
@@ -165,6 +166,7 @@ namespace MonS3DLL.DatoveSchrankyAccessService {
     public partial class GetOwnerInfoFromLoginResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetOwnerInfoFromLoginResponse", Namespace="http://isds.czechpoint.cz/v20", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("GetOwnerInfoFromLoginResponse", Namespace="http://isds.czechpoint.cz/v20")]
         public tGetOwnInfoOutput GetOwnerInfoFromLoginResponse1;
         
         public GetOwnerInfoFromLoginResponse() {

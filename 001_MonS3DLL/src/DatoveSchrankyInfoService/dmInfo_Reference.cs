@@ -157,6 +157,7 @@ public class tDeliveryMessageOutput
 public class GetListOfReceivedMessagesRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("GetListOfReceivedMessages", Namespace = "http://isds.czechpoint.cz/v20")]
     public tListOfFReceivedInput GetListOfReceivedMessages;
 }
 
@@ -167,6 +168,7 @@ public class GetListOfReceivedMessagesRequest
 public class GetListOfReceivedMessagesResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "GetListOfReceivedMessagesResponse")]
+    [XmlElement("GetListOfReceivedMessagesResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tListOfMessOutput GetListOfReceivedMessagesResponse1;
 }
 
@@ -177,6 +179,7 @@ public class GetListOfReceivedMessagesResponse
 public class GetDeliveryInfoRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("GetDeliveryInfo", Namespace = "http://isds.czechpoint.cz/v20")]
     public tIDMessInput GetDeliveryInfo;
 }
 
@@ -187,6 +190,7 @@ public class GetDeliveryInfoRequest
 public class GetDeliveryInfoResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "GetDeliveryInfoResponse")]
+    [XmlElement("GetDeliveryInfoResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tDeliveryMessageOutput GetDeliveryInfoResponse1;
 }
 

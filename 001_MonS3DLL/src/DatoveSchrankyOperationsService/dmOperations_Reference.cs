@@ -194,6 +194,7 @@ public class tResignDocOutput
 public class CreateMessageRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("CreateMessage", Namespace = "http://isds.czechpoint.cz/v20")]
     public tMessageCreateInput CreateMessage;
 }
 
@@ -204,6 +205,7 @@ public class CreateMessageRequest
 public class CreateMessageResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "CreateMessageResponse")]
+    [XmlElement("CreateMessageResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tMessageCreateOutput CreateMessageResponse1;
 }
 
@@ -212,6 +214,7 @@ public class CreateMessageResponse
 public class MessageDownloadRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("MessageDownload", Namespace = "http://isds.czechpoint.cz/v20")]
     public tIDMessInput MessageDownload;
 }
 
@@ -220,6 +223,7 @@ public class MessageDownloadRequest
 public class MessageDownloadResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "MessageDownloadResponse")]
+    [XmlElement("MessageDownloadResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tMessDownOutput MessageDownloadResponse1;
 }
 
@@ -228,6 +232,7 @@ public class MessageDownloadResponse
 public class SignedMessageDownloadRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("SignedMessageDownload", Namespace = "http://isds.czechpoint.cz/v20")]
     public tIDMessInput SignedMessageDownload;
 }
 
@@ -236,6 +241,7 @@ public class SignedMessageDownloadRequest
 public class SignedMessageDownloadResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "SignedMessageDownloadResponse")]
+    [XmlElement("SignedMessageDownloadResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tSignedMessDownOutput SignedMessageDownloadResponse1;
 }
 
@@ -244,6 +250,7 @@ public class SignedMessageDownloadResponse
 public class SignedSentMessageDownloadRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("SignedSentMessageDownload", Namespace = "http://isds.czechpoint.cz/v20")]
     public tIDMessInput SignedSentMessageDownload;
 }
 
@@ -252,6 +259,7 @@ public class SignedSentMessageDownloadRequest
 public class SignedSentMessageDownloadResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "SignedSentMessageDownloadResponse")]
+    [XmlElement("SignedSentMessageDownloadResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tSignedMessDownOutput SignedSentMessageDownloadResponse1;
 }
 
@@ -260,6 +268,7 @@ public class SignedSentMessageDownloadResponse
 public class DummyOperation
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "DummyOperation")]
+    [XmlElement("DummyOperation", Namespace = "http://isds.czechpoint.cz/v20")]
     public string DummyOperation1;
 }
 
@@ -268,6 +277,7 @@ public class DummyOperation
 public class CreateMultipleMessageRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("CreateMultipleMessage", Namespace = "http://isds.czechpoint.cz/v20")]
     public tMultipleMessageCreateInput CreateMultipleMessage;
 }
 
@@ -276,6 +286,7 @@ public class CreateMultipleMessageRequest
 public class CreateMultipleMessageResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "CreateMultipleMessageResponse")]
+    [XmlElement("CreateMultipleMessageResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tMultipleMessageCreateOutput CreateMultipleMessageResponse1;
 }
 
@@ -284,6 +295,7 @@ public class CreateMultipleMessageResponse
 public class AuthenticateMessageRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("AuthenticateMessage", Namespace = "http://isds.czechpoint.cz/v20")]
     public tAuthenticateMessageInput AuthenticateMessage;
 }
 
@@ -292,6 +304,7 @@ public class AuthenticateMessageRequest
 public class AuthenticateMessageResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "AuthenticateMessageResponse")]
+    [XmlElement("AuthenticateMessageResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tAuthenticateMessageOutput AuthenticateMessageResponse1;
 }
 
@@ -300,6 +313,7 @@ public class AuthenticateMessageResponse
 public class ResignISDSDocumentRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("ResignISDSDocument", Namespace = "http://isds.czechpoint.cz/v20")]
     public tResignDocInput ResignISDSDocument;
 }
 
@@ -308,5 +322,6 @@ public class ResignISDSDocumentRequest
 public class ResignISDSDocumentResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "ResignISDSDocumentResponse")]
+    [XmlElement("ResignISDSDocumentResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tResignDocOutput ResignISDSDocumentResponse1;
 }

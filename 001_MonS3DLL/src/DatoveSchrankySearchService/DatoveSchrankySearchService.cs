@@ -12,6 +12,7 @@ using System.ServiceModel;
 public class FindDataBoxResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "FindDataBoxResponse")]
+    [XmlElement("FindDataBoxResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tFindDBOuput FindDataBoxResponse1;
 
     public FindDataBoxResponse()
@@ -31,6 +32,7 @@ public class FindDataBoxResponse
 public class FindDataBoxRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("FindDataBox", Namespace = "http://isds.czechpoint.cz/v20")]
     public tFindDBInput FindDataBox;
 
     public FindDataBoxRequest()
@@ -50,6 +52,7 @@ public class FindDataBoxRequest
 public class FindDataBox2Response
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "FindDataBox2Response")]
+    [XmlElement("FindDataBox2Response", Namespace = "http://isds.czechpoint.cz/v20")]
     public tFindDBOuput2 FindDataBox2Response1;
 
     public FindDataBox2Response()
@@ -69,6 +72,7 @@ public class FindDataBox2Response
 public class FindDataBox2Request
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("FindDataBox2", Namespace = "http://isds.czechpoint.cz/v20")]
     public tFindDBInput2 FindDataBox2;
 
     public FindDataBox2Request()
@@ -88,6 +92,7 @@ public class FindDataBox2Request
 public class CheckDataBoxResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "CheckDataBoxResponse")]
+    [XmlElement("CheckDataBoxResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tCheckDBOutput CheckDataBoxResponse1;
 
     public CheckDataBoxResponse()
@@ -107,6 +112,7 @@ public class CheckDataBoxResponse
 public class CheckDataBoxRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("CheckDataBox", Namespace = "http://isds.czechpoint.cz/v20")]
     public tIdDBInput CheckDataBox;
 
     public CheckDataBoxRequest()
@@ -126,6 +132,7 @@ public class CheckDataBoxRequest
 public class GetDataBoxListResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "GetDataBoxListResponse")]
+    [XmlElement("GetDataBoxListResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tGetDBListOutput GetDataBoxListResponse1;
 
     public GetDataBoxListResponse()
@@ -145,6 +152,7 @@ public class GetDataBoxListResponse
 public class GetDataBoxListRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("GetDataBoxList", Namespace = "http://isds.czechpoint.cz/v20")]
     public tGetDBListInput GetDataBoxList;
 
     public GetDataBoxListRequest()
@@ -164,6 +172,7 @@ public class GetDataBoxListRequest
 public class PDZInfoResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "PDZInfoResponse")]
+    [XmlElement("PDZInfoResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tPDZInfoOutput PDZInfoResponse1;
 
     public PDZInfoResponse()
@@ -183,6 +192,7 @@ public class PDZInfoResponse
 public class PDZInfoRequest
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0)]
+    [XmlElement("PDZInfo", Namespace = "http://isds.czechpoint.cz/v20")]
     public tPDZInfoInput PDZInfo;
 
     public PDZInfoRequest()
@@ -202,6 +212,7 @@ public class PDZInfoRequest
 public class DataBoxCreditInfoResponse
 {
     [MessageBodyMember(Namespace = "http://isds.czechpoint.cz/v20", Order = 0, Name = "DataBoxCreditInfoResponse")]
+    [XmlElement("DataBoxCreditInfoResponse", Namespace = "http://isds.czechpoint.cz/v20")]
     public tDBCreditInfoOutput DataBoxCreditInfoResponse1;
 
     public DataBoxCreditInfoResponse()
