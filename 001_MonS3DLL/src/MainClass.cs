@@ -17,10 +17,8 @@ using MailKit;
 using MailKit.Net.Smtp;
 using MailKit.Net.Pop3;
 using MailKit.Security;
-using Office = HTISKDocx;
 using WebDriverManager;
 using WebDriverManager.DriverConfigs.Impl;
-using iDoklad;
 using System.Text.Json;
 using System.Net.Http.Headers;
 using System.Net.Http;
@@ -796,7 +794,7 @@ namespace MonS3DLL {
 		private static void PutToParserTokenInfo(EmailClass eml,ParserClass Parser) {
 			// Token fields are written only when the status is OK. Otherwise the reply ends after
 			// the fields written before this call.
-			if(eml.Status != EmailStatus.OK) return;
+			if(eml.Status != EMailStatus.Ok) return;
 			Parser.AddInt(eml.Cfg.AuthMethod);
 			Parser.AddBool(eml.Cfg.AuthRefreshTokenIsValid);
 			Parser.AddStr(eml.Cfg.AuthRefreshTokenIsValidText);
