@@ -44,7 +44,8 @@ namespace Saxon.Api
 
         public XsltExecutable Compile(Uri uri)
         {
-            using (XmlReader reader = XmlReader.Create(uri.AbsoluteUri, ReaderSettings()))
+            // The stylesheet itself is opened as given; the resolver serves its includes and imports.
+            using (XmlReader reader = XmlReader.Create(uri.AbsoluteUri, new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse }))
             {
                 return Compile(reader, uri);
             }
@@ -69,7 +70,7 @@ namespace Saxon.Api
             XslCompiledTransform transform = new XslCompiledTransform();
             try
             {
-                transform.Load(reader, new XsltSettings(true, false), XmlResolver);
+                transform.Load(reader, new XsltSettings(true, false), new ModuleResolver(XmlResolver));
             }
             catch (XsltException e)
             {
@@ -85,6 +86,30 @@ namespace Saxon.Api
                 throw;
             }
             return new XsltExecutable(transform);
+        }
+    }
+
+    /// <summary>
+    /// Hands the resolving of includes and imports to the caller's resolver, which (as with Saxon)
+    /// is only asked for references that have a base URI.
+    /// </summary>
+    internal class ModuleResolver : XmlUrlResolver
+    {
+        private readonly XmlResolver inner;
+
+        public ModuleResolver(XmlResolver inner)
+        {
+            this.inner = inner;
+        }
+
+        public override Uri ResolveUri(Uri baseUri, string relativeUri)
+        {
+            return baseUri == null || inner == null ? base.ResolveUri(baseUri, relativeUri) : inner.ResolveUri(baseUri, relativeUri);
+        }
+
+        public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn)
+        {
+            return inner == null ? base.GetEntity(absoluteUri, role, ofObjectToReturn) : inner.GetEntity(absoluteUri, role, ofObjectToReturn);
         }
     }
 
