@@ -26,19 +26,6 @@ namespace MonS3DLL
     }
 
     /// <summary>
-    /// Result of a data box call, sent to the host as a byte.
-    /// </summary>
-    public enum DatoveSchrankyResult
-    {
-        OK = 0,
-        BadLogin = 1,
-        WebServiceError = 2,
-        AccessDenied = 3,
-        FileError = 4,
-        NotFound = 5
-    }
-
-    /// <summary>
     /// What a choice of agenda returns besides the new token: the refresh token to fall back to and
     /// the error text.
     /// </summary>
