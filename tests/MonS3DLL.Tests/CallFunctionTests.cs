@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using MonS3DLLHost;
+using Xunit;
+
+namespace MonS3DLL.Tests
+{
+    // Jobs that live in MainClass itself, called through CallFunction as the accounting program calls them.
+    public class CallFunctionTests
+    {
+        [Fact]
+        public void Handshake_Version_Config_Initialize_Finalize_UnknownFunction()
+        {
+            Assert.Equal(55u, MainClass.GetVersion());
+
+            var config = Host.CallOk("FuncCheckConfig").Values;
+            Assert.Equal(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config[0]);
+            Assert.Equal(File.Exists((string)config[0]), config[1]);
+
+            using (var dir = new TempDir())
+            {
+                string log = dir.File("dll.log");
+                Host.CallOk("FuncInitialize", r => r.Bool(true).Str(log).Bool(true));
+                Assert.True(GlobalsClass.isSlovak);
+                Assert.Equal(Path.GetDirectoryName((string)config[0]), GlobalsClass.programPath);
+                // Only the first call counts.
+                Host.CallOk("FuncInitialize", r => r.Bool(false).Str(dir.File("other.log")).Bool(false));
+                Assert.True(GlobalsClass.isSlovak);
+
+                // An unknown function comes back as an error reply and is logged.
+                HostReply reply = Host.Call("FuncDoesNotExist");
+                Assert.True(reply.IsException);
+                Assert.Contains("FuncDoesNotExist", reply.ExceptionMessage);
+                Assert.Contains("FuncDoesNotExist", File.ReadAllText(log));
+                Assert.False(File.Exists(dir.File("other.log")));
+                GlobalsClass.logPath = "";
+            }
+
+            Assert.Empty(Host.CallOk("FuncFinalize").Values);
+        }
+
+        [Fact]
+        public void XsltToString_LongOutputComesInChunks()
+        {
+            const string xsl =
+                "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'><xsl:output method='text'/>" +
+                "<xsl:template match='/'><xsl:for-each select='//i'>0123456789</xsl:for-each></xsl:template></xsl:stylesheet>";
+            string xml = "<r>" + string.Concat(Enumerable.Repeat("<i/>", 30000)) + "</r>";
+            GlobalsClass.programPath = Path.GetTempPath();
+
+            var first = Host.CallOk("FuncXSLTransformToString", r => r.Bool(false).Str(xml).Bool(false).Str(xsl)).Values;
+            Assert.Equal(300000, first[0]);
+            Assert.Equal(250000, first[1]);
+            Assert.Equal(250000, ((string)first[2]).Length);
+
+            var rest = Host.CallOk("FuncOutputDataLongGet", r => r.Int(250000).Int(50000)).Values;
+            Assert.Equal(string.Concat(Enumerable.Repeat("0123456789", 5000)), rest[0]);
+
+            Host.CallOk("FuncOutputDataLongClear");
+            Assert.True(Host.Call("FuncOutputDataLongGet", r => r.Int(0).Int(1)).Values.Count == 1);
+        }
+
+        private static string Jwt(string payload)
+        {
+            string part = Convert.ToBase64String(Encoding.UTF8.GetBytes(payload)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            return "eyJhbGciOiJub25lIn0." + part + ".sig";
+        }
+
+        [Fact]
+        public void AgendaIdFromAccessToken()
+        {
+            Assert.Equal(4711, Host.CallOk("FuncAgendaIdFromAccessToken", r => r.Str(Jwt("{\"sub\":\"ü?>\",\"agenda_id\":\"4711\"}"))).Values[0]);
+            Assert.True(Host.Call("FuncAgendaIdFromAccessToken", r => r.Str("no-dots")).IsException);
+            Assert.True(Host.Call("FuncAgendaIdFromAccessToken", r => r.Str(Jwt("{\"agenda_id\":\"abc\"}"))).IsException);
+        }
+
+        [Fact]
+        public void WebCalls_ReplyLayouts()
+        {
+            using (var server = new LocalHttpServer())
+            {
+                var get = Host.CallOk("FuncReadURLAsStr", r => r.Str(server.Url + "text").Cardinal(5)).Values;
+                Assert.Equal(new object[] { (ushort)200, "", "Dobrý den" }, get);
+
+                var missing = Host.CallOk("FuncReadURLAsStr", r => r.Str(server.Url + "missing").Cardinal(5)).Values;
+                Assert.Equal((ushort)404, missing[0]);
+
+                var json = Host.CallOk("FuncPostJSONData", r => r.Str(server.Url + "echo").Str("{}").Cardinal(5)).Values;
+                Assert.Equal(new object[] { "POST application/json; charset=utf-8 {}", 200, "" }, json);
+
+                var data = Host.CallOk("FuncPostDataReturnData", r => r.Str(server.Url + "echo").Data(new byte[] { 1 }).Str("application/x-a").Cardinal(5)).Values;
+                Assert.Equal((ushort)200, data[0]);
+                Assert.Equal(Encoding.ASCII.GetBytes("POST application/x-a \u0001"), (byte[])data[2]);
+
+                using (var dir = new TempDir())
+                {
+                    Assert.Equal(new object[] { true }, Host.CallOk("FuncReadURLToFile", r => r.Str(server.Url + "text").Str(dir.File("t.txt")).Cardinal(5)).Values);
+                    Assert.Equal(3, Host.CallOk("FuncReadURLToFile", r => r.Str(server.Url + "missing").Str(dir.File("m.txt")).Cardinal(5)).Values.Count);
+                }
+            }
+        }
+    }
+}
