@@ -74,7 +74,7 @@ namespace MonS3DLL.Tests
         }
     }
 
-    // The HTTP helpers of MainClass.FuncReadURL* / FuncPost*, called as those functions call them.
+    // FuncReadURL* / FuncPost* (BasicWebClass), through Jobs.
     public class BasicWebTests : IDisposable
     {
         private readonly LocalHttpServer server = new LocalHttpServer();
@@ -84,17 +84,14 @@ namespace MonS3DLL.Tests
         [Fact]
         public void Get_AsTextDataAndFile()
         {
-            int status = 0;
-            string err = "x";
-            Assert.Equal("Dobrý den", BasicWebClass.GetURLStr(server.Url + "text", 5, ref status, ref err));
-            Assert.Equal(200, status);
-            Assert.Equal("", err);
+            WebResult r = Jobs.ReadURLAsStr(server.Url + "text", 5);
+            Assert.Equal(new object[] { 200, "", "Dobrý den" }, new object[] { r.Status, r.Error, r.Text });
 
-            Assert.Equal(Encoding.UTF8.GetBytes("Dobrý den"), BasicWebClass.GetURLData(server.Url + "text", 5, ref status, ref err));
+            Assert.Equal(Encoding.UTF8.GetBytes("Dobrý den"), Jobs.ReadURLAsData(server.Url + "text", 5).Data);
 
             using (var dir = new TempDir())
             {
-                Assert.True(BasicWebClass.GetURLToFile(server.Url + "text", dir.File("a.txt"), 5, ref status, ref err));
+                Assert.True(Jobs.ReadURLToFile(server.Url + "text", dir.File("a.txt"), 5).Ok);
                 Assert.Equal("Dobrý den", File.ReadAllText(dir.File("a.txt")));
             }
         }
@@ -102,15 +99,12 @@ namespace MonS3DLL.Tests
         [Fact]
         public void Post_SendsContentTypeAndBody()
         {
-            int status = 0;
-            string err = "";
-            Assert.Equal("POST application/json; charset=utf-8 {\"a\":\"č\"}",
-                BasicWebClass.PostJSONData(server.Url + "echo", "{\"a\":\"č\"}", 5, ref status, ref err));
-            Assert.Equal(200, status);
+            WebResult json = Jobs.PostJSONData(server.Url + "echo", "{\"a\":\"č\"}", 5);
+            Assert.Equal(new object[] { "POST application/json; charset=utf-8 {\"a\":\"č\"}", 200, "" }, new object[] { json.Text, json.Status, json.Error });
 
-            Assert.Equal("POST text/xml <x/>", BasicWebClass.PostStringReturnString(server.Url + "echo", "text/xml", "<x/>", 5, ref status, ref err));
+            Assert.Equal("POST text/xml <x/>", Jobs.PostStringReturnString(server.Url + "echo", "text/xml", "<x/>", 5).Text);
 
-            byte[] reply = BasicWebClass.PostDataReturnData(server.Url + "echo", new byte[] { 0, 1, 255 }, "application/octet-stream", 5, ref status, ref err);
+            byte[] reply = Jobs.PostDataReturnData(server.Url + "echo", new byte[] { 0, 1, 255 }, "application/octet-stream", 5).Data;
             Assert.Equal(Encoding.ASCII.GetBytes("POST application/octet-stream \0\u0001"), reply.Take(reply.Length - 1));
             Assert.Equal(255, reply[reply.Length - 1]);
         }
@@ -118,25 +112,25 @@ namespace MonS3DLL.Tests
         [Fact]
         public void Errors_GiveStatusAndText_AndNoFile()
         {
-            int status = 0;
-            string err = "";
-            Assert.Equal("not here", BasicWebClass.GetURLStr(server.Url + "missing", 5, ref status, ref err));
-            Assert.Equal(404, status);
-            Assert.NotEqual("", err);
+            WebResult missing = Jobs.ReadURLAsStr(server.Url + "missing", 5);
+            Assert.Equal(404, missing.Status);
+            Assert.NotEqual("", missing.Error);
+            Assert.Equal("not here", missing.Text);
 
             using (var dir = new TempDir())
             {
-                Assert.False(BasicWebClass.GetURLToFile(server.Url + "missing", dir.File("b.txt"), 5, ref status, ref err));
-                Assert.Equal(404, status);
+                WebResult toFile = Jobs.ReadURLToFile(server.Url + "missing", dir.File("b.txt"), 5);
+                Assert.False(toFile.Ok);
+                Assert.Equal(404, toFile.Status);
                 Assert.False(File.Exists(dir.File("b.txt")));
             }
 
             // Nothing listens on the server's port once it is stopped: no status, only the error text.
             string url = server.Url;
             server.Dispose();
-            Assert.Equal("", BasicWebClass.PostStringReturnString(url + "echo", "text/plain", "a", 5, ref status, ref err));
-            Assert.Equal(0, status);
-            Assert.NotEqual("", err);
+            WebResult down = Jobs.PostStringReturnString(url + "echo", "text/plain", "a", 5);
+            Assert.Equal(new object[] { "", 0 }, new object[] { down.Text, down.Status });
+            Assert.NotEqual("", down.Error);
         }
     }
 }

@@ -75,31 +75,5 @@ namespace MonS3DLL.Tests
             Assert.True(Host.Call("FuncAgendaIdFromAccessToken", r => r.Str("no-dots")).IsException);
             Assert.True(Host.Call("FuncAgendaIdFromAccessToken", r => r.Str(Jwt("{\"agenda_id\":\"abc\"}"))).IsException);
         }
-
-        [Fact]
-        public void WebCalls_ReplyLayouts()
-        {
-            using (var server = new LocalHttpServer())
-            {
-                var get = Host.CallOk("FuncReadURLAsStr", r => r.Str(server.Url + "text").Cardinal(5)).Values;
-                Assert.Equal(new object[] { (ushort)200, "", "Dobrý den" }, get);
-
-                var missing = Host.CallOk("FuncReadURLAsStr", r => r.Str(server.Url + "missing").Cardinal(5)).Values;
-                Assert.Equal((ushort)404, missing[0]);
-
-                var json = Host.CallOk("FuncPostJSONData", r => r.Str(server.Url + "echo").Str("{}").Cardinal(5)).Values;
-                Assert.Equal(new object[] { "POST application/json; charset=utf-8 {}", 200, "" }, json);
-
-                var data = Host.CallOk("FuncPostDataReturnData", r => r.Str(server.Url + "echo").Data(new byte[] { 1 }).Str("application/x-a").Cardinal(5)).Values;
-                Assert.Equal((ushort)200, data[0]);
-                Assert.Equal(Encoding.ASCII.GetBytes("POST application/x-a \u0001"), (byte[])data[2]);
-
-                using (var dir = new TempDir())
-                {
-                    Assert.Equal(new object[] { true }, Host.CallOk("FuncReadURLToFile", r => r.Str(server.Url + "text").Str(dir.File("t.txt")).Cardinal(5)).Values);
-                    Assert.Equal(3, Host.CallOk("FuncReadURLToFile", r => r.Str(server.Url + "missing").Str(dir.File("m.txt")).Cardinal(5)).Values.Count);
-                }
-            }
-        }
     }
 }

@@ -10,8 +10,7 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace MonS3DLL.Tests
 {
-    // The jobs MainClass.Func* hand on to, called the way those functions call them.
-    // Once MainClass compiles these calls go through MainClass.CallFunction.
+    // The local jobs, through Jobs (see Jobs.Direct.cs / Jobs.CallFunction.cs).
     public class LocalJobsTests
     {
         [Fact]
@@ -22,7 +21,7 @@ namespace MonS3DLL.Tests
                 string src = dir.File("data.txt");
                 File.WriteAllText(src, "obsah souboru");
                 string zip = dir.File("out.zip");
-                ZIPClass.ZIPFileWithPass(src, zip, "tajne");
+                Jobs.ZIPFileWithPass(src, zip, "tajne");
 
                 using (var zf = new ZipFile(zip))
                 {
@@ -58,38 +57,32 @@ namespace MonS3DLL.Tests
 
                 // XML and stylesheet as files, result into a file.
                 string result = dir.File("out.txt");
-                XSLTransformClass.Transform(true, dir.File("in.xml"), true, dir.File("main.xsl"), true, ref result);
+                Jobs.XSLTransformToFile(true, dir.File("in.xml"), true, dir.File("main.xsl"), result);
                 Assert.Equal("[a][b]", File.ReadAllText(result));
 
                 // XML and stylesheet as text; the include resolves from the program folder.
                 GlobalsClass.programPath = dir.Path + "/";
-                string output = "";
-                XSLTransformClass.Transform(false, "<r><i>č</i></r>", false, Xsl, false, ref output);
-                Assert.Equal("[č]", output);
+                Assert.Equal("[č]", Jobs.XSLTransformToString(false, "<r><i>č</i></r>", false, Xsl));
             }
         }
 
         [Fact]
         public void Xslt_BadStylesheet_Throws()
         {
-            string output = "";
             Assert.ThrowsAny<Exception>(() =>
-                XSLTransformClass.Transform(false, "<r/>", false, "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'><xsl:bogus/></xsl:stylesheet>", false, ref output));
+                Jobs.XSLTransformToString(false, "<r/>", false, "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'><xsl:bogus/></xsl:stylesheet>"));
         }
 
         [Fact]
         public void SvgSize_FromTextAndFile()
         {
             const string svg = "<svg xmlns='http://www.w3.org/2000/svg' width='120' height='45.7'><rect width='10' height='10'/></svg>";
-            SVGFunctionsClass.GetSize(false, svg, out int w, out int h);
-            Assert.Equal(120, w);
-            Assert.Equal(45, h);
+            Assert.Equal(new[] { 120, 45 }, Jobs.GetSVGSize(false, svg));
 
             using (var dir = new TempDir())
             {
                 File.WriteAllText(dir.File("a.svg"), svg.Replace("120", "300"));
-                SVGFunctionsClass.GetSize(true, dir.File("a.svg"), out w, out h);
-                Assert.Equal(300, w);
+                Assert.Equal(300, Jobs.GetSVGSize(true, dir.File("a.svg"))[0]);
             }
         }
 
@@ -107,12 +100,7 @@ namespace MonS3DLL.Tests
                         new W.Paragraph(new W.Run(new W.Text("{NAME} again")))));
                 }
 
-                var list = new WordDocTextChangeList
-                {
-                    new WordDocTextChange { Name = "NAME", Value = "Jan" },
-                    new WordDocTextChange { Name = "SUM", Value = "100 Kč" },
-                };
-                WordDocClass.Change(file, "{", "}", list);
+                Jobs.ChangeWordDoc(file, "{", "}", "NAME", "Jan", "SUM", "100 Kč");
 
                 using (var doc = WordprocessingDocument.Open(file, false))
                 {
@@ -134,16 +122,16 @@ namespace MonS3DLL.Tests
                     "<xs:element name='n' type='xs:int' maxOccurs='unbounded'/>" +
                     "</xs:sequence></xs:complexType></xs:element></xs:schema>");
 
-                XMLValidateClass.Validate(xsd, "urn:t", "<r xmlns='urn:t'><n>1</n><n>2</n></r>");
-                Assert.Equal(0, XMLValidateClass.ErrorCode);
-                Assert.Equal("", XMLValidateClass.Reason);
+                object[] ok = Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'><n>1</n><n>2</n></r>");
+                Assert.Equal(0, ok[0]);
+                Assert.Equal("", ok[1]);
 
-                XMLValidateClass.Validate(xsd, "urn:t", "<r xmlns='urn:t'>\n<n>1</n>\n<n>abc</n><n>x</n></r>");
-                Assert.NotEqual(0, XMLValidateClass.ErrorCode);
-                Assert.Contains("abc", XMLValidateClass.Reason);
-                Assert.Equal("<n>abc</n>", XMLValidateClass.SrcText);
+                object[] bad = Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'>\n<n>1</n>\n<n>abc</n><n>x</n></r>");
+                Assert.NotEqual(0, bad[0]);
+                Assert.Contains("abc", (string)bad[1]);
+                Assert.Equal("<n>abc</n>", bad[3]);
 
-                Assert.ThrowsAny<Exception>(() => XMLValidateClass.Validate(xsd, "urn:t", "<r xmlns='urn:t'>"));
+                Assert.ThrowsAny<Exception>(() => Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'>"));
             }
         }
 
@@ -159,17 +147,17 @@ namespace MonS3DLL.Tests
                 store.Add(root);
                 try
                 {
-                    Assert.Equal(CertValidateResult.Valid, CertClass.Validate(false, TestCerts.Leaf, "Test Root CA"));
-                    Assert.Equal(CertValidateResult.Valid, CertClass.Validate(false, TestCerts.Leaf, root.Thumbprint));
-                    Assert.Equal(CertValidateResult.WrongRoot, CertClass.Validate(false, TestCerts.Leaf, "Other Root CA"));
-                    Assert.Equal(CertValidateResult.ChainError, CertClass.Validate(false, TestCerts.Leaf, ""));
-                    Assert.Equal(CertValidateResult.NotTimeValid, CertClass.Validate(false, TestCerts.ExpiredLeaf, "Test Root CA"));
-                    Assert.Equal(CertValidateResult.LoadError, CertClass.Validate(false, "not a certificate", "Test Root CA"));
+                    Assert.Equal((byte)CertValidateResult.Valid, Jobs.GetCertValidate(false, TestCerts.Leaf, "Test Root CA"));
+                    Assert.Equal((byte)CertValidateResult.Valid, Jobs.GetCertValidate(false, TestCerts.Leaf, root.Thumbprint));
+                    Assert.Equal((byte)CertValidateResult.WrongRoot, Jobs.GetCertValidate(false, TestCerts.Leaf, "Other Root CA"));
+                    Assert.Equal((byte)CertValidateResult.ChainError, Jobs.GetCertValidate(false, TestCerts.Leaf, ""));
+                    Assert.Equal((byte)CertValidateResult.NotTimeValid, Jobs.GetCertValidate(false, TestCerts.ExpiredLeaf, "Test Root CA"));
+                    Assert.Equal((byte)CertValidateResult.LoadError, Jobs.GetCertValidate(false, "not a certificate", "Test Root CA"));
 
                     using (var dir = new TempDir())
                     {
                         File.WriteAllText(dir.File("leaf.pem"), TestCerts.Leaf);
-                        Assert.Equal(CertValidateResult.Valid, CertClass.Validate(true, dir.File("leaf.pem"), "Test Root CA"));
+                        Assert.Equal((byte)CertValidateResult.Valid, Jobs.GetCertValidate(true, dir.File("leaf.pem"), "Test Root CA"));
                     }
                 }
                 finally

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MonS3DLL.Tests
 {
-    // FuncPDFAddAttachments / FuncPDFGetAttachments hand on to PdfAttachments (through 011 MeltaTor).
+    // FuncPDFAddAttachments / FuncPDFGetAttachments (PdfAttachments, through 011 MeltaTor).
     public class PdfAttachmentsTests
     {
         private static string NewPdf(TempDir dir, string name)
@@ -28,12 +28,11 @@ namespace MonS3DLL.Tests
                 string src = NewPdf(dir, "in.pdf");
                 File.WriteAllText(dir.File("a.txt"), "první");
                 File.WriteAllBytes(dir.File("b.xml"), new byte[] { 60, 120, 47, 62 });
-                PdfAttachments.Add(src, dir.File("out.pdf"), new List<string> { dir.File("a.txt"), dir.File("missing.txt"), dir.File("b.xml") });
+                Jobs.PDFAddAttachments(src, dir.File("out.pdf"), dir.File("a.txt"), dir.File("missing.txt"), dir.File("b.xml"));
 
                 string outDir = dir.File("extract");
                 Directory.CreateDirectory(outDir);
-                var files = new List<string> { "stale" };
-                PdfAttachments.Get(dir.File("out.pdf"), outDir, files);
+                List<string> files = Jobs.PDFGetAttachments(dir.File("out.pdf"), outDir);
 
                 Assert.Equal(new[] { "a.txt", "b.xml" }, files.Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal("první", File.ReadAllText(Path.Combine(outDir, "a.txt")));
@@ -48,15 +47,13 @@ namespace MonS3DLL.Tests
             {
                 string pdf = NewPdf(dir, "one.pdf");
                 File.WriteAllText(dir.File("c.txt"), "c");
-                PdfAttachments.Add(pdf, pdf, new List<string> { dir.File("c.txt") });
+                Jobs.PDFAddAttachments(pdf, pdf, dir.File("c.txt"));
 
                 // No existing file: nothing is written, not even the output file.
-                PdfAttachments.Add(pdf, dir.File("none.pdf"), new List<string> { dir.File("missing.txt") });
+                Jobs.PDFAddAttachments(pdf, dir.File("none.pdf"), dir.File("missing.txt"));
                 Assert.False(File.Exists(dir.File("none.pdf")));
 
-                var files = new List<string>();
-                PdfAttachments.Get(pdf, dir.Path, files);
-                Assert.Equal(new[] { dir.File("c.txt") }, files);
+                Assert.Equal(new[] { dir.File("c.txt") }, Jobs.PDFGetAttachments(pdf, dir.Path));
             }
         }
     }
