@@ -1,4 +1,3 @@
-using IdokladSdk.Interfaces;
 
 namespace IdokladSdk.Internal.Extensions
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
 using IdokladSdk.Models.Base;
-using IdokladSdk.Resources;
 using IdokladSdk.Validation.Attributes;
 
 namespace IdokladSdk.Internal.Models.Account

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 
 using IdokladSdk.Enums;
 using IdokladSdk.Models.Base;
-using IdokladSdk.Resources;
 using IdokladSdk.Validation.Attributes;
 
 namespace IdokladSdk.Internal.Models.Account

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
 using IdokladSdk.Models.Base;
-using IdokladSdk.Resources;
 
 namespace IdokladSdk.Internal.Models.Registration
 {

@@ -1,4 +1,3 @@
-using IdokladSdk.Requests.Core.Modifiers;
 using IdokladSdk.Requests.Core.Modifiers.Filters;
 
 namespace IdokladSdk.Internal.Requests.Contact.Filter

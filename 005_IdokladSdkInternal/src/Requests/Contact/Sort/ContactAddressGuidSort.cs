@@ -1,6 +1,5 @@
 using IdokladSdk.Requests.Core.Modifiers.Sort;
 using IdokladSdk.Requests.Core.Modifiers.Sort.BasicSorts;
-using IdokladSdk.Resources;
 
 namespace IdokladSdk.Internal.Requests.Contact.Sort
 {
