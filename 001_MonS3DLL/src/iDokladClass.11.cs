@@ -13,7 +13,7 @@ namespace MonS3DLL
         /// accounting year. It returns null when the mode matches none of the three handled values,
         /// or when a period mode matches no branch, so callers must handle null.
         /// </summary>
-        internal static ComplexFilterExpression cs(ReceivedInvoiceFilter f)
+        internal static ComplexFilterExpression ReceivedInvoiceListFilter(ReceivedInvoiceFilter f)
         {
             // Worked example for a year from 1.1.2019 to 31.12.2019: the day after the year ends
             // is 1.1.2020.

@@ -41,7 +41,7 @@ namespace MonS3DLL
         /// Picks the sales receipt condition by FiltrStahnout. Every mode limits DateOfIssue, and
         /// period mode never reaches past the accounting year end.
         /// </summary>
-        internal static ComplexFilterExpression FiltrProdejky(SalesReceiptFilter f)
+        internal static ComplexFilterExpression FilterSalesReceipts(SalesReceiptFilter f)
         {
             if (FiltrStahnout == Convert.ToInt32(EnumIDokStahnout.Vse))         //Stahnou se všechny doklady
             {
@@ -102,7 +102,7 @@ namespace MonS3DLL
         /// <summary>
         /// Only paid proforma invoices match, in every mode.
         /// </summary>
-        internal static ComplexFilterExpression FiltrZalohoveFaktury(ProformaInvoiceFilter f)
+        internal static ComplexFilterExpression ProformaInvoiceListFilter(ProformaInvoiceFilter f)
         {
             if (FiltrStahnout == Convert.ToInt32(EnumIDokStahnout.Vse))         //Stahnou se všechny doklady
             {

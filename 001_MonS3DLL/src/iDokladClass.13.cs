@@ -1,18 +1,14 @@
 using IdokladSdk;
 using IdokladSdk.Enums;
-using IdokladSdk.Model.Common;
 using IdokladSdk.Requests.Core.Modifiers.Filters.Common;
 using IdokladSdk.Requests.IssuedTaxDocument.Filter;
-using IdokladSdk.Requests.ReceivedTaxDocument.Filter;
 using Microsoft.Web.WebView2.Core;
-using SeleniumExtras.WaitHelpers;
 using System;
 using System.IO;
 using System.Runtime.Remoting;
 using System.Web;
 using System.Windows.Forms;
 
-using static MonS3DLL.frmMain;
 using Path = System.IO.Path;
 
 namespace MonS3DLL
@@ -25,7 +21,7 @@ namespace MonS3DLL
         /// <summary>
         /// Vytvoří a vrátí výrazový komplexní filtr pro filter faktur načítaných z iDoklad účetnictvím
         /// </summary>
-        internal static ComplexFilterExpression de(IssuedTaxDocumentFilter f)
+        internal static ComplexFilterExpression IssuedTaxDocumentListFilter(IssuedTaxDocumentFilter f)
         {
             // The boundaries below are derived from the fiscal year range. For a year from 1 Jan
             // to 31 Dec, datumUcRokDoPlusDen is 1 Jan and datumUcRokDoKonecLeden is 31 Jan of the

@@ -6,7 +6,7 @@ using IdokladSdk;
 using IdokladSdk.Requests.IssuedInvoice;
 using IdokladSdk.Requests.ReceivedInvoice;
 using IdokladSdk.Requests.SalesReceipt;
-using IdokladSdk.Constants;
+using IdokladSdk.Response.Extensions;
 using IdokladSdk.Requests.Core;
 using System.Web; // Přidáno pro HttpUtility.HtmlDecode
 using System.Net.Http; // Přidáno pro HttpClient
@@ -22,7 +22,7 @@ namespace MonS3DLL
         /// per page. The caller picks the page number and stops when the returned page holds no
         /// more items.
         /// </summary>
-        private async Task<IdokladSdk.Response.Page<IdokladSdk.Models.IssuedInvoice.IssuedInvoiceListGetModel>> IssuedInvoiceClient_ListAsync(int page, int pageSize)
+        private static async Task<IdokladSdk.Response.Page<IdokladSdk.Models.IssuedInvoice.IssuedInvoiceListGetModel>> IssuedInvoiceClient_ListAsync(int page, int pageSize)
         {
             // Sorting by Id ascending gives every page request the same fixed order, so walking
             // page 1, 2, 3 and so on does not skip or repeat documents the way an unordered
@@ -72,7 +72,7 @@ namespace MonS3DLL
         /// Returns one page of issued tax documents matching IssuedTaxDocumentListFilter, in
         /// ascending Id order.
         /// </summary>
-        private async Task<IdokladSdk.Response.Page<IdokladSdk.Models.IssuedTaxDocument.List.IssuedTaxDocumentListGetModel>> IssuedTaxDocumentClient_ListAsync(int page, int pageSize)
+        private static async Task<IdokladSdk.Response.Page<IdokladSdk.Models.IssuedTaxDocument.List.IssuedTaxDocumentListGetModel>> IssuedTaxDocumentClient_ListAsync(int page, int pageSize)
         {
             // ProformaInvoiceId is selected so each tax document can be tied back to the proforma
             // invoice it was issued for.
@@ -105,7 +105,7 @@ namespace MonS3DLL
         /// Returns one page of proforma invoices matching ProformaInvoiceListFilter, in ascending
         /// Id order.
         /// </summary>
-        private async Task<IdokladSdk.Response.Page<IdokladSdk.Models.ProformaInvoice.ProformaInvoiceListGetModel>> ProformaInvoiceClient_ListAsync(int page, int pageSize)
+        private static async Task<IdokladSdk.Response.Page<IdokladSdk.Models.ProformaInvoice.ProformaInvoiceListGetModel>> ProformaInvoiceClient_ListAsync(int page, int pageSize)
         {
             // AccountedByInvoiceId is selected so a proforma can be linked to the invoice that
             // settled it.
@@ -145,7 +145,7 @@ namespace MonS3DLL
         /// Returns one page of received invoices matching ReceivedInvoiceListFilter, in ascending
         /// Id order.
         /// </summary>
-        private async Task<IdokladSdk.Response.Page<IdokladSdk.Models.ReceivedInvoice.ReceivedInvoiceListGetModel>> ReceivedInvoiceClient_ListAsync(int page, int pageSize)
+        private static async Task<IdokladSdk.Response.Page<IdokladSdk.Models.ReceivedInvoice.ReceivedInvoiceListGetModel>> ReceivedInvoiceClient_ListAsync(int page, int pageSize)
         {
             // Both DocumentNumber and ReceivedDocumentNumber are selected; they are separate
             // numbers, so one cannot stand in for the other.
@@ -189,7 +189,7 @@ namespace MonS3DLL
         /// Unlike the other lists, the filter delegate here returns null, so no condition is
         /// applied and every sales receipt is paged through.
         /// </summary>
-        private async Task<IdokladSdk.Response.Page<IdokladSdk.Models.SalesReceipt.SalesReceiptListGetModel>> SalesReceiptClient_ListAsync(int page, int pageSize)
+        private static async Task<IdokladSdk.Response.Page<IdokladSdk.Models.SalesReceipt.SalesReceiptListGetModel>> SalesReceiptClient_ListAsync(int page, int pageSize)
         {
             // Returns one page of sales receipts in ascending Id order, with the same paging rules
             // as the other lists.

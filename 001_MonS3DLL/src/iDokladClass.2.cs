@@ -1,14 +1,8 @@
 using IdokladSdk;
-using IdokladSdk.Client;
 using IdokladSdk.Enums;
-using IdokladSdk.Extensions;
 using IdokladSdk.Models.Batch;
-using IdokladSdk.Models.Company;
-using IdokladSdk.Models.Currency.Request;
-using IdokladSdk.Models.Currency.Response;
 using IdokladSdk.Models.IssuedInvoice;
 using IdokladSdk.Models.PriceListItem;
-using IdokladSdk.Requests.ExchangeRate;
 using IdokladSdk.Requests.PriceListItem;
 using IdokladSdk.Requests.PriceListItem.Filter;
 using IdokladSdk.Requests.PriceListItem.Sort;
@@ -177,32 +171,9 @@ namespace MonS3DLL
         }
 
         public static async Task<Page<IssuedInvoiceListGetModel>> FuncIDokladIssuedInvoices_Async(int page, int pageSize) {
-            DateTime xDatZac;
-            ulong xNumZac, xDatKal, xDatWz;
-
-            // These values are computed from the filter dates, but the request below does not use
-            // them. The filter actually sent is fixed in the lambda.
-            xNumZac = GetUlongFromDatefiltr(FiltrDatumUcRokOd);
-            xDatZac = GetDateTimeFromDatefiltr(FiltrDatumUcRokOd);
-
-            ulong xUlFiltrDatumUcRokDo = GetUlongFromDatefiltr(FiltrDatumUcRokDo);
-            DateTime xDtFiltrDatumUcRokDo = GetDateTimeFromDatefiltr(FiltrDatumUcRokDo);
-
-            xDatKal = GetUlongFromDatefiltr(FiltrDatumKalRokOd);
-            ulong xDatKalDo = GetUlongFromDatefiltr(FiltrDatumKalRokDo);
-
-            xDatWz = GetUlongFromDatefiltr(FiltrDatumWzOd);
-            ulong xDatWzDo = GetUlongFromDatefiltr(FiltrDatumWzDo);
-
-            // CheckResult turns an unsuccessful API response into an exception. Because .Result is
-            // used, the caller receives it wrapped in an AggregateException.
-            return (await GlobalsClass.DokladApi.IssuedInvoiceClient.List()
-                .Page(page)
-                .PageSize(pageSize)
-                .Filter(f => f.DocumentNumber.Contains("935/20") || f.DateOfIssue.GreaterThan(new DateTime(2000, 1, 02)))
-                .Sort(x => x.DocumentNumber.Asc())
-                .GetAsync())
-                .CheckResult();
+            // One page filtered by IssuedInvoiceListFilter (download mode and year/period dates) in
+            // Id order; CheckResult turns an unsuccessful API response into an exception.
+            return await IssuedInvoiceClient_ListAsync(page, pageSize);
         }
 
         /// <summary>

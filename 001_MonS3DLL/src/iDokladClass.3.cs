@@ -198,72 +198,44 @@ namespace MonS3DLL
         /// </summary>
         public static async Task<IdokladSdk.Response.Page<CreditNote.CreditNoteListGetModel>> FuncIDokladCreditNotes_Async(int page, int pageSize)
         {
-            // The selector in GetAsync never reads its argument. It builds a model with fixed
-            // values; per the existing note it is informational, listing the fields that can come
-            // back.
-            var creditNote = await GlobalsClass.DokladApi.CreditNoteClient
-                .List()
-                .Page(page)
-                .PageSize(pageSize)
-                .GetAsync(
-                    item => new CreditNote.CreditNoteListGetModel
-                    {
-                        // Nemusí se uvádět, nastaví se jak default, je pro info, jaké hodnoty by se mohly vrátit
-
-                        AcceptedForExport = null,
-                        AreItemPricesWithoutVat = null,
-                        Attachment = null,
-                        BankAccountId = 0,
-                        ConstantSymbolId = null,
-                        CreatedAt = null,
-                        CreditedInvoiceId = 0,
-                        CreditNoteReason = 0,
-                        CurrencyId = 0,
-                        CurrencyRounding = null,
-                        DateOfAccountingEvent = DateTime.Today,
-                        DateOfIssue = DateTime.Today,
-                        DateOfLastReminder = DateTime.Today,
-                        DateOfMaturity = DateTime.Today,
-                        DateOfPayment = DateTime.Today,
-                        DateOfTaxing = DateTime.Today,
-                        DateOfVatApplication = DateTime.Today,
-                        DateOfVatClaim = null,
-                        DeliveryAddress = null,
-                        Description = null,
-                        DiscountPercentage = 0,
-                        DiscountType = 0,
-                        DocumentNumber = null,
-                        EetProvozovnaId = null,
-                        ExchangeRate = null,
-                        ExchangeRateAmount = null,
-                        Exported = 0,
-                        HasVatRegimeOss = false,
-                        Id = 0,
-                        Items = null,
-                        ItemsTextPrefix = null,
-                        ItemsTextSuffix = null,
-                        Localization = null,
-                        Note = null,
-                        OrderNumber = null,
-                        PartnerAddress = null,
-                        PartnerId = 0,
-                        PaymentOptionId = 0,
-                        PaymentStatus = 0,
-                        PriceType = 0,
-                        Prices = null,
-                        ReferencedCreditNote = null,
-                        RelatedInvoice = null,
-                        ResourceUrl = null,
-                        RoundingType = null,
-                        ShowConstantSymbolWithManyVats = false,
-                        TenantId = null,
-                        UpdatedAt = null,
-                        VariableSymbol = null,
-                        VatOnPayStatus = 0
-
-                    },
-                CancellationToken.None)
-                .CheckResult();
+            // One page filtered by cq (download mode and year/period dates) in Id order.
+            var creditNote = await GlobalsClass.DokladApi.CreditNoteClient.List().Page(page).PageSize(pageSize).Filter(cq).Sort(x => x.Id.Asc()).GetAsync(c => new CreditNote.CreditNoteListGetModel
+            {
+                ConstantSymbolId = c.ConstantSymbolId,
+                CreditedInvoiceId = c.CreditedInvoiceId,
+                CreditNoteReason = c.CreditNoteReason,
+                CurrencyId = c.CurrencyId,
+                DateOfAccountingEvent = c.DateOfAccountingEvent,
+                DateOfIssue = c.DateOfIssue,
+                DateOfLastReminder = c.DateOfLastReminder,
+                DateOfMaturity = c.DateOfMaturity,
+                DateOfPayment = c.DateOfPayment,
+                DateOfTaxing = c.DateOfTaxing,
+                DateOfVatApplication = c.DateOfVatApplication,
+                DateOfVatClaim = c.DateOfVatClaim,
+                DeliveryAddress = c.DeliveryAddress,
+                Description = c.Description,
+                DiscountPercentage = c.DiscountPercentage,
+                DiscountType = c.DiscountType,
+                DocumentNumber = c.DocumentNumber,
+                ExchangeRate = c.ExchangeRate,
+                ExchangeRateAmount = c.ExchangeRateAmount,
+                Exported = c.Exported,
+                HasVatRegimeOss = c.HasVatRegimeOss,
+                Id = c.Id,
+                Items = c.Items,
+                ItemsTextPrefix = c.ItemsTextPrefix,
+                ItemsTextSuffix = c.ItemsTextSuffix,
+                Note = c.Note,
+                OrderNumber = c.OrderNumber,
+                PartnerAddress = c.PartnerAddress,
+                PartnerId = c.PartnerId,
+                PaymentOptionId = c.PaymentOptionId,
+                PaymentStatus = c.PaymentStatus,
+                Prices = c.Prices,
+                VariableSymbol = c.VariableSymbol,
+                VatOnPayStatus = c.VatOnPayStatus
+            }, CancellationToken.None).CheckResult();
             
             return creditNote;
         }
@@ -490,60 +462,12 @@ namespace MonS3DLL
         }
 
         /// <summary>
-        /// Fetches one page of received invoices. The selector again ignores its argument and only
-        /// assigns fixed values.
+        /// Fetches one page of received invoices.
         /// </summary>
         public static async Task<IdokladSdk.Response.Page<ReceivedInvoice.ReceivedInvoiceListGetModel>> FuncIDokladReceivedInvoices_Async(int page, int pageSize)
         {
-            var creditNote = await GlobalsClass.DokladApi.ReceivedInvoiceClient
-                .List()
-                .Page(page)
-                .PageSize(pageSize)
-                .GetAsync(
-                    item => new ReceivedInvoice.ReceivedInvoiceListGetModel
-                    {
-                        BankAccountId = 0,
-                        ConstantSymbolId = null,
-                        ContactPersonId = null,
-                        CreatedAt = null,
-                        CurrencyId = 0,
-                        CurrencyRounding = null,
-                        DateOfAccountingEvent = new DateTime(),
-                        DateOfIssue = null,
-                        DateOfMaturity = new DateTime(),
-                        DateOfPayment = null,
-                        DateOfReceiving = new DateTime(),
-                        DateOfTaxing = null,
-                        DateOfVatApplication = new DateTime(),
-                        Description = null,
-                        DocumentNumber = null,
-                        ExchangeRate = null,
-                        ExchangeRateAmount = null,
-                        Exported = 0,
-                        Id = 0,
-                        Items = null,
-                        MovementRelatedInfo = null,
-                        Note = null,
-                        OrderNumber = null,
-                        PartnerAddress = null,
-                        PartnerId = 0,
-                        PaymentOptionId = 0,
-                        PaymentStatus = 0,
-                        PriceType = 0,
-                        Prices = null,
-                        ReceivedDocumentNumber = null,
-                        RelatedPartnerDocument = null,
-                        ResourceUrl = null,
-                        RoundingType = null,
-                        TenantId = null,
-                        UpdatedAt = null,
-                        VariableSymbol = null,
-                        VatOnPayStatus = 0
-                    },
-                CancellationToken.None)
-                .CheckResult();
-
-            return creditNote;
+            // One page filtered by ReceivedInvoiceListFilter (download mode and year/period dates) in Id order.
+            return await ReceivedInvoiceClient_ListAsync(page, pageSize);
         }
     }
 }

@@ -152,52 +152,9 @@ namespace MonS3DLL
       {
          // CheckResult turns an unsuccessful API result into an exception instead of returning an
          // empty page.
+         // One page filtered by FilterSalesReceipts (download mode and year/period dates) in Id order.
          IdokladSdk.Response.Page<IdokladSdk.Models.SalesReceipt.SalesReceiptListGetModel> retPage =
-            await IdokladSdk.Response.Extensions.ApiResultExtensions.CheckResult(
-               GlobalsClass.DokladApi.SalesReceiptClient.List().Page(page).PageSize(pageSize).Filter(
-                  f => f.DateOfIssue.GreaterThanOrEqualTo(FiltrDatumUcRokOd) &&
-                       f.DateOfIssue.LessThanOrEqualTo(FiltrDatumUcRokDo) &&
-                       f.DateOfPayable.GreaterThanOrEqualTo(FiltrDatumKalRokOd) &&
-                       f.DateOfPayable.LessThanOrEqualTo(FiltrDatumKalRokDo) &&
-                       f.DuzpDate.GreaterThanOrEqualTo(FiltrDatumWzOd) &&
-                       f.DuzpDate.LessThanOrEqualTo(FiltrDatumWzDo) &&
-                       f.Filter(x => x.Paid, (FiltrStahnout == 1) ? IdokladSdk.Enums.FilterOperator.EQ : IdokladSdk.Enums.FilterOperator.NEQ, true)
-               ).GetAsync(c =>
-    new IdokladSdk.Models.SalesReceipt.SalesReceiptListGetModel()
-    {
-       CurrencyId = c.CurrencyId,
-       DateOfIssue = c.DateOfIssue,
-       DocumentNumber = c.DocumentNumber,
-       ExchangeRate = c.ExchangeRate,
-       ExchangeRateAmount = c.ExchangeRateAmount,
-       Id = c.Id,
-       Items = c.Items.Select(ii =>
-          new IdokladSdk.Models.SalesReceipt.SalesReceiptItemListGetModel()
-          {
-             Amount = ii.Amount,
-             CashVoucherItemId = ii.CashVoucherItemId,
-             Id = ii.Id,
-             ItemType = ii.ItemType,
-             Name = ii.Name,
-             PriceListItemId = ii.PriceListItemId,
-             Prices = ii.Prices,
-             PriceType = ii.PriceType,
-             Unit = ii.Unit,
-             VatRate = ii.VatRate,
-             VatRateType = ii.VatRateType
-          }).ToArray(),
-       Name = c.Name,
-       Note = c.Note,
-       PartnerAddress = c.PartnerAddress,
-       PartnerId = c.PartnerId,
-       Prices = c.Prices,
-       Payments = c.Payments.Select(p => new IdokladSdk.Models.SalesReceipt.SalesReceiptPaymentListGetModel()
-       {
-          PaymentOptionId = p.PaymentOptionId,
-          Prices = p.Prices
-       }).ToArray()
-    }
-  ));
+            await GetPageSalesReceipt(page, pageSize);
          return retPage;
       }
 

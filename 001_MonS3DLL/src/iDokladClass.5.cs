@@ -27,7 +27,7 @@ namespace MonS3DLL
             int page, int pageSize, List<int> listIdPol)
         {
             return await ((GlobalsClass.DokladApi.IssuedInvoiceClient.List().
-                Filter((f) => f.PaymentOptionId.Contains(listIdPol))).
+                Filter((f) => f.Id.Contains(listIdPol))).
                 Page(page).PageSize(pageSize))
                 .GetAsync((c) => new CItemUhrExpDokl
                 {
@@ -42,7 +42,7 @@ namespace MonS3DLL
             int page, int pageSize, List<int> listIdPol)
         {
             return await ((GlobalsClass.DokladApi.CreditNoteClient.List().
-                Filter((f) => f.PaymentOptionId.Contains(listIdPol))).
+                Filter((f) => f.Id.Contains(listIdPol))).
                 Page(page).PageSize(pageSize))
                 .GetAsync((c) => new CItemUhrExpDokl
                 {
@@ -57,7 +57,7 @@ namespace MonS3DLL
             int page, int pageSize, List<int> listIdPol)
         {
             return await ((GlobalsClass.DokladApi.ReceivedInvoiceClient.List().
-                Filter((f) => f.PaymentOptionId.Contains(listIdPol))).
+                Filter((f) => f.Id.Contains(listIdPol))).
                 Page(page).PageSize(pageSize))
                 .GetAsync((c) => new CItemUhrExpDokl
                 {

@@ -3,50 +3,26 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using IdokladSdk.Enums;
 using IdokladSdk.Models.ReceivedDocumentPayments;
-using IdokladSdk.Models.StockMovements;
-using IdokladSdk.Models.Receipts;
-using IdokladSdk.Models.StockListItems;
-using dsMon;
 using IdokladSdk.Models;
 using System.Net;
 using System.Linq;
 using IdokladSdk;
 using IdokladSdk.Response;
+using IdokladSdk.Response.Extensions;
 using IdokladSdk.Exceptions;
-using IdokladSdk.Models.ReceivedTaxDocuments;
-using IdokladSdk.Models.OrganizationUnit;
-using IdokladSdk.Models.PriceList;
 using IdokladSdk.Models.PriceListItem;
-using IdokladSdk.Models.PaymentOption;
-using IdokladSdk.Models.VatCode;
-using IdokladSdk.Models.SparePart;
-using IdokladSdk.Requests.ReceivedTaxDocuments.Create;
-using IdokladSdk.Models.Movements;
-using IdokladSdk.Models.Movements.Create;
 
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http;
-using IdokladSdk.Internal.Http;
-using IdokladSdk.Services;
 using System.Text.Json;
 using IdokladSdk.Requests.Core.Extensions;
 using System.Xml;
-using static MonS3DLL.CCommon;
-using IdokladSdk.Models.CurrentAccountCollection;
-using IdokladSdk.Models.Partner;
-using IdokladSdk.Models.IssuedDocument;
 using System.Windows.Forms;
-using IdokladSdk.Models.BankAccountSettings;
-using IdokladSdk.Models.PrivateCollection;
 using IdokladSdk.Models.ProformaInvoice;
-using IdokladSdk.Models.ReceivedDocument;
 using IdokladSdk.Models.DeliveryAddress;
-using IdokladSdk.Models.Magazine;
 using IdokladSdk.Models.CashVoucher;
 using IdokladSdk.Models.IssuedTaxDocument;
 using IdokladSdk.Models.IssuedTaxDocument.List;
-using IdokladSdk.Models.IssuedTaxDocument.Get;
-using IdokladSdk.Enums.Common;
 
 namespace MonS3DLL
 {
@@ -342,15 +318,25 @@ namespace MonS3DLL
 
         public static async Task<Page<CashVoucherListGetModel>> FuncIDokladCashVouchers_Async(int page, int pageSize)
         {
-            // Results are sorted newest first, with no filter and no includes. Paging stays
-            // consistent only while no new vouchers are created between page requests.
-            return await GlobalsClass.DokladApi.CashVoucherClient.GetAsync(
-                page, pageSize,
-                null, null,           
-                null, null,           
-                CashVoucherFilterInclude.None, 
-                CashVoucherFilterSort.CreatedAtDesc,
-                default).ConfigureAwait(false);
+            // One page filtered by FiltrPokladniDoklady (download mode and year/period dates) in Id order.
+            return await GlobalsClass.DokladApi.CashVoucherClient.List().Page(page).PageSize(pageSize).Filter(FiltrPokladniDoklady).Sort(x => x.Id.Asc()).GetAsync(c => new CashVoucherListGetModel
+            {
+                InvoiceId = c.InvoiceId,
+                CurrencyId = c.CurrencyId,
+                DateOfTransaction = c.DateOfTransaction,
+                DocumentNumber = c.DocumentNumber,
+                ExchangeRate = c.ExchangeRate,
+                ExchangeRateAmount = c.ExchangeRateAmount,
+                Id = c.Id,
+                Items = c.Items,
+                MovementType = c.MovementType,
+                Name = c.Name,
+                PartnerAddress = c.PartnerAddress,
+                PartnerId = c.PartnerId,
+                Person = c.Person,
+                Prices = c.Prices,
+                VariableSymbol = c.VariableSymbol
+            }).CheckResult().ConfigureAwait(false);
         }
         #endregion
 
@@ -480,15 +466,8 @@ namespace MonS3DLL
 
         public static async Task<Page<ProformaInvoiceListGetModel>> FuncIDokladProformaInvoices_Async(Int32 page, Int32 pageSize)
         {
-            // Proforma invoices are paged newest first with no filter, in the same way as the cash
-            // vouchers.
-            return await GlobalsClass.DokladApi.ProformaInvoiceClient.GetAsync(
-                page, pageSize,
-                null, null,
-                null, null,
-                ProformaInvoiceFilterInclude.None,
-                ProformaInvoiceFilterSort.CreatedAtDesc,
-                default).ConfigureAwait(false);
+            // One page filtered by ProformaInvoiceListFilter (paid proformas of the year/period) in Id order.
+            return await ProformaInvoiceClient_ListAsync(page, pageSize).ConfigureAwait(false);
         }
         #endregion
 
@@ -596,14 +575,8 @@ namespace MonS3DLL
 
         public static async Task<Page<IssuedTaxDocumentListGetModel>> FuncIDokladIssuedTaxDocuments_Async(Int32 page, Int32 pageSize)
         {
-            // Tax documents are paged newest first with no filter.
-            return await GlobalsClass.DokladApi.IssuedTaxDocumentClient.GetAsync(
-                page, pageSize,
-                null, null,
-                null, null,
-                IssuedTaxDocumentFilterInclude.None,
-                IssuedTaxDocumentFilterSort.CreatedAtDesc,
-                default).ConfigureAwait(false);
+            // One page filtered by IssuedTaxDocumentListFilter (download mode and year/period dates) in Id order.
+            return await IssuedTaxDocumentClient_ListAsync(page, pageSize).ConfigureAwait(false);
         }
 
 

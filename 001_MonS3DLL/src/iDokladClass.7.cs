@@ -1,9 +1,7 @@
 using System;
-using static MonS3DLL.MonS3Class;
 using static MonS3DLL.iDokladClass;
 
 // NuGet: IdokladSdk
-using IdokladSdk.Client;
 using IdokladSdk.Enums;
 using IdokladSdk.Requests.Core;
 using IdokladSdk.Requests.Core.Modifiers;
@@ -11,14 +9,6 @@ using IdokladSdk.Requests.Core.Modifiers.Filters;
 using IdokladSdk.Requests.Core.Modifiers.Filters.Common;
 using IdokladSdk.Requests.IssuedInvoice;
 using IdokladSdk.Requests.IssuedInvoice.Filter;
-using IdokladSdk.Responses;
-using IdokladSdk.Requests.Identity;
-using IdokladSdk.Requests.Contact;
-using IdokladSdk.Requests.Contact.Filter;
-using IdokladSdk.Requests.Token;
-using IdokladSdk.Responses.Token;
-using IdokladSdk.Requests.CashRegister;
-using IdokladSdk.Requests.Receipt;
 
 namespace MonS3DLL
 {
@@ -32,7 +22,7 @@ namespace MonS3DLL
         /// the tax date (DateOfTaxing) must also fall inside the accounting year, unless it equals
         /// cdtIDokladDatumRokNula.
         /// </summary>
-        static internal ComplexFilterExpression cn(IssuedInvoiceFilter f)
+        static internal ComplexFilterExpression IssuedInvoiceListFilter(IssuedInvoiceFilter f)
         {
             // Boundary values are derived from the year limits. If the year runs from the first to
             // the last day of a twelve-month span, this is the first day after the year ends.

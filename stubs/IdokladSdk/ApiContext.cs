@@ -106,7 +106,7 @@ namespace IdokladSdk
         }
     }
 
-    public class DokladApi
+    public partial class DokladApi
     {
         public DokladApi(ApiContext apiContext)
         {

@@ -58,3 +58,91 @@ namespace IdokladSdk.Enums
         AllFailed = 3
     }
 }
+
+namespace IdokladSdk.Enums
+{
+    /// <summary>Export flag of a document as the accounting program sees it; a change after export sets it back.</summary>
+    public enum ExportedState
+    {
+        NotExported = 0,
+        New = NotExported,
+        Exported = 1,
+        WasChanged = 2,
+        Changed = WasChanged,
+        PartiallyExported = 3,
+        Partially = PartiallyExported
+    }
+
+    public enum ExportableEntityType
+    {
+        IssuedInvoice = 1,
+        CreditNote = 2,
+        ReceivedInvoice = 3,
+        SalesReceipt = 4,
+        CashVoucher = 5,
+        ProformaInvoice = 6,
+        IssuedTaxDocument = 7
+    }
+
+    public enum PaymentStatus
+    {
+        Unpaid = 0,
+        Paid = 1,
+        PartialPaid = 2,
+        Overpaid = 3
+    }
+
+    public enum VatRateType
+    {
+        Basic = 0,
+        Reduced1 = 1,
+        Reduced2 = 2,
+        Zero = 3
+    }
+
+    public enum DiscountType
+    {
+        Percentage = 0,
+        Amount = 1
+    }
+
+    public enum VatOnPayStatus
+    {
+        None = 0,
+        Active = 1
+    }
+
+    public enum ItemType
+    {
+        Normal = 0,
+        Rounding = 1,
+        Discount = 2
+    }
+
+    public enum MovementType
+    {
+        Issue = 0,
+        Receipt = 1
+    }
+
+    public enum CashVoucherItemStatus
+    {
+        Unpaid = 0,
+        Paid = 1
+    }
+
+    public enum DocumentType
+    {
+        CashVoucher = 1,
+        BankStatement = 2,
+        IssuedTaxDocument = 3
+    }
+
+    /// <summary>Which sales payments a list gives.</summary>
+    public enum DocumentPaymentSalesType
+    {
+        All = 0,
+        IssuedInvoice = 1,
+        SalesReceipt = 2
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using IdokladSdk.Requests.ReceivedInvoice.Filter;
+
+namespace MonS3DLL
+{
+    internal partial class iDokladClass
+    {
+        /// <summary>
+        /// Refresh token handed in and error text of one agenda choice.
+        /// </summary>
+        internal struct CRPosilaniChoosen
+        {
+            public string refreshToken;
+            public string textChyby;
+        }
+
+        /// <summary>
+        /// One agenda choice (FuncIDokladChooseAgenda) giving the new refresh token and the error text.
+        /// </summary>
+        static bool ChooseAgendaWithRetryTask(int agendaId, string appVersion, string userName, string password, string refreshToken, out string newRefreshToken, out string textChyby)
+        {
+            CRPosilaniChoosen choosen = new CRPosilaniChoosen { refreshToken = refreshToken, textChyby = "" };
+            bool ok = FuncIDokladChooseAgenda(agendaId, appVersion, userName, password, refreshToken, out newRefreshToken, ref choosen);
+            textChyby = choosen.textChyby;
+            return ok;
+        }
+
+        /// <summary>
+        /// Dates of the accounting year read by FiltrPrijateFaktury (.12).
+        /// </summary>
+        private struct q
+        {
+            public ReceivedInvoiceFilter f;
+            public DateTime datumUcRokDoPlusDen;
+            public DateTime datumUcRokDoKonecLeden;
+            public DateTime datumUcRokZacatekUnor;
+            public DateTime datumUcRokKonecLedenLetos;
+        }
+    }
+}
