@@ -26,7 +26,6 @@ namespace IdokladSdk.Requests.IssuedInvoice.Sort
 {
     public class IssuedInvoiceSort : IdSort
     {
-        public SortItem DocumentNumber { get; } = new SortItem("DocumentNumber");
     }
 }
 
