@@ -31,6 +31,7 @@ public static class ServerApp
         var store = Store.Seed();
         var accessTokens = new ConcurrentDictionary<string, Grant>();
         var refreshTokens = new ConcurrentDictionary<string, string>();
+        var users = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase) { [userName] = password };
         var gate = new object();
 
         IResult Json(object? value, int status = 200) => Results.Text(JsonConvert.SerializeObject(value), "application/json", Encoding.UTF8, status);
@@ -75,9 +76,9 @@ public static class ServerApp
             switch ((string?)form["grant_type"])
             {
                 case "password":
-                    if (!string.Equals(form["username"], userName, StringComparison.OrdinalIgnoreCase) || form["password"] != password)
+                    if (!users.TryGetValue((string?)form["username"] ?? "", out var userPassword) || form["password"] != userPassword)
                         return TokenError("invalid_grant", "Invalid user name or password.");
-                    return Tokens(userName, form["agenda_id"], offline);
+                    return Tokens((string)form["username"]!, form["agenda_id"], offline);
                 case "refresh_token":
                     if (!refreshTokens.TryGetValue((string?)form["refresh_token"] ?? "", out var user))
                         return TokenError("invalid_grant", "Invalid refresh token.");
@@ -140,7 +141,52 @@ public static class ServerApp
         List("/PaymentOptions", a => store.PaymentOptions);
         List("/Currencies", a => store.Currencies);
         List("/Countries", a => store.Countries);
-        List("/ContactsPrivate/GetAddressGuid", a => a.Contacts);
+        List("/ContactsPrivate/GetAddressGuid", a => a.Contacts.Where(c => !c.Disabled));
+
+        app.MapMethods("/ContactsPrivate/ContactDisabled", new[] { "PATCH" }, async (HttpContext c) =>
+        {
+            var ids = await Body<int[]>(c.Request);
+            return Run(c, a =>
+            {
+                foreach (var contact in a.Contacts.Where(x => ids.Contains(x.Id)))
+                    contact.Disabled = true;
+                return Json(true);
+            });
+        });
+
+        app.MapPost("/AccountPrivate/Agendas", async (HttpContext c) =>
+        {
+            var model = await Body<Newtonsoft.Json.Linq.JObject>(c.Request);
+            return Run(c, a =>
+            {
+                var agenda = new Agenda { Id = store.Agendas.Max(x => x.Id) + 1, CompanyName = (string?)model["Name"] ?? "", IdentificationNumber = (string?)model["IdentificationNumber"] ?? "" };
+                store.Agendas.Add(agenda);
+                return Json(agenda.Id);
+            });
+        });
+
+        // Registration works with a client-credentials token (no user, no agenda).
+        bool Anonymous(HttpContext context)
+        {
+            string header = context.Request.Headers.Authorization.ToString();
+            return header.StartsWith("Bearer ") && accessTokens.TryGetValue(header.Substring(7), out var grant) && grant.Expires >= DateTime.Now;
+        }
+
+        app.MapPost("/Registration/UserExists", async (HttpContext c) =>
+        {
+            var model = await Body<Newtonsoft.Json.Linq.JObject>(c.Request);
+            return Anonymous(c) ? Json(users.ContainsKey((string?)model["Email"] ?? "")) : Error(401, "Missing or invalid access token.");
+        });
+
+        app.MapPost("/Registration/NewAccount", async (HttpContext c) =>
+        {
+            var model = await Body<Newtonsoft.Json.Linq.JObject>(c.Request);
+            if (!Anonymous(c))
+                return Error(401, "Missing or invalid access token.");
+            if (!users.TryAdd((string?)model["Email"] ?? "", (string?)model["Password"] ?? ""))
+                return Error(409, "A user with this e-mail already exists.");
+            return Json(true);
+        });
 
         // Sales payments are filtered on the stored payment (DocumentId) and given as list models.
         app.MapGet("/DocumentPayments/Sales", (HttpContext c) => Run(c, a =>

@@ -65,6 +65,8 @@ public class Contact
 {
     public int Id { get; set; }
     public Guid AddressIdg { get; set; }
+    [Newtonsoft.Json.JsonIgnore]
+    public bool Disabled { get; set; }
 }
 
 public class Store

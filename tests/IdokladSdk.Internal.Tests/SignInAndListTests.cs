@@ -72,6 +72,19 @@ public class SignInAndListTests : IClassFixture<IdokladServerFixture>
     }
 
     [Fact]
+    public async Task ClientCredentialsSignIn_ReachesTheRegistrationApi()
+    {
+        var api = new PrivateDokladApi(new PrivateApiContext(new PrivateApiSettings
+        {
+            AppName = "Tests", AppVersion = "1", DokladConfiguration = _server.Configuration, HttpClient = _server.HttpClient,
+            Authentication = new PrivateClientCredentialsAuthentication(IdokladServerFixture.ClientId, IdokladServerFixture.ClientSecret)
+        }));
+
+        Assert.True(await api.AccountRegistrationClient.UserExistsAsync(new Models.Registration.UserExistsPostModel { Email = IdokladServerFixture.UserName }).CheckResult());
+        Assert.False(await api.AccountRegistrationClient.UserExistsAsync(new Models.Registration.UserExistsPostModel { Email = "nobody@example.com" }).CheckResult());
+    }
+
+    [Fact]
     public async Task DocumentList_AppliesFilterSortAndPaging()
     {
         var api = await SignInAsync(1);
