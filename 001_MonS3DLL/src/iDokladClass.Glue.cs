@@ -6,15 +6,6 @@ namespace MonS3DLL
     internal partial class iDokladClass
     {
         /// <summary>
-        /// Refresh token handed in and error text of one agenda choice.
-        /// </summary>
-        internal struct CRPosilaniChoosen
-        {
-            public string refreshToken;
-            public string textChyby;
-        }
-
-        /// <summary>
         /// One agenda choice (FuncIDokladChooseAgenda) giving the new refresh token and the error text.
         /// </summary>
         static bool ChooseAgendaWithRetryTask(int agendaId, string appVersion, string userName, string password, string refreshToken, out string newRefreshToken, out string textChyby)
