@@ -320,9 +320,14 @@ namespace MonS3DLL
             {
                 // Začátek cyklu zkoušení prohlížečů.
                 List<string> names = new List<string>();
+                string driverSetting = WebBrowserUpdateClass.GetDriverPathSetting();
                 // Each subfolder of the browser's driver directory is one downloaded driver
-                // version. An empty folder throws E001 instead of falling back to the shell.
-                names.AddRange(from d in Directory.GetDirectories(directory) select new DirectoryInfo(d).Name);
+                // version (or the one driver the settings name). An empty folder throws E001
+                // instead of falling back to the shell.
+                if (!string.IsNullOrEmpty(driverSetting))
+                    names.Add(driverSetting);
+                else
+                    names.AddRange(from d in Directory.GetDirectories(directory) select new DirectoryInfo(d).Name);
                 if (names.Count == 0)
                     throw new Exception("E001");
                 List<SortArrClass> list = new List<SortArrClass>();
@@ -336,7 +341,8 @@ namespace MonS3DLL
                 for (int i = list.Count - 1; i >= 0; i--)
                 {
                     string workVersion = directory + "\\" + list[i].OriginalName;
-                    string driverpath = workVersion + "\\" + (Environment.Is64BitOperatingSystem ? "X64" : "X32") + "\\" + WebBrowserUpdateClass.GetBinaryName(enumBrowser) + ".exe";
+                    string driverpath = !string.IsNullOrEmpty(driverSetting) ? driverSetting :
+                        workVersion + "\\" + (Environment.Is64BitOperatingSystem ? "X64" : "X32") + "\\" + WebBrowserUpdateClass.GetBinaryName(enumBrowser) + ".exe";
                     // CHOROME
                     if (enabledChrome)
                     {
@@ -346,6 +352,7 @@ namespace MonS3DLL
                         // mismatched driver can still start.
                         service.DisableBuildCheck = true;
                         ChromeOptions chOptions = new ChromeOptions();
+                        chOptions.AddArguments(WebBrowserUpdateClass.GetBrowserArgumentsSetting());
                         // Copies the user's download folder and prompt settings into the fresh
                         // automation profile, so files land where the user normally saves them.
                         if (GetChromiumPref(@"Google\Chrome\User Data\Default\Preferences", out string dir, out bool valid, out bool value, out bool valid1, out bool value1))

@@ -5,6 +5,7 @@ using WebDriverManager.Helpers;
 using System.Diagnostics;
 using WebDriverManager.DriverConfigs.Impl;
 using System.IO;
+using System.Configuration;
 
 namespace MonS3DLL
 {
@@ -16,6 +17,8 @@ namespace MonS3DLL
         /// </summary>
         public static void Download(IDriverConfig config, string binary)
         {
+            // A driver named in the settings is used as it is; nothing is downloaded.
+            if (!string.IsNullOrEmpty(GetDriverPathSetting())) return;
             KillDriver(binary);
             Architecture architecture = Environment.Is64BitOperatingSystem ? Architecture.X64 : Architecture.X32;
             PrepareDirectoryAndSet();
@@ -82,6 +85,22 @@ namespace MonS3DLL
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ExampleVendor");
         }
 
+
+        /// <summary>
+        /// Driver set in the host's .config (appSettings WebDriverPath), used instead of the downloaded ones.
+        /// </summary>
+        public static string GetDriverPathSetting()
+        {
+            return ConfigurationManager.AppSettings["WebDriverPath"];
+        }
+
+        /// <summary>
+        /// Extra browser arguments from the host's .config (appSettings WebBrowserArguments, separated by ';').
+        /// </summary>
+        public static string[] GetBrowserArgumentsSetting()
+        {
+            return (ConfigurationManager.AppSettings["WebBrowserArguments"] ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+        }
 
         public static string GetBinaryName(EnumBrowser enumBrowser)
         {
