@@ -62,7 +62,8 @@ namespace MonS3DLL.Outside.Tests
         public void Dispose()
         {
             try { CallOk("FuncFinalize"); } catch (Exception) { }
-            AppDomain.Unload(domain);
+            // The domain is left to the end of the process: Mono's AppDomain.Unload brings the test host down
+            // while other domains run (threads of the HTTP and WinForms stacks still live in it).
             try { Directory.Delete(WorkDir, true); } catch (IOException) { }
         }
     }

@@ -43,8 +43,9 @@ namespace MonS3DLL.OAuth20
             await webView.EnsureCoreWebView2Async(environment);
             
             // Navigating to the logout page first, then clearing cookies, makes each login start
-            // without an existing session. The first NavigationCompleted is for this page.
-            var siteLogout = new Uri("https://www.office.com/estslogout");
+            // without an existing session. The first NavigationCompleted is for this page. The
+            // host's .config may name another logout page (appSettings OAuth20LogoutURL).
+            var siteLogout = new Uri(System.Configuration.ConfigurationManager.AppSettings["OAuth20LogoutURL"] ?? "https://www.office.com/estslogout");
             webView.Source = siteLogout;
             webView.CoreWebView2.CookieManager.DeleteAllCookies();
 
