@@ -10,9 +10,10 @@ namespace MonS3DLLHost
     /// Does the accounting program's part: builds the request for one function from the command
     /// line, calls MainClass.CallFunction, prints the reply and hands the buffer back to
     /// FreeFunctionMem. Like the accounting program, it finds the library's three entry points
-    /// by name at run time.
+    /// by name at run time. Several calls separated by "+" run one after another in the same
+    /// process, as the accounting program keeps the library loaded (e.g. a token, then a query).
     ///
-    ///   mono MonS3DLLHost.exe FuncName [type:value ...]
+    ///   mono MonS3DLLHost.exe FuncName [type:value ...] [+ FuncName [type:value ...] ...]
     ///
     /// types: bool byte word int int64 card ext curr str date time datetime data(=file path) array(=count)
     /// </summary>
@@ -33,8 +34,21 @@ namespace MonS3DLLHost
             }
             Console.WriteLine("library version " + mainClass.GetMethod("GetVersion").Invoke(null, null));
 
-            HostRequest request = new HostRequest(args[0]);
-            for (int i = 1; i < args.Length; i++)
+            int start = 0;
+            for (int end = 0; end <= args.Length; end++)
+            {
+                if (end < args.Length && args[end] != "+") continue;
+                int result = Call(mainClass, args, start, end);
+                if (result != 0) return result;
+                start = end + 1;
+            }
+            return 0;
+        }
+
+        private static int Call(Type mainClass, string[] args, int start, int end)
+        {
+            HostRequest request = new HostRequest(args[start]);
+            for (int i = start + 1; i < end; i++)
                 AddArg(request, args[i]);
 
             IntPtr input = request.ToHGlobal();
