@@ -117,7 +117,7 @@ public sealed class WindowsBackgroundService : BackgroundService
             foreach (var entry in archive.Entries.Where(_ => _.Name.EndsWith(".dll")))
             {
                 using var entryStream = new MemoryStream();
-                var targetPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), @"Sollaren\S3Api", entry.Name);
+                var targetPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Sollaren", "S3Api", entry.Name);
 
                 await entry.Open().CopyToAsync(entryStream);
                 await File.WriteAllBytesAsync(targetPath, entryStream.ToArray(), token);
@@ -192,6 +192,6 @@ public sealed class WindowsBackgroundService : BackgroundService
 
     static int GetUniqueIntFromVersion(System.Version version)
     {
-        return version.Major * 1_000_000 + version.Minor * 10_000 + version.Build * 100 + version.Revision;
+        return version.Major * 1_000_000 + version.Minor * 10_000 + Math.Max(version.Build, 0) * 100 + Math.Max(version.Revision, 0);
     }
 }
