@@ -99,7 +99,7 @@ public sealed class UpdateServiceTests : IClassFixture<AzuriteFixture>, IDisposa
         settings["UpdateConfig"]!["LocalVersion"] = localVersion;
         File.WriteAllText(Path.Combine(RunFolder, "appsettings.json"), settings.ToJsonString());
 
-        var start = new ProcessStartInfo("dotnet")
+        var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
         {
             WorkingDirectory = RunFolder,
             RedirectStandardOutput = true,
