@@ -247,12 +247,9 @@ public class Startup
                  // A fixed issuer is used so tokens don't depend on the host or port the request
                  // came in on.
                  options.IssuerUri = "https://s3api.example";
-                 // Tokens get the static audience claim, so resources can validate them without
-                 // per-API resources.
-                 options.EmitStaticAudienceClaim = true;
              })
             .AddInMemoryIdentityResources(Config.IdentityResources)
-            .AddInMemoryApiScopes(Config.ApiScopes)
+            .AddInMemoryApiResources(Config.ApiScopes)
             .AddCustomTokenRequestValidator<AppIdRequestValidator>()
             .AddProfileService<ProfileService>()
             .AddResourceOwnerValidator<ResourceOwnerPasswordValidator>();

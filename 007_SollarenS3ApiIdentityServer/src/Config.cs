@@ -9,8 +9,8 @@ namespace Sollaren.S3Api.IdentityServer
             new IdentityResources.OpenId()
         };
 
-        public static IEnumerable<ApiScope> ApiScopes => new[] {
-            new ApiScope("s3api", "The public S3 API"),
+        public static IEnumerable<ApiResource> ApiScopes => new[] {
+            new ApiResource("s3api", "The public S3 API"),
         };
     }
 }

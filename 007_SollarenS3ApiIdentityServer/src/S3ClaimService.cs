@@ -23,7 +23,7 @@ namespace Sollaren.S3Api.IdentityServer
             _userInfoService = userInfoService;
         }
 
-        public override Task<IEnumerable<Claim>> GetAccessTokenClaimsAsync(ClaimsPrincipal subject, ResourceValidationResult resourceResult, ValidatedRequest request)
+        public override Task<IEnumerable<Claim>> GetAccessTokenClaimsAsync(ClaimsPrincipal subject, IdentityServer4.Models.Resources resourceResult, ValidatedRequest request)
         {
             if (request is ValidatedTokenRequest client && client.GrantType == GrantType.ClientCredentials)
             {

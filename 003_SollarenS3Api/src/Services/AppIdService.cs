@@ -25,11 +25,11 @@ namespace Sollaren.S3Api.Services
                 // therefore returns false while appId still holds the decoded text.
                 appId = Encoding.UTF8.GetString(plainBytes);
 
-                ECDsaCng dsaCsp = new ECDsaCng(256);
+                using ECDsa dsaCsp = ECDsa.Create();
                 dsaCsp.ImportSubjectPublicKeyInfo(Convert.FromBase64String(_publicKey), out _);
 
-                //// verify the buffer against the signature using default hash algorithm
-                if (dsaCsp.VerifyData(plainBytes, signature))
+                //// verify the buffer against the signature using SHA-256 (the default hash algorithm of ECDsaCng)
+                if (dsaCsp.VerifyData(plainBytes, signature, HashAlgorithmName.SHA256))
                 {
                     return true;
                 }
