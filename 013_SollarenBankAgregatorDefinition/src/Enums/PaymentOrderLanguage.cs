@@ -17,5 +17,10 @@ namespace Sollaren.BankAgregator.Definition.Enums
         /// </summary>
         [EnumMember(Value = "sk")]
         Sk = 1,
+        /// <summary>
+        /// angličtina
+        /// </summary>
+        [EnumMember(Value = "en")]
+        English = 2,
     }
 }

@@ -8,7 +8,7 @@ public record PostAccountPaymentOrder
     /// <summary>
     /// Only the Slovak and English enum names pass validation, even if the enum holds more.
     /// </summary>
-    [JsonPropertyName("language"), StringValidation(Values = [nameof(PaymentOrderLanguage.Slovak), nameof(PaymentOrderLanguage.English)])]
+    [JsonPropertyName("language"), StringValidation(Values = [nameof(PaymentOrderLanguage.Sk), nameof(PaymentOrderLanguage.English)])]
     public PaymentOrderLanguage Language { get; set; }
 
     [JsonPropertyName("paymentService")]

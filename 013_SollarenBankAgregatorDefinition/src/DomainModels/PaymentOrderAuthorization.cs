@@ -1,0 +1,8 @@
+namespace Sollaren.BankAgregator.Definition.DomainModels;
+
+public record PaymentOrderAuthorization
+{
+    public string? PaymentId { get; set; }
+
+    public string? Hash { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Sollaren.BankAgregator.Definition.DomainModels;
+
+public record PaymentOrderResult
+{
+    public IEnumerable<PaymentOrderItemResult>? Items { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Sollaren.BankAgregator.Definition.DomainModels;
+
+public record PaymentOrderStatusResult
+{
+    public string? Data { get; set; }
+}

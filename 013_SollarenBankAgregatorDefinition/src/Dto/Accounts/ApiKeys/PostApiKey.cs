@@ -1,0 +1,3 @@
+namespace Sollaren.BankAgregator.Definition.Dto.Accounts.ApiKeys;
+
+public record PostApiKey : BasePostPutApiKey;

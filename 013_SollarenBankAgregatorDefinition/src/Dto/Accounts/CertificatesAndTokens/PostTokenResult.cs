@@ -1,0 +1,3 @@
+namespace Sollaren.BankAgregator.Definition.Dto.Accounts.CertificatesAndTokens;
+
+public record PostTokenResult : BasePostPutCertificateResult;

@@ -1,0 +1,9 @@
+using System.Text.Json.Serialization;
+
+namespace Sollaren.BankAgregator.Definition.Dto.Accounts;
+
+public record PostAccountResult
+{
+    [JsonPropertyName("accountId")]
+    public Guid AccountId { get; set; }
+}

@@ -1,0 +1,3 @@
+namespace Sollaren.BankAgregator.Definition.Dto.Accounts.Statements;
+
+public class AccountStatementsResult : List<AccountStatements>;

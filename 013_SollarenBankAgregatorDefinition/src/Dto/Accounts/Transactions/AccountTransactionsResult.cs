@@ -1,0 +1,3 @@
+namespace Sollaren.BankAgregator.Definition.Dto.Accounts.Transactions;
+
+public class AccountTransactionsResult : List<AccountTransactions>;
