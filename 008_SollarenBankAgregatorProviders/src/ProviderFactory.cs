@@ -23,9 +23,9 @@ public class ProviderFactory : IProviderFactory
     {
         switch (bank)
         {
-            case Banks.Erste: return _serviceProvider.GetService<IErsteProvider>();
-            case Banks.Raiffeisen: return _serviceProvider.GetService<IRaiffeisenBankProvider>();
-            case Banks.Tatra: return _serviceProvider.GetService<ITatraBankProvider>();
+            case Banks.ErsteBank: return _serviceProvider.GetService<IErsteProvider>();
+            case Banks.Raiffeisenbank: return _serviceProvider.GetService<IRaiffeisenBankProvider>();
+            case Banks.TatraBank: return _serviceProvider.GetService<ITatraBankProvider>();
         }
 
         // Reached for any Banks value without a case above.

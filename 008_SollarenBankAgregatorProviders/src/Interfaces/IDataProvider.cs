@@ -23,7 +23,7 @@ public interface IDataProvider
     /// <summary>
     /// Looks up stored accounts for one registration bank by IBAN and bank account id pairs.
     /// </summary>
-    Task<IEnumerable<Account>> GetAccountsAsync(Banks registrationBank, IEnumerable<(string iban, string accountId)> accounts, CancellationToken cancellationToken);
+    Task<IEnumerable<Account>> GetAccountsAsync(Banks registrationBank, IEnumerable<(string Iban, string Currency)> accounts, CancellationToken cancellationToken);
     Task<IEnumerable<Account>> GetAccountsAsync(IEnumerable<Guid> accountIds, CancellationToken cancellationToken);
 
     Task<IEnumerable<Account>> GetAccountsAsync(CancellationToken cancellationToken);

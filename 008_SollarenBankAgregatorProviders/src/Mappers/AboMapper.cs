@@ -65,7 +65,7 @@ public class AboMapper : IAboMapper
     {
         // Kb account numbers are expected in a reordered 16-character layout and are put back into
         // order here; a shorter string throws IndexOutOfRangeException.
-        if (bank == Banks.Kb)
+        if (bank == Banks.KB)
         {
             accountNumber = string.Concat(accountNumber[10], accountNumber[11], accountNumber[12], accountNumber[13], accountNumber[14], accountNumber[15],
                                           accountNumber[4], accountNumber[5], accountNumber[6], accountNumber[7], accountNumber[8], accountNumber[3],
@@ -78,29 +78,29 @@ public class AboMapper : IAboMapper
 
     private static TransactionType MapTransactionType(AboTransactionDetail transaction, Banks registrationBank)
     {
-        if (registrationBank == Banks.Kb)
+        if (registrationBank == Banks.KB)
         {
             // Codes differ by bank: Kb counts 1 and 4 as incoming, other banks count 1 and 5; any
             // other or unknown code is taken as outgoing.
             return transaction.AccountingCode switch
             {
-                "1" => TransactionType.In,
-                "4" => TransactionType.In,
-                _ => TransactionType.Out,
+                "1" => TransactionType.Income,
+                "4" => TransactionType.Income,
+                _ => TransactionType.Expense,
             };
         }
 
         return transaction.AccountingCode switch
         {
-            "1" => TransactionType.In,
-            "5" => TransactionType.In,
-            _ => TransactionType.Out,
+            "1" => TransactionType.Income,
+            "5" => TransactionType.Income,
+            _ => TransactionType.Expense,
         };
     }
 
     private static string MapTransactionTypeDescription(AboTransactionDetail transaction, Banks registrationBank)
     {
-        if (registrationBank == Banks.Kb)
+        if (registrationBank == Banks.KB)
         {
             // Unknown codes give a null description.
             return transaction.AccountingCode switch

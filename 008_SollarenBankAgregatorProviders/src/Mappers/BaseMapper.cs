@@ -147,9 +147,9 @@ public abstract class BaseMapper : IBaseMapper
 	static string MapInstrId(Banks regBank, string itemNumber, DateOnly? date, string iban, string paymentNumber, int idx)
 	{
 		if (!string.IsNullOrWhiteSpace(itemNumber))
-			return itemNumber.Cut(regBank == Banks.RB ? 16 : 35);
+			return itemNumber.Cut(regBank == Banks.Raiffeisenbank ? 16 : 35);
 
-		return regBank == Banks.RB ? (date?.ToString("yyMMdd") ?? "000000")
+		return regBank == Banks.Raiffeisenbank ? (date?.ToString("yyMMdd") ?? "000000")
 			+ paymentNumber.CutOrPad(5, '0', StringExtensions.GenerateId(5))
 			+ idx.ToString().CutOrPad(5, '0') :
 			MapPmtInfId(paymentNumber, date, iban, idx);

@@ -532,7 +532,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // When the payer covers the bank commission (cost code BN2) the charges account is
             // always 16 zeros. A null charge value does not match here, so it takes the account or
             // IBAN branch.
-            if (detailsOfCharges != Enums.Charge.OurPaysBankCommission)
+            if (detailsOfCharges != Enums.Charge.SHA)
             {
                 if (!string.IsNullOrEmpty(accountId))
                 {
@@ -702,9 +702,9 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // the field.
             return detailsOfCharges switch
             {
-                Enums.Charge.OurServices => "OUR",
-                Enums.Charge.OurPaysBankCommission => "BN2",
-                Enums.Charge.PayerServices => "BN1",
+                Enums.Charge.OUR => "OUR",
+                Enums.Charge.SHA => "BN2",
+                Enums.Charge.BEN => "BN1",
                 _ => "   ",
             };
         }

@@ -12,6 +12,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
     using Account = Sollaren.BankAgregator.Definition.DomainModels.Account;
     using ErsteAccount = Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Account.Account;
     using ErsteStatement = Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Statements.Statement;
+    using Transaction = Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Transaction.Transaction;
     using SinglePayment = Sollaren.BankAgregator.Providers.Clients.Erste.Models.Payments.SinglePayment;
     using Statement = Sollaren.BankAgregator.Definition.DomainModels.Statement;
 
@@ -32,7 +33,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // the balance-related fields stay null.
             return new Account(
                 Guid.Empty,
-                Banks.Erste,
+                Banks.ErsteBank,
                 ersteAccount.Identification.Other,
                 null,
                 ersteAccount.Identification.Iban,

@@ -369,7 +369,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
                     {
                         // Charge bearer and creditor details are sent only for SEPA and FOREIGN
                         // items. Other payment types leave them unset.
-                        mc.Condition(dm => dm.PaymentType == PaymentType.SEPA || dm.PaymentType == PaymentType.FOREIGN);
+                        mc.Condition(dm => dm.PaymentType == PaymentType.SepaPayment || dm.PaymentType == PaymentType.ForeignPayment);
                         mc.MapFrom(dm => MapSinglePaymentChargeBearer(dm));
                     }
                 )
@@ -381,7 +381,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
                     dest => dest.Creditor,
                     mc =>
                     {
-                        mc.Condition(dm => dm.PaymentType == PaymentType.SEPA || dm.PaymentType == PaymentType.FOREIGN);
+                        mc.Condition(dm => dm.PaymentType == PaymentType.SepaPayment || dm.PaymentType == PaymentType.ForeignPayment);
                         mc.MapFrom(dm => MapSinglePaymentCreditor(dm));
                     }
                 )
@@ -614,8 +614,8 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // Any indicator other than CRDT is treated as a debit.
             return api.CreditDebitIndicator switch
             {
-                CreditDebitIndicator.CRDT => TransactionType.Credit,
-                _ => TransactionType.Debet
+                CreditDebitIndicator.CRDT => TransactionType.Income,
+                _ => TransactionType.Expense
             };
         }
 
@@ -667,7 +667,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             string endToEndIdentification = null;
             var instructionIdentification = dm.ItemNumber;
 
-            if (dm.PaymentType == PaymentType.SEPA)
+            if (dm.PaymentType == PaymentType.SepaPayment)
             {
                 // SEPA items carry their symbols in the end-to-end identification, each part led
                 // by the separator. For example, VS 123, SS 45 and KS 308 give
@@ -851,7 +851,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         {
             // Structured remittance is used only for DOMESTIC items that carry at least one
             // symbol. SEPA items carry their symbols in the end-to-end identification instead.
-            return dm.PaymentType == PaymentType.DOMESTIC
+            return dm.PaymentType == PaymentType.DomesticPayment
                 && (!string.IsNullOrEmpty(dm.VariableSymbol) || !string.IsNullOrEmpty(dm.SpecificSymbol) || !string.IsNullOrEmpty(dm.ConstantSymbol));
         }
 

@@ -1,6 +1,8 @@
 using AutoMapper;
 using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Providers.Clients.RaiffeisenBank.Models.Transactions;
+using AccountTransactions = Sollaren.BankAgregator.Definition.DomainModels.AccountTransactions;
+using Transaction = Sollaren.BankAgregator.Providers.Clients.RaiffeisenBank.Models.Transactions.Transaction;
 using Sollaren.BankAgregator.Providers.Interfaces.Mappers;
 
 namespace Sollaren.BankAgregator.Providers.Mappers;

@@ -130,7 +130,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
 
         private static TransactionType MapType(decimal amount)
         {
-            return amount >= 0 ? TransactionType.Debit : TransactionType.Credit;
+            return amount >= 0 ? TransactionType.Expense : TransactionType.Income;
         }
     }
 }

@@ -297,7 +297,7 @@ public class SepaCamtMapperProfile : Profile
 
     private static TransactionType MapType(ReportEntry2 entry)
     {
-        return IsCrdtEntry(entry) ? TransactionType.Credit : TransactionType.Debit;
+        return IsCrdtEntry(entry) ? TransactionType.Income : TransactionType.Expense;
     }
 
     private static string? MapTypeDescription(ReportEntry2 entry)

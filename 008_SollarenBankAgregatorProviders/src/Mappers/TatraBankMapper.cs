@@ -21,7 +21,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         {
             return new Account(
                 Guid.Empty,
-                Banks.Unknow,
+                Banks.TatraBank,
                 null,
                 null,
                 account.AccountReference.Iban,
@@ -76,7 +76,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
 
         private static string? MapPostEndToEndIdentification(PaymentType paymentType, string variableSymbol, string specificSymbol, string constantSymbol)
         {
-            if (paymentType != PaymentType.Remittance)
+            if (paymentType != PaymentType.ForeignPayment)
             {
                 return null;
             }

@@ -3,6 +3,7 @@ using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Definition.Enums;
 using Sollaren.BankAgregator.Providers.Clients.TatraBank.Models.Payments;
 using Sollaren.BankAgregator.Providers.Clients.TatraBank.Models.Transactions;
+using AccountInfo = Sollaren.BankAgregator.Definition.DomainModels.AccountInfo;
 
 namespace Sollaren.BankAgregator.Providers.Mappers
 {
@@ -94,7 +95,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
                 {
                     // The address is sent for every Abroad payment. For other payments it is sent
                     // only when a country code is given.
-                    mc.Condition(a => a.PaymentType == PaymentType.Abroad || !string.IsNullOrEmpty(a.CountryCode));
+                    mc.Condition(a => a.PaymentType == PaymentType.ForeignPayment || !string.IsNullOrEmpty(a.CountryCode));
                     mc.MapFrom(api => MapPostCreditorAddress(api));
                 })
                 .ForMember(_ => _.ChargeBearer, mc => mc.MapFrom(api => MapPostChargeBearer(api.DetailsOfCharges)))
@@ -157,10 +158,10 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         {
             if (transactionAmount.Amount >= 0)
             {
-                return TransactionType.Credit;
+                return TransactionType.Income;
             }
 
-            return TransactionType.Debet;
+            return TransactionType.Expense;
         }
 
         private static string MapTypeDescription(TransactionAmount transactionAmount)
@@ -247,7 +248,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
 
             //35 - reported length for InCzk
             //25 - reported length for other payments
-            int maxLength = item.PaymentType == PaymentType.InCzk ? 35 : 25;
+            int maxLength = item.PaymentType == PaymentType.DomesticPayment ? 35 : 25;
 
             string streetName = null;
 
@@ -318,8 +319,8 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // A null or unknown charge option falls back to shared charges.
             return detailsOfCharges switch
             {
-                Charge.Debit => "DEBT",
-                Charge.Credit => "CRED",
+                Charge.OUR => "DEBT",
+                Charge.BEN => "CRED",
                 _ => "SHAR"
             };
         }

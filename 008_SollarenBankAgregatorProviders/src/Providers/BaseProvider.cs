@@ -84,7 +84,7 @@ public abstract class BaseProvider<TBankClient, TMapper> : IProvider, IDisposabl
 		// A manually entered identification is accepted with no expiry check; a consent request
 		// only while ValidTo is later than the current UTC time. The first match in the returned
 		// order wins.
-		ExternalIdentification? externalIdentification = (await DataProvider.GetAccountValidExternalIdentificationsAsync(accountId, cancellationToken)).FirstOrDefault(ei => ei.TypeExtIdent == ExternalIdentificationType.ManuallyEntered || (ei.TypeExtIdent == ExternalIdentificationType.ConsentRequest && ei.ValidTo > DateTimeService.UtcNow));
+		ExternalIdentification? externalIdentification = (await DataProvider.GetAccountValidExternalIdentificationsAsync(accountId, cancellationToken)).FirstOrDefault(ei => ei.TypeExtIdent == ExternalIdentificationType.WithoutConsent || (ei.TypeExtIdent == ExternalIdentificationType.WithConsent && ei.ValidTo > DateTimeService.UtcNow));
 		// This is reached only when nothing matched, so externalIdentification is null here and
 		// the exception always carries the default ValidTo.
 		return externalIdentification ?? throw new ExternalIdentificationAlreadyExpiredException(externalIdentification?.ValidTo ?? default);

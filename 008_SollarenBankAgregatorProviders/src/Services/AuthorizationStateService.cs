@@ -19,7 +19,7 @@ public record AuthorizationState(AuthGuid OAuthGuid, AuthState State, ErrorCode?
 /// </summary>
 public class AuthorizationStateService : IAuthorizationStateService
 {
-    private static readonly AuthState[] InvalidAuthStates = new[] { AuthState.Error, AuthState.Expired };
+    private static readonly AuthState[] InvalidAuthStates = new[] { AuthState.Rejected, AuthState.Expired };
 
     /// <summary>
     /// Error states live only in memory, so they are lost on restart and stored authorizations are
@@ -45,7 +45,7 @@ public class AuthorizationStateService : IAuthorizationStateService
     {
         // A pending callback wins over any recorded error for the same id.
         if (_oAuthCallBackHandler.IsOAuthCallBackRegistered(authorizationId))
-            return new AuthorizationState(authorizationId, AuthState.AuthenticationInProgress, null, null);
+            return new AuthorizationState(authorizationId, AuthState.Processing, null, null);
 
         if (_states.TryGetValue(authorizationId, out var state))
             return state;
@@ -54,13 +54,13 @@ public class AuthorizationStateService : IAuthorizationStateService
         
         // No stored authorization is reported as Error without a code or message.
         if(authorization is null)
-            return new AuthorizationState(authorizationId, AuthState.Error, null, null);
+            return new AuthorizationState(authorizationId, AuthState.Rejected, null, null);
 
         // Compared against UTC now; a ValidTo exactly equal to now still counts as valid.
         if (authorization.ValidTo < _dateTimeService.UtcNow)
             return new AuthorizationState(authorizationId, AuthState.Expired, null, null);
 
-        return new AuthorizationState(authorizationId, AuthState.SynchronizationPossible, null, null);
+        return new AuthorizationState(authorizationId, AuthState.Done, null, null);
     }
 
     public void SetErrorState(AuthGuid authorizationId, ErrorCode errorCode, string errorMessage, AuthState authState)

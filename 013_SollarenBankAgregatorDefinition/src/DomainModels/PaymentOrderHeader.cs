@@ -20,7 +20,7 @@ public record PaymentOrderHeader
     public string? Bic { get; set; }
 
     [XmlElement(ElementName = "date")]
-    public DateTime Date { get; set; }
+    public DateOnly? Date { get; set; }
 
     [XmlElement(ElementName = "currency")]
     public string? Currency { get; set; }

@@ -4,7 +4,7 @@ public record PaymentOrderItemResult
 {
     public string? InstructionIdentification { get; set; }
 
-    public int Status { get; set; }
+    public System.Net.HttpStatusCode Status { get; set; }
 
     public string? Data { get; set; }
 }

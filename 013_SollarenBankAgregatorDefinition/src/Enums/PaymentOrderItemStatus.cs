@@ -1,11 +1,18 @@
 namespace Sollaren.BankAgregator.Definition.Enums
 {
     /// <summary>
-    /// výsledek odeslání jedné položky příkazu
+    /// stav odeslání jedné položky příkazu (HTTP stav odpovědi banky)
     /// </summary>
     public enum PaymentOrderItemStatus
     {
-        Accepted = 0,
-        Rejected = 1
+        Ok = 200,
+        Created = 201,
+        Accepted = 202,
+        BadRequest = 400,
+        Unauthorized = 401,
+        Forbidden = 403,
+        NotFound = 404,
+        Conflict = 409,
+        InternalServerError = 500,
     }
 }

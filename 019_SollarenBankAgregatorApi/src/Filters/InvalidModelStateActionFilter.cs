@@ -21,7 +21,7 @@ public class InvalidModelStateActionFilter : IAsyncActionFilter
                 .Where(a => a.Key.StartsWith("$"))
                 .SelectMany(a => a.Value.Errors.Select(c => c.ErrorMessage)));
             
-            throw new InvalidModelException(BankAgregator.Definition.Enums.ErrorCode.ModelValidationError, errorMessage);
+            throw new InvalidModelException(BankAgregator.Definition.Enums.ErrorCode.InvalidJsonModel, errorMessage);
         }
 
         await next();

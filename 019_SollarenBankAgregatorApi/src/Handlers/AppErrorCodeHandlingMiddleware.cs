@@ -130,13 +130,13 @@ public class AppErrorCodeHandlingMiddleware(RequestDelegate next, ILogger<AppErr
             // bank value needs its own case and field.
             switch (bank)
             {
-                case Banks.Erste:
+                case Banks.ErsteBank:
                     response.ErsteResponse = bankResponse;
                     break;
-                case Banks.RB:
+                case Banks.Raiffeisenbank:
                     response.RbResponse = bankResponse;
                     break;
-                case Banks.Tatra:
+                case Banks.TatraBank:
                     response.TatraResponse = bankResponse;
                     break;
             }
@@ -177,7 +177,7 @@ public class AppErrorCodeHandlingMiddleware(RequestDelegate next, ILogger<AppErr
         ErrorCode.MissingCertificateFileContent => ErrorCodeResource.MissingCertificateFileContent,
         ErrorCode.FailedToLoadCertificateContentFromFile => ErrorCodeResource.FailedToLoadCertificateContentFromFile,
         ErrorCode.AuthorizationNotSupported => string.Format(ErrorCodeResource.AuthorizationNotSupported, attempedValue),
-        ErrorCode.FromDateGreatherOrEqualThenToDate => ErrorCodeResource.FromDateGreatherOrEqualThenToDate,
+        ErrorCode.FromDateGreatherThenToDate => ErrorCodeResource.FromDateGreatherOrEqualThenToDate,
         ErrorCode.DateGreatherThenCurrentDate => ErrorCodeResource.DateGreatherThenCurrentDate,
         ErrorCode.PaymentOrderBodyEmptyList => ErrorCodeResource.PaymentOrderBodyEmptyList,
         ErrorCode.PaymentOrderInvalid => ErrorCodeResource.PaymentOrderInvalid,

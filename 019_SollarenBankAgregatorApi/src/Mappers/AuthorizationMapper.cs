@@ -107,7 +107,7 @@ public class AuthorizationMapper : IAuthorizationMapper
         return new Create.Authorization
         (
             accountId: accountId,
-            typeAuth: Definition.Enums.TypeAuth.Cert,
+            typeAuth: Definition.Enums.TypeAuth.Certificate,
             certificateContent: postCertificate.CertificateContent,
             certificatePassword: postCertificate.Password,
             refreshToken: null,
@@ -139,7 +139,7 @@ public class AuthorizationMapper : IAuthorizationMapper
         {
             Id = id,
             AccountId = accountId,
-            TypeAuth = Definition.Enums.TypeAuth.Cert,
+            TypeAuth = Definition.Enums.TypeAuth.Certificate,
             CertificateContent = putCertificate.CertificateContent,
             CertificatePassword = putCertificate.Password,
             RefreshToken = null,
@@ -164,7 +164,7 @@ public class AuthorizationMapper : IAuthorizationMapper
         return new Create.Authorization
         (
             accountId: accountId,
-            typeAuth: Definition.Enums.TypeAuth.Token,
+            typeAuth: Definition.Enums.TypeAuth.RefreshToken,
             certificateContent: null,
             certificatePassword: null,
             refreshToken: postToken.RefreshToken,
@@ -192,7 +192,7 @@ public class AuthorizationMapper : IAuthorizationMapper
         {
             Id = id,
             AccountId = accountId,
-            TypeAuth = Definition.Enums.TypeAuth.Token,
+            TypeAuth = Definition.Enums.TypeAuth.RefreshToken,
             CertificateContent = null,
             CertificatePassword = null,
             RefreshToken = putToken.RefreshToken,

@@ -29,13 +29,13 @@ public class PaymentOrderMapper : IPaymentOrderMapper
         // these three gives a result with all properties null.
         return new PostAccountPaymentOrderResult
         {
-            ErsteResult = bank == Banks.Erste
+            ErsteResult = bank == Banks.ErsteBank
                 ? MapErsteResult(paymentOrderResults)
                 : default,
             RaiffeisenbankResult = bank == Banks.Raiffeisenbank
                 ? MapRaiffeisenbankResult(paymentOrderResults)
                 : default,
-            TatraBankResult = bank == Banks.TatraBanka
+            TatraBankResult = bank == Banks.TatraBank
                 ? MapTatraBankResult(paymentOrderResults)
                 : default
         };
@@ -47,13 +47,13 @@ public class PaymentOrderMapper : IPaymentOrderMapper
     {
         return new GetAccountPaymentOrderStatusResult
         {
-            ErsteResult = bank == Banks.Erste
+            ErsteResult = bank == Banks.ErsteBank
                 ? MapErsteResult(paymentOrderStatusResult)
                 : default,
             RaiffeisenbankResult = bank == Banks.Raiffeisenbank
                 ? MapRaiffeisenbankResult(paymentOrderStatusResult)
                 : default,
-            TatraBankResult = bank == Banks.TatraBanka
+            TatraBankResult = bank == Banks.TatraBank
                 ? MapTatraBankResult(paymentOrderStatusResult)
                 : default
         };
@@ -69,10 +69,10 @@ public class PaymentOrderMapper : IPaymentOrderMapper
     {
         return new GetAccountPaymentOrderAuthorizationStatusResult
         {
-            ErsteResult = bank == Banks.Erste
+            ErsteResult = bank == Banks.ErsteBank
                 ? MapErsteResult(paymentOrderStatusAuthResult)
                 : default,
-            TatraBankResult = bank == Banks.TatraBanka
+            TatraBankResult = bank == Banks.TatraBank
                 ? MapTatraBankResult(paymentOrderStatusAuthResult)
                 : default
         };
@@ -108,7 +108,7 @@ public class PaymentOrderMapper : IPaymentOrderMapper
         // empty.
         return new PutAccountPaymentOrderAuthorizationResult
         {
-            ErsteResult = bank == Banks.Erste
+            ErsteResult = bank == Banks.ErsteBank
                 ? MapErsteResult(paymentOrderAuthorizationResult)
                 : default
         };

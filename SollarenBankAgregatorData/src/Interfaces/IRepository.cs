@@ -12,7 +12,7 @@ public interface IRepository<T>
 
     Task<T?> FirstOrDefaultAsync(Expression<Func<T, bool>> predicate, CancellationToken cancellationToken);
 
-    Task<IEnumerable<TResult>> GetAsync<TResult>(Expression<Func<T, bool>> predicate, Func<T, TResult> selector, CancellationToken cancellationToken);
+    Task<IEnumerable<TResult>> GetAsync<TResult>(Func<T, bool> predicate, Func<T, TResult> selector, CancellationToken cancellationToken);
 
     Task<IEnumerable<T>> GetAllAsync(CancellationToken cancellationToken);
 }

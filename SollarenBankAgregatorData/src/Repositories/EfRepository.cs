@@ -43,11 +43,15 @@ public abstract class EfRepository<T> : IRepository<T> where T : class
         return await context.Set<T>().AsNoTracking().FirstOrDefaultAsync(predicate, cancellationToken);
     }
 
-    public async Task<IEnumerable<TResult>> GetAsync<TResult>(Expression<Func<T, bool>> predicate, Func<T, TResult> selector, CancellationToken cancellationToken)
+    /// <summary>
+    /// The predicate is a delegate (callers use patterns an expression tree cannot hold), so the set
+    /// is read and filtered in memory.
+    /// </summary>
+    public async Task<IEnumerable<TResult>> GetAsync<TResult>(Func<T, bool> predicate, Func<T, TResult> selector, CancellationToken cancellationToken)
     {
         await using var context = _contextFactory.CreateDbContext();
-        var entities = await context.Set<T>().AsNoTracking().Where(predicate).ToListAsync(cancellationToken);
-        return entities.Select(selector).ToList();
+        var entities = await context.Set<T>().AsNoTracking().ToListAsync(cancellationToken);
+        return entities.Where(predicate).Select(selector).ToList();
     }
 
     public async Task<IEnumerable<T>> GetAllAsync(CancellationToken cancellationToken)

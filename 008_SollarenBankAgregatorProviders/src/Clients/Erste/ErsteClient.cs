@@ -9,8 +9,8 @@ using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Account;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Statements;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Transaction;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Payments;
-using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Payments.Language;
 using Sollaren.BankAgregator.Definition.Enums;
+using StatementFormat = Sollaren.BankAgregator.Definition.Enums.StatementFormat;
 using Sollaren.BankAgregator.Definition.Interfaces.Services;
 
 using System;
@@ -100,7 +100,7 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 
 			// A non-XML request queries all four ABO variants, each paged on its own, so the
 			// result holds one entry per variant even when a variant has no statements.
-			var uriFormats = format == StatementFormat.Xml ? new[] { "xml" } : new[] { "abo-standard", "abo-internal", "abo-standard-extended", "abo-internal-extended" };
+			var uriFormats = format == StatementFormat.XmlSepa ? new[] { "xml" } : new[] { "abo-standard", "abo-internal", "abo-standard-extended", "abo-internal-extended" };
 
 			var fromDate = from.ToString("yyyy-MM-dd");
 			var toDate = to.ToString("yyyy-MM-dd");

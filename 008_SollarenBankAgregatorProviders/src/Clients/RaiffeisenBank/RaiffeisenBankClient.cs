@@ -32,7 +32,7 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
     /// CFD and CFA batch texts are sent in this Central European encoding, unlike SEPA XML, which
     /// goes as UTF-8.
     /// </summary>
-    private static readonly Encoding ISO_8859_2 = Encoding.GetEncoding("ISO-8859-2");
+    private static readonly Encoding ISO_8859_2 = CodePagesEncodingProvider.Instance.GetEncoding("ISO-8859-2");
 
     public System.Uri BaseApiUri => new(Configuration.Host);
 
@@ -48,17 +48,17 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
         var serializer = new XmlSerializer(typeof(Document));
         serializer.Serialize(stringWriter, sepaV3PaymentOrders);
 
-        return PostPaymentsBatches(PaymentType.SepaPayments, stringWriter.ToString(), Encoding.UTF8, cToken);
+        return PostPaymentsBatches(PaymentType.SepaPayment, stringWriter.ToString(), Encoding.UTF8, cToken);
     }
 
     public Task<string> PostCfdPaymentsBatches(string cfdString, CancellationToken cToken)
     {
-        return PostPaymentsBatches(PaymentType.CfdPayments, cfdString, ISO_8859_2, cToken);
+        return PostPaymentsBatches(PaymentType.DomesticPayment, cfdString, ISO_8859_2, cToken);
     }
 
     public Task<string> PostCfaPaymentsBatches(string cfaString, CancellationToken cToken)
     {
-        return PostPaymentsBatches(PaymentType.CfaPayments, cfaString, ISO_8859_2, cToken);
+        return PostPaymentsBatches(PaymentType.ForeignPayment, cfaString, ISO_8859_2, cToken);
     }
 
     private Task<string> PostPaymentsBatches(PaymentType paymentType, string postData, Encoding encoding, CancellationToken cToken)
@@ -285,11 +285,11 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
         }
         catch (RaiffeisenBankErrorsException e)
         {
-            throw new BankCommunicationException(Banks.RaiffeisenBank, e);
+            throw new BankCommunicationException(Banks.Raiffeisenbank, e);
         }
         catch (RaiffeisenBankException e)
         {
-            throw new BankCommunicationException(Banks.RaiffeisenBank, e);
+            throw new BankCommunicationException(Banks.Raiffeisenbank, e);
         }
     }
 
@@ -317,9 +317,9 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
     {
         string paymentImportFormat = paymentType switch
         {
-            PaymentType.CfdPayments => "CFD",
-            PaymentType.SepaPayments => "SEPA-XML",
-            PaymentType.CfaPayments => "CFA",
+            PaymentType.DomesticPayment => "CFD",
+            PaymentType.SepaPayment => "SEPA-XML",
+            PaymentType.ForeignPayment => "CFA",
             _ => throw new Exception("Cannot convert paymentType to extension")
         };
         return paymentImportFormat;

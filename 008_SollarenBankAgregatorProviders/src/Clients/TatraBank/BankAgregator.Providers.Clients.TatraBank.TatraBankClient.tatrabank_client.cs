@@ -227,7 +227,7 @@ public class TatraBankClient : OAuth2BankClient<IConfiguration>, ITatraBankClien
     }
     public async Task<(string, System.Net.HttpStatusCode)> PostPaymentAsync(PaymentType paymentType, PostPaymentInitiation postPaymentInitiation, CancellationToken cancellationToken)
     {
-        Uri uri = GetPaymentsUri(3, PaymentOrderPaymentService.Payment, paymentType);
+        Uri uri = GetPaymentsUri(3, PaymentOrderPaymentService.OneTimePayment, paymentType);
         var (x, httpStatusCode) = await PostAsJsonApiAsync(uri, postPaymentInitiation, cancellationToken);
         
        return (x, httpStatusCode);
@@ -284,7 +284,7 @@ public class TatraBankClient : OAuth2BankClient<IConfiguration>, ITatraBankClien
             PaymentOrderPaymentService.BulkPayment => "pain.001-sepa-credit-transfers",
             _ => paymentType switch
             {
-                PaymentType.SepaCreditTransfer => "sepa-credit-transfers",
+                PaymentType.SepaPayment => "sepa-credit-transfers",
                 _ => "cross-border-credit-transfers"
             }
         };

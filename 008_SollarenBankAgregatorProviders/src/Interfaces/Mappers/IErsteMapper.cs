@@ -1,6 +1,7 @@
 using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Transaction;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Payments;
+using Transaction = Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Transaction.Transaction;
 
 namespace Sollaren.BankAgregator.Providers.Interfaces.Mappers;
 

@@ -1,5 +1,6 @@
 using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Providers.Clients.RaiffeisenBank.Models.Transactions;
+using AccountTransactions = Sollaren.BankAgregator.Definition.DomainModels.AccountTransactions;
 
 namespace Sollaren.BankAgregator.Providers.Interfaces.Mappers;
 

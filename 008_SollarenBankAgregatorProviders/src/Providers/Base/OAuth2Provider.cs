@@ -91,7 +91,7 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
         Sollaren.BankAgregator.Providers.Services.AuthorizationState authState = await _authorizationStateService.GetStateAsync(authorizationRequestId, cToken);
         // Only an authorized state lists the accounts; every other state returns its error and an
         // empty account list.
-        if (authState.State == Definition.Enums.AuthState.Authorized)
+        if (authState.State == Definition.Enums.AuthState.Done)
         {
             IEnumerable<Authorization> authorizations = await DataProvider.GetAuthorizationsAsync(authorizationRequestId.Guid, cToken);
 
@@ -141,7 +141,7 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
             {
                 StringBuilder errorMessage = new StringBuilder(ErrorCodeResource.AccountsAssignmentConsent);
                 string accounts2AssignDetail = string.Join(',', accounts2Assign.Select(a => string.Format(ErrorCodeResource.AccountsAssignmentConsentAccount, a.Iban, a.Currency)));
-                SetAuthorizationErrorState(oAuthId, ErrorCode.AccountNotDefinedForProvider, errorMessage.Append(accounts2AssignDetail).ToString(), AuthState.Error);
+                SetAuthorizationErrorState(oAuthId, ErrorCode.AccountsAssignmentConsent, errorMessage.Append(accounts2AssignDetail).ToString(), AuthState.Rejected);
                 return;
             }
 
@@ -151,7 +151,7 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
             {
                 // The new consent is created first, so every other valid consent of the account
                 // can then be closed at the same utcNow, leaving only the new one valid.
-                Guid authGuid = await DataProvider.CreateAuthorizationAsync(new Definition.DomainModels.Create.Authorization(dbAccount.Id, Definition.Enums.TypeAuth.OAuth2, null, null, authorizeResponse.RefreshToken, authorizeResponse.ExpiresAt, oAuthId.Guid), cancellationToken);
+                Guid authGuid = await DataProvider.CreateAuthorizationAsync(new Definition.DomainModels.Create.Authorization(dbAccount.Id, Definition.Enums.TypeAuth.RefreshToken, null, null, authorizeResponse.RefreshToken, authorizeResponse.ExpiresAt, oAuthId.Guid), cancellationToken);
                 IEnumerable<Definition.DomainModels.Authorization> authorizations = await DataProvider.GetValidAuthorizationsAsync(dbAccount.Id, cancellationToken);
                 foreach (Definition.DomainModels.Authorization authorizationItem in authorizations)
                 {
@@ -225,12 +225,12 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
             if (!string.IsNullOrWhiteSpace(error))
             {
                 string errMessage = errorDescription ?? string.Empty;
-                SetAuthorizationErrorState(oAuthId, ErrorCode.AuthorizationError, errMessage, AuthState.Error);
+                SetAuthorizationErrorState(oAuthId, ErrorCode.BankCommunicationGeneralError, errMessage, AuthState.Rejected);
             }
         }
         catch (OperationCanceledException)
         {
-            SetAuthorizationErrorState(oAuthId, ErrorCode.AuthorizationError, "Authorization bank oauth timeout", AuthState.Timeouted);
+            SetAuthorizationErrorState(oAuthId, ErrorCode.BankCommunicationGeneralError, "Authorization bank oauth timeout", AuthState.Expired);
         }
         finally
         {
@@ -245,7 +245,7 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
         try
         {
             await Task.Delay(AuthorizeTimeout, cancellationToken);
-            SetAuthorizationErrorState(oAuthId, ErrorCode.AuthorizationError, "Authorization timeout", AuthState.Timeouted);
+            SetAuthorizationErrorState(oAuthId, ErrorCode.BankCommunicationGeneralError, "Authorization timeout", AuthState.Expired);
         }
         catch (OperationCanceledException)
         {
@@ -283,7 +283,7 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
         Definition.Exceptions.BankCommunicationException exception = (innerException is not null)
                         ? new Definition.Exceptions.BankCommunicationException(RegistrationBank, innerException)
                         : new Definition.Exceptions.BankCommunicationException(RegistrationBank, innerException);
-        _authorizationStateService.SetErrorState(oAuthId, exception.ErrorCode, exception.Message, AuthState.Error);
+        _authorizationStateService.SetErrorState(oAuthId, exception.ErrorCode, exception.Message, AuthState.Rejected);
         throw exception;
     }
 

@@ -11,9 +11,6 @@ using Sollaren.BankAgregator.Definition;
 using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Definition.Enums;
 using Sollaren.BankAgregator.Definition.Exceptions;
-using Sollaren.BankAgregator.Definition.Interfaces.DomainModels;
-using Sollaren.BankAgregator.Definition.Interfaces.DomainModels.Bank;
-using Sollaren.BankAgregator.Definition.Interfaces.DomainModels.Provider;
 using Sollaren.BankAgregator.Definition.Interfaces.Services;
 using Sollaren.BankAgregator.Providers.Clients.Base.OAuth2.Interfaces;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Exceptions;
@@ -35,6 +32,7 @@ using Sollaren.BankAgregator.Providers.Providers.Base;
 using System.Xml.Serialization;
 using Account = Sollaren.BankAgregator.Definition.DomainModels.Account;
 using StatementFormat = Sollaren.BankAgregator.Definition.Enums.StatementFormat;
+using Statement = Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Statements.Statement;
 
 namespace Sollaren.BankAgregator.Providers.Providers.Erste;
 
@@ -70,7 +68,7 @@ public class ErsteProvider :
             oAuthId: oAuthId,
             requestedAccountIds: requestedAccountIds,
             authorizeResponse: authorizeResponse,
-            getBankAccounts: async (ct) =>
+            externalAccountsResolver: async (ct) =>
             {
                 AccountList? accounts = await GetAccountsAsync(ct);
                 // A missing account list, or one with no accounts, gives an empty set rather than
@@ -78,8 +76,8 @@ public class ErsteProvider :
                 return accounts?.Accounts?.Select(a => (Id: a.Id, MappedDomainModel: Mapper.MapAccount(a), BankModel: a))
                        ?? Array.Empty<(string, Account, Clients.Erste.Models.Accounts.Account.Account)>();
             },
-            getExternalIdentification: (bankAccount) =>
-                (ExternalIdentificationType.CardNumber, null, null),
+            externalIdentificationResolver: (bankAccount) =>
+                (ExternalIdentificationType.WithoutConsent, null, null),
             cancellationToken: cancellationToken
         );
 
@@ -119,7 +117,7 @@ public class ErsteProvider :
                                     s.Year == year &&
                                     s.Period == MapStatementPeriod(period) &&
                                     ((int)period >= 2 && (int)period <= 5 ? s.SequenceNumber == sequence : true) &&
-                                    (period == AccountStatementPeriod.Daily ? s.DateFrom == date : true) &&
+                                    (period == AccountStatementPeriod.Day ? s.DateFrom == date : true) &&
                                     s.Formats.Any(f => f.Availability == default || f.Availability == Availability.Archived));
             if (downloadStatement != null)
             {
@@ -136,7 +134,7 @@ public class ErsteProvider :
 
         // XML always downloads in the fixed "xml" format; any other requested format downloads in
         // the format group that matched, decoded as Windows-1250.
-        return await (format == StatementFormat.XML ?
+        return await (format == StatementFormat.XmlSepa ?
             DownloadXmlStatementAsync(externalIdentification, downloadStatement, account, from, to, cancellationToken) :
             DownloadAboStatementAsync(downloadFormat, externalIdentification, downloadStatement, account, date, from, to, cancellationToken));
     }
@@ -254,7 +252,7 @@ public class ErsteProvider :
         IEnumerable<TransactionList> transactionList = await BankClient.GetTransactionsAsync(externalIdentification?.ExtAccountId, from, to, cancellationToken);
         // Null transaction lists and null transaction arrays are skipped so that flattening never
         // fails.
-        return Mapper.MapAccountTransactions(transactionList.SelectMany(a => a?.Transactions ?? Array.Empty<Transaction>()), 
+        return Mapper.MapAccountTransactions(transactionList.SelectMany(a => a?.Transactions ?? Array.Empty<Clients.Erste.Models.Accounts.Transaction.Transaction>()), 
             account.AccountNumber, account.BankCode, account.Iban, account.Bic, account.Currency, 
             from, to);
     }
@@ -330,8 +328,8 @@ public class ErsteProvider :
         {
             PaymentOrderAuthorization paymentOrderAuthorization = paymentOrderAuthorizations.First();
             redirectUri = await BankClient.GetObtainAuthorizationUrlSinglePaymentAsync(
-                paymentId: paymentOrderAuthorization.PaymentId,
-                paymentHash: paymentOrderAuthorization.Hash,
+                signId: paymentOrderAuthorization.PaymentId,
+                hash: paymentOrderAuthorization.Hash,
                 cancellationToken);
 
         }
@@ -348,7 +346,7 @@ public class ErsteProvider :
 
             redirectUri = await BankClient.GetObtainAuthorizationUrlBatchPaymentAsync(
                 signId: batchPaymentResponse.SignInfo.SignId,
-                batchPaymentHash: batchPaymentResponse.SignInfo.Hash,
+                hash: batchPaymentResponse.SignInfo.Hash,
                 cancellationToken);
 
         }
@@ -384,10 +382,10 @@ public class ErsteProvider :
         string response = null;
         // Single payments query the single-payment auth status. Every other payment service is
         // treated as a batch. The authorization id is passed as the payment id in both cases.
-        if (paymentService == PaymentOrderPaymentService.SinglePayments)
+        if (paymentService == PaymentOrderPaymentService.OneTimePayment)
         {
             response = await BankClient.GetPaymentsAuthStatusAsync(
-                paymentId: authorizationId,
+                authorizationId: authorizationId,
               cancellationToken);
 
             return new PaymentOrderAuthStatusResult
@@ -398,7 +396,7 @@ public class ErsteProvider :
         else
         {
             response = await BankClient.GetBatchPaymentsAuthStatusAsync(
-                paymentId: authorizationId,
+                authorizationId: authorizationId,
                 cancellationToken);
 
             return new PaymentOrderAuthStatusResult
@@ -436,12 +434,12 @@ public class ErsteProvider :
     /// </summary>
     private static Period MapStatementPeriod(AccountStatementPeriod period) => period switch
     {
-        AccountStatementPeriod.Daily => Period.Day,
-        AccountStatementPeriod.Weekly => Period.Week,
-        AccountStatementPeriod.Monthly => Period.Month,
-        AccountStatementPeriod.Quarterly => Period.Quarter,
-        AccountStatementPeriod.Half => Period.Half,
-        AccountStatementPeriod.Yearly => Period.Year,
+        AccountStatementPeriod.Day => Period.Day,
+        AccountStatementPeriod.Week => Period.Week,
+        AccountStatementPeriod.Month => Period.Month,
+        AccountStatementPeriod.Quater => Period.Quarter,
+        AccountStatementPeriod.SixMonths => Period.Half,
+        AccountStatementPeriod.Year => Period.Year,
         _ => throw new Exception("Cannot convert period")
     };
 

@@ -36,7 +36,7 @@ public class RaiffeisenBankProvider
 
     #region IRaiffeisenBankProvider implementation
 
-    protected override Banks RegistrationBank => Banks.RaiffeisenBank;
+    protected override Banks RegistrationBank => Banks.Raiffeisenbank;
 
     public override async Task<IEnumerable<PaymentOrderResult>> CreatePaymentOrderAsync(Account account, IEnumerable<PaymentOrder> paymentOrders, PaymentOrderPaymentService paymentService, CancellationToken cancellationToken)
     {
@@ -49,9 +49,9 @@ public class RaiffeisenBankProvider
 
         string data = paymentType switch
         {
-            PaymentType.SEPA => await BankClient.PostSepaPaymentsBatches(Mapper.MapPaymentOrdersToSepaV3(RegistrationBank, paymentOrders), cancellationToken),
-            PaymentType.CFD => await BankClient.PostCfdPaymentsBatches(Mapper.MapPaymentOrdersToCfdString(RegistrationBank, paymentOrders), cancellationToken),
-            PaymentType.CFA => await BankClient.PostCfaPaymentsBatches(Mapper.MapPaymentOrdersToCfaString(RegistrationBank, paymentOrders), cancellationToken),
+            PaymentType.SepaPayment => await BankClient.PostSepaPaymentsBatches(Mapper.MapPaymentOrdersToSepaV3(RegistrationBank, paymentOrders), cancellationToken),
+            PaymentType.DomesticPayment => await BankClient.PostCfdPaymentsBatches(Mapper.MapPaymentOrdersToCfdString(RegistrationBank, paymentOrders), cancellationToken),
+            PaymentType.ForeignPayment => await BankClient.PostCfaPaymentsBatches(Mapper.MapPaymentOrdersToCfaString(RegistrationBank, paymentOrders), cancellationToken),
             _ => throw new Exception($"Cannot detect POST payments batches operation (PaymentType: {paymentType})")
         };
 

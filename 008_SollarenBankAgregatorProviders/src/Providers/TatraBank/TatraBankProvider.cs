@@ -108,7 +108,7 @@ namespace Sollaren.BankAgregator.Providers.Providers.TatraBank
               requestedAccountIds,
               authorizeResponse,
               async ct => (await GetAccountsAsync(ct))?.Select(a => (a.AccountId, Mapper.MapAccount(a), a)) ?? [],
-              bankAccount => (ExternalIdentificationType.Consent, _consentId, bankAccount.ConsentExpirationDate),
+              bankAccount => (ExternalIdentificationType.WithConsent, _consentId, bankAccount.ConsentExpirationDate),
               cancellationToken);
         }
 
@@ -117,7 +117,7 @@ namespace Sollaren.BankAgregator.Providers.Providers.TatraBank
             await AuthenticateAsync(account.Id, cancellationToken);
             // Bulk sends every order as one SEPA document in a single call, and the result holds
             // one item identified by the message id. Any other service posts each item separately.
-            if (paymentService == PaymentOrderPaymentService.Bulk)
+            if (paymentService == PaymentOrderPaymentService.BulkPayment)
             {
                 var document = Mapper.MapPaymentOrdersToSepaV3(RegistrationBank, paymentOrders);
                 var idWithStatus = await BankClient.PostBulkPaymentsAsync(document, cancellationToken);

@@ -26,7 +26,7 @@ public abstract class BaseDtoValidator
     protected Authorization ValidateTokenAuth(IEnumerable<Authorization> authorizations)
     {
         // Returns null when no bearer token authorization exists or it has expired.
-        return GetValidAuthorization(authorizations, TypeAuth.BearerTokenAuth);
+        return GetValidAuthorization(authorizations, TypeAuth.RefreshToken);
     }
 
     /// <summary>
@@ -34,7 +34,7 @@ public abstract class BaseDtoValidator
     /// </summary>
     protected Authorization ValidateCertificateAuth(IEnumerable<Authorization> authorizations)
     {
-        return GetValidAuthorization(authorizations, TypeAuth.CertificateAuth);
+        return GetValidAuthorization(authorizations, TypeAuth.Certificate);
     }
 
     protected Authorization GetValidAuthorization(IEnumerable<Authorization> authorizations, TypeAuth typeAuth)

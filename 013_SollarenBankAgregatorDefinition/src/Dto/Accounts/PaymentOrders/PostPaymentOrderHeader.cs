@@ -20,7 +20,7 @@ public record PostPaymentOrderHeader
     public string? Bic { get; set; }
 
     [JsonPropertyName("date")]
-    public DateTime Date { get; set; }
+    public DateOnly? Date { get; set; }
 
     [JsonPropertyName("currency")]
     public string? Currency { get; set; }

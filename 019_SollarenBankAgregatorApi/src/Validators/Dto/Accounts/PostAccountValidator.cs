@@ -22,28 +22,28 @@ public partial class PostAccountValidator : AbstractValidator<PostAccount>, IPos
         // lookup and only one error is reported.
         ClassLevelCascadeMode = CascadeMode.Stop;
         
-        RuleFor(x => x.RegistrationBank).IsInEnum().WithError(ErrorCode.IbanInvalid);
+        RuleFor(x => x.RegistrationBank).IsInEnum().WithError(ErrorCode.InvalidAttributeValue);
         
         RuleFor(x => x.AccountNumber)
-            .NotNull().When(a => a.RegistrationBank.IsCzBank()).WithError(ErrorCode.UnknownFormat);
+            .NotNull().When(a => a.RegistrationBank.IsCzBank()).WithError(ErrorCode.AttributeRequired);
         
         // Null stops the chain; a code missing from the bank's list throws instead of returning a
         // validation failure.
         RuleFor(x => x.BankCode).Cascade(CascadeMode.Stop)
-            .NotNull().When(a => a.RegistrationBank.IsCzBank()).WithError(ErrorCode.UnknownFormat)
+            .NotNull().When(a => a.RegistrationBank.IsCzBank()).WithError(ErrorCode.AttributeRequired)
             .Must((postAccount,_) => BeValidBankCode(postAccount)).When(a => a.RegistrationBank.IsCzBank());
         
-        RuleFor(x => x.Currency).NotNull().WithError(ErrorCode.UnknownFormat);
+        RuleFor(x => x.Currency).NotNull().WithError(ErrorCode.AttributeRequired);
         
-        RuleFor(x => x.Iban).NotNull().WithError(ErrorCode.UnknownFormat).Iban(ibanValidator).WithError(ErrorCode.IbanInvalid);
+        RuleFor(x => x.Iban).NotNull().WithError(ErrorCode.AttributeRequired).Iban(ibanValidator).WithError(ErrorCode.InvalidAttributeValue);
 
         // BIC is optional; it is only checked when present.
         When(x => x.Bic != null, () =>
         {
-            RuleFor(x => x.Bic).Must(BeValidBic).WithError(ErrorCode.IbanInvalid);
+            RuleFor(x => x.Bic).Must(BeValidBic).WithError(ErrorCode.InvalidAttributeValue);
         });
 
-        RuleFor(x => x.ContractNumber).NotNull().When(a => a.RegistrationBank == Banks.Kb).WithError(ErrorCode.UnknownFormat);
+        RuleFor(x => x.ContractNumber).NotNull().When(a => a.RegistrationBank == Banks.KB).WithError(ErrorCode.AttributeRequired);
     }
     
     

@@ -17,29 +17,29 @@ public partial class PutAccountValidator : AbstractValidator<PutAccount>, IPutAc
     /// </summary>
     public PutAccountValidator(IIbanValidator ibanValidator)
     {
-        RuleFor(x => x.RegistrationBank).IsInEnum().WithError(ErrorCode.IbanInvalid);
+        RuleFor(x => x.RegistrationBank).IsInEnum().WithError(ErrorCode.InvalidAttributeValue);
         
         // Without class-level Stop, an undefined bank still reaches these rules, so IsDefined
         // guards IsCzBank and the bank-code lookup.
         RuleFor(x => x.AccountNumber)
-            .NotNull().When(a => a.RegistrationBank.IsDefined() && a.RegistrationBank.IsCzBank()).WithError(ErrorCode.UnknownFormat);
+            .NotNull().When(a => a.RegistrationBank.IsDefined() && a.RegistrationBank.IsCzBank()).WithError(ErrorCode.AttributeRequired);
         
         // Null stops this chain before the lookup; a code outside the bank's list throws.
         RuleFor(x => x.BankCode).Cascade(CascadeMode.Stop)
-            .NotNull().When(a => a.RegistrationBank.IsDefined() && a.RegistrationBank.IsCzBank()).WithError(ErrorCode.UnknownFormat)
+            .NotNull().When(a => a.RegistrationBank.IsDefined() && a.RegistrationBank.IsCzBank()).WithError(ErrorCode.AttributeRequired)
             .Must((postAccount,_) => BeValidBankCode(postAccount)).When(a => a.RegistrationBank.IsDefined() && a.RegistrationBank.IsCzBank());
         
-        RuleFor(x => x.Currency).NotNull().WithError(ErrorCode.UnknownFormat);
+        RuleFor(x => x.Currency).NotNull().WithError(ErrorCode.AttributeRequired);
         
-        RuleFor(x => x.Iban).NotNull().WithError(ErrorCode.UnknownFormat).Iban(ibanValidator).WithError(ErrorCode.IbanInvalid);
+        RuleFor(x => x.Iban).NotNull().WithError(ErrorCode.AttributeRequired).Iban(ibanValidator).WithError(ErrorCode.InvalidAttributeValue);
         
         // A null BIC is allowed and skips the format check.
         When(x => x.Bic != null, () =>
         {
-            RuleFor(x => x.Bic).Must(BeValidBic).WithError(ErrorCode.IbanInvalid);
+            RuleFor(x => x.Bic).Must(BeValidBic).WithError(ErrorCode.InvalidAttributeValue);
         });
 
-        RuleFor(x => x.ContractNumber).NotNull().When(a => a.RegistrationBank == Banks.Kb).WithError(ErrorCode.UnknownFormat);
+        RuleFor(x => x.ContractNumber).NotNull().When(a => a.RegistrationBank == Banks.KB).WithError(ErrorCode.AttributeRequired);
     }
     
     /// <summary>

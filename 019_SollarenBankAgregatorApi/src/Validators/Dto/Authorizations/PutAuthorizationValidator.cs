@@ -15,16 +15,16 @@ public class PutAuthorizationValidator : AbstractValidator<PutAuthorization>, IP
         RuleFor(x => x.RegistrationBank)
             .Cascade(CascadeMode.Stop)
             .IsInEnum()
-            .WithError(ErrorCode.AgregatorErrorBankNotSupported)
+            .WithError(ErrorCode.AuthorizationNotSupported)
             .Must(b => b > 0)
-            .WithError(ErrorCode.ValidationError)
+            .WithError(ErrorCode.InvalidAttributeValue)
             .IsInEnum()
-            .WithError(ErrorCode.AgregatorErrorBankNotSupported);
+            .WithError(ErrorCode.AuthorizationNotSupported);
         
         // An empty list passes; only null is rejected.
         RuleFor(x => x.AccountIds)
             .Cascade(CascadeMode.Stop)
             .NotNull()
-            .WithError(ErrorCode.AgregatorErrorUnableResolveAuthorization);
+            .WithError(ErrorCode.AuthorizationNotFound);
     }
 }

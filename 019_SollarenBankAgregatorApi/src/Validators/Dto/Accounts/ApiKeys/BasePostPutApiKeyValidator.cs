@@ -16,14 +16,14 @@ public abstract class BasePostPutApiKeyValidator<T> : AbstractValidator<T>, IBas
     {
         RuleFor(x => x.ClientId)
             .NotNull()
-            .WithError(ErrorCode.MissingCredentials)
+            .WithError(ErrorCode.AttributeRequired)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidCredentials);
+            .WithError(ErrorCode.InvalidAttributeValue);
             
         RuleFor(x => x.ClientSecret)
             .NotNull()
-            .WithError(ErrorCode.MissingCredentials)
+            .WithError(ErrorCode.AttributeRequired)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidCredentials);
+            .WithError(ErrorCode.InvalidAttributeValue);
     }
 }

@@ -25,17 +25,17 @@ public abstract class BasePostPutCertificateValidator<T> : AbstractValidator<T>,
         // Without a Stop cascade, a null password reports both the missing and the invalid codes.
         RuleFor(x => x.Password)
             .NotNull()
-            .WithError(ErrorCode.MissingCredentials)
+            .WithError(ErrorCode.AttributeRequired)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidCredentials);
+            .WithError(ErrorCode.InvalidAttributeValue);
             
         // Stop cascade keeps the content checks in order, so a certificate that cannot be read is
         // never checked for expiry, and empty content skips both.
         RuleFor(x => x.CertificateContent)
             .Cascade(CascadeMode.Stop)
             .NotEmpty()
-            .WithError(ErrorCode.MissingCertificateContent)
-            .Must((source, _) => IsCertificateContentValid(source)).WithError(ErrorCode.InvalidCertificateContent)
+            .WithError(ErrorCode.MissingCertificateFileContent)
+            .Must((source, _) => IsCertificateContentValid(source)).WithError(ErrorCode.FailedToLoadCertificateContentFromFile)
             .Must((source, _) => IsCertificateValidUntil(source));
     }
     

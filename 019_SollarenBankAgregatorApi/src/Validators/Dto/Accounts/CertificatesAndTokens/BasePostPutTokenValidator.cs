@@ -21,15 +21,15 @@ public class BasePostPutTokenValidator<T> : AbstractValidator<T>, IBasePostPutTo
         // Without a Stop cascade, a null token reports both the missing and the invalid codes.
         RuleFor(x => x.RefreshToken)
             .NotNull()
-            .WithError(ErrorCode.MissingCredentials)
+            .WithError(ErrorCode.AttributeRequired)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidCredentials);
+            .WithError(ErrorCode.InvalidAttributeValue);
 
         When(x => x.ValidTo.HasValue, () =>
         {
             RuleFor(x => x.ValidTo)
                 .Must(BeValidTo)
-                .WithError(ErrorCode.InvalidCredentials);
+                .WithError(ErrorCode.InvalidAttributeValue);
         });
     }
 

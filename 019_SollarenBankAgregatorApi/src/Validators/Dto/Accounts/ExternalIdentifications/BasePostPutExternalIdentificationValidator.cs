@@ -23,42 +23,42 @@ public abstract class BasePostPutExternalIdentificationValidator<T> : AbstractVa
         RuleFor(x => x.Type)
             .Cascade(CascadeMode.Stop)
             .IsInEnum()
-            .WithError(ErrorCode.InvalidExternalIdentification);
+            .WithError(ErrorCode.InvalidAttributeValue);
         
         // A null id reports the missing code; an empty one reports the invalid code, and Stop
         // keeps the second from also firing.
         RuleFor(x => x.ExternalAccountId)
             .Cascade(CascadeMode.Stop)
             .NotNull()
-            .WithError(ErrorCode.MissingExternalIdentification)
+            .WithError(ErrorCode.AttributeRequired)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidExternalIdentification);
+            .WithError(ErrorCode.InvalidAttributeValue);
         
         // Each condition is attached per validator, so a non-AIS type skips both checks and a null
         // consent id is never reported for it.
         RuleFor(x => x.ConsentId)
             .Cascade(CascadeMode.Stop)
             .NotNull()
-            .When(x => x.Type == ExternalIdentificationType.AIS)
-            .WithError(ErrorCode.MissingExternalIdentification)
+            .When(x => x.Type == ExternalIdentificationType.WithConsent)
+            .WithError(ErrorCode.AttributeRequired)
             .NotEmpty()
-            .When(x => x.Type == ExternalIdentificationType.AIS)
-            .WithError(ErrorCode.InvalidExternalIdentification);
+            .When(x => x.Type == ExternalIdentificationType.WithConsent)
+            .WithError(ErrorCode.InvalidAttributeValue);
         
         // Only the missing case is checked here; expiry is checked separately below.
         RuleFor(x => x.ValidTo)
             .NotNull()
-            .When(x => x.Type == ExternalIdentificationType.AIS)
-            .WithError(ErrorCode.MissingExternalIdentification);
+            .When(x => x.Type == ExternalIdentificationType.WithConsent)
+            .WithError(ErrorCode.AttributeRequired);
         
         // The inner When repeats the outer condition, so either one alone would limit the check to
         // AIS.
-        When(x => x.Type == ExternalIdentificationType.AIS, () =>
+        When(x => x.Type == ExternalIdentificationType.WithConsent, () =>
         {
             RuleFor(x => x.ValidTo)
                 .Must(BeValidTo)
-                .When(x => x.Type == ExternalIdentificationType.AIS)
-                .WithError(ErrorCode.InvalidExternalIdentification);
+                .When(x => x.Type == ExternalIdentificationType.WithConsent)
+                .WithError(ErrorCode.InvalidAttributeValue);
         });
     }
     

@@ -16,10 +16,10 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         {
             // NotSet is a defined member, so it passes IsInEnum and needs its own rejection;
             // PaymentService has no such exclusion.
-            RuleFor(x => x.PaymentType).IsInEnum().WithError(ErrorCode.ParameterWithInvalidValue)
-                                       .NotEqual(PaymentType.NotSet).WithError(ErrorCode.ParameterWithInvalidValue);
+            RuleFor(x => x.PaymentType).IsInEnum().WithError(ErrorCode.InvalidParameterValue)
+                                       .NotEqual(default(PaymentType)).WithError(ErrorCode.InvalidParameterValue);
 
-            RuleFor(x => x.PaymentService).IsInEnum().WithError(ErrorCode.ParameterWithInvalidValue);
+            RuleFor(x => x.PaymentService).IsInEnum().WithError(ErrorCode.InvalidParameterValue);
         }
     }
 }

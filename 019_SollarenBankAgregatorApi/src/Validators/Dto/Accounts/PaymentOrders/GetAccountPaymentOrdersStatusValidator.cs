@@ -18,11 +18,11 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             // InvalidModel rather than reaching bank-specific code.
             RuleFor(x => x.PaymentService)
                 .IsInEnum()
-                .WithError(ErrorCode.InvalidModel);
+                .WithError(ErrorCode.PaymentOrderInvalid);
             
             RuleFor(x => x.PaymentType)
                 .IsInEnum()
-                .WithError(ErrorCode.InvalidModel);
+                .WithError(ErrorCode.PaymentOrderInvalid);
         }
     }
 }

@@ -27,8 +27,8 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         /// </summary>
         private static readonly IEnumerable<Banks> PaymentOrderAuthorizationSupportedBanks =
         [
-            Banks.Memo,
-            Banks.CsasPsd2,
+            Banks.ErsteBank,
+            Banks.ErsteBank,
         ];
 
         /// <summary>
@@ -61,13 +61,13 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
 
             // Raiffeisen needs a valid token, KB and Sberbank need a valid certificate; a null
             // result from the helper means none was found or it has expired.
-            if (account.RegistrationBank == Banks.Raiffeisen && ValidateTokenAuth(authorizations) == null)
+            if (account.RegistrationBank == Banks.Raiffeisenbank && ValidateTokenAuth(authorizations) == null)
                 throw new PaymentOrderNonExistentOrExpiredTokenException();
 
-            if (new[] { Banks.KB, Banks.Sberbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
+            if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
                 throw new PaymentOrderNonExistentOrExpiredCertificateException();
 
-            if (account.RegistrationBank == Banks.Fio)
+            if (account.RegistrationBank == Banks.FIO)
             {
                 // A null PaymentOrders counts as zero here, though the model validator above
                 // already rejects an empty list.
@@ -96,10 +96,10 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             await _getAccountPaymentOrdersStatusValidator.ValidateAndThrowAsync(getAccountPaymentOrdersStatus);
 
             // Raiffeisen accounts cannot query order status at all, whatever authorizations exist.
-            if (account.RegistrationBank == Banks.Raiffeisen)
+            if (account.RegistrationBank == Banks.Raiffeisenbank)
                 throw new PaymentOrderStatusNonSupportedException(account.RegistrationBank);
 
-            if (new[] { Banks.KB, Banks.Sberbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
+            if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
                 throw new PaymentOrderStatusNonExistentOrExpiredCertificateException();
         }
 
@@ -123,8 +123,8 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
 
             // CsasPsd2 needs PaymentId to look up authorization status; Memo accepts a request
             // without it.
-            if (account.RegistrationBank == Banks.CsasPsd2 && string.IsNullOrEmpty(getAccountPaymentOrderAuthorizationStatus.PaymentId))
-                throw new InvalidModelException(ErrorCode.InvalidParameters, "Parameter 'PaymentId' is required");
+            if (account.RegistrationBank == Banks.ErsteBank && string.IsNullOrEmpty(getAccountPaymentOrderAuthorizationStatus.PaymentId))
+                throw new InvalidModelException(ErrorCode.InvalidParameterValue, "Parameter 'PaymentId' is required");
         }
     }
 }

@@ -17,16 +17,16 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         {
             RuleFor(x => x.Language)
                 .IsInEnum()
-                .WithError(ErrorCode.InvalidModel);
+                .WithError(ErrorCode.PaymentOrderInvalid);
             
             RuleFor(x => x.PaymentService)
                 .IsInEnum()
-                .WithError(ErrorCode.InvalidModel);
+                .WithError(ErrorCode.PaymentOrderInvalid);
             
             // An empty or null order list fails with MaximumReached rather than InvalidModel.
             RuleFor(x => x.PaymentOrders)
                 .NotEmpty()
-                .WithError(ErrorCode.MaximumReached);
+                .WithError(ErrorCode.PaymentOrderBodyEmptyList);
 
             RuleForEach(x => x.PaymentOrders).SetValidator(new PostPaymentOrderValidator());
         }

@@ -15,14 +15,14 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             // NotEmpty on a date rejects the default value, not just null.
             RuleFor(x => x.Date)
                 .NotEmpty()
-                .WithError(Definition.Enums.ErrorCode.InvalidPaymentOrderHeader);
+                .WithError(Definition.Enums.ErrorCode.PaymentOrderInvalid);
 
             // Number must be non-empty and at most 35 characters; 36 characters fails.
             RuleFor(x => x.PaymentNumber)
                 .NotEmpty()
-                .WithError(Definition.Enums.ErrorCode.InvalidPaymentOrderHeader)
+                .WithError(Definition.Enums.ErrorCode.PaymentOrderInvalid)
                 .MaximumLength(35)
-                .WithError(Definition.Enums.ErrorCode.InvalidPaymentOrderHeader);
+                .WithError(Definition.Enums.ErrorCode.PaymentOrderInvalid);
         }
     }
 }

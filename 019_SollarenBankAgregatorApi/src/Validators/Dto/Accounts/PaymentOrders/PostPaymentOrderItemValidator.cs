@@ -11,27 +11,27 @@ public class PostPaymentOrderItemValidator : AbstractValidator<PostPaymentOrderI
     {
         RuleFor(x => x.PaymentType)
             .IsInEnum()
-            .WithError(ErrorCode.PaymentItemTypeNotPresented);
+            .WithError(ErrorCode.PaymentOrderPaymentTypeInvalid);
 
         // Item numbers longer than 35 characters are rejected; null passes, since MaximumLength
         // does not check null.
         RuleFor(x => x.ItemNumber)
             .MaximumLength(35)
-            .WithError(ErrorCode.InvalidParameter);
+            .WithError(ErrorCode.InvalidParameterValue);
 
         RuleFor(x => x.Currency)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidParameter);
+            .WithError(ErrorCode.InvalidParameterValue);
 
         RuleFor(x => x.Amount)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidParameter);
+            .WithError(ErrorCode.InvalidParameterValue);
 
         // Charges details are required only for DomesticCz items; other payment types may leave
         // them empty.
         RuleFor(x => x.DetailsOfCharges)
             .NotEmpty()
-            .When(a => a.PaymentType == PaymentType.DomesticCz)
-            .WithError(ErrorCode.InvalidParameter_1054);
+            .When(a => a.PaymentType == PaymentType.DomesticPayment)
+            .WithError(ErrorCode.PaymentOrderInvalidForeignPaymentMethod);
     }
 }

@@ -11,13 +11,13 @@ public class PostPaymentOrderValidator : AbstractValidator<PostPaymentOrder>
     {
         RuleFor(x => x.Header)
             .NotNull()
-            .WithError(ErrorCode.InvalidParameter)
+            .WithError(ErrorCode.InvalidParameterValue)
             .SetValidator(new PostPaymentOrderHeaderValidator());
 
         // A null or empty Items list fails here with InvalidParameter.
         RuleFor(x => x.Items)
             .Must(ItemsMustHaveAtleastOneRecord)
-            .WithError(ErrorCode.InvalidParameter);
+            .WithError(ErrorCode.InvalidParameterValue);
 
         // RuleForEach skips a null Items collection, so only the check above reports it.
         RuleForEach(x => x.Items)

@@ -15,32 +15,32 @@ public class PutPaymentOrderAuthorizationValidator : AbstractValidator<PutAccoun
         RuleFor(a => a.Payments)
             .Cascade(CascadeMode.Stop)
             .NotNull()
-            .WithError(ErrorCode.InvalidParameter_1220)
+            .WithError(ErrorCode.NoPaymentOrderToAuthorize)
             .NotEmpty()
-            .WithError(ErrorCode.InvalidParameter_1220);
+            .WithError(ErrorCode.NoPaymentOrderToAuthorize);
 
         // ChinaMerchantsBank accepts exactly one payment per authorization request.
         RuleFor(a => a.Payments)
             .Must(OnlyOnePaymentRequired)
-            .When(a => registrationBank == Banks.ChinaMerchantsBank)
-            .WithError(ErrorCode.No_single_payment);
+            .When(a => registrationBank == Banks.ErsteBank)
+            .WithError(ErrorCode.OnlyOnePaymentOrderAuthorizationAllowed);
 
         // Every payment needs a non-blank PaymentId; one blank entry fails the whole request.
         RuleFor(a => a.Payments)
             .Must(PaymentIdRequired)
-            .WithError(ErrorCode.No_paymentId_filled);
+            .WithError(ErrorCode.PaymentOrderIdRequired);
 
         // CecBank requires a hash only for a single-payment request; with two or more payments no
         // hash is checked.
         RuleFor(a => a.Payments)
              .Must(HashRequired)
-             .When(a => registrationBank == Banks.CecBank && a.Payments?.Length == 1)
-             .WithError(ErrorCode.Hash_required);
+             .When(a => registrationBank == Banks.ErsteBank && a.Payments?.Length == 1)
+             .WithError(ErrorCode.PaymentOrderHashRequired);
 
         // Up to 400 payments are allowed; 401 fails with Payments_too_many.
         RuleFor(a => a.Payments)
             .Must(PaymentCountNotExceeded)
-            .WithError(ErrorCode.Payments_too_many);
+            .WithError(ErrorCode.PaymentOrdersCountExceeded);
 
     }
 

@@ -19,22 +19,22 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
 
             // Year is checked only when YearMustBeRequired says so, and must then be at least
             // 2020.
-            RuleFor(x => x.Year).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterIsRequired)
-                                .Must(YearMustHaveValidValue).WithError(ErrorCode.ParameterWithInvalidValue)
+            RuleFor(x => x.Year).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterRequired)
+                                .Must(YearMustHaveValidValue).WithError(ErrorCode.InvalidParameterValue)
                                 .When(YearMustBeRequired);
 
             // Only the period-statement bank must send a period.
-            RuleFor(x => x.Period).NotNull().WithError(ErrorCode.ParameterIsRequired)
+            RuleFor(x => x.Period).NotNull().WithError(ErrorCode.ParameterRequired)
                                   .When(PeriodMustBeRequired);
 
             // Sequence numbering starts at 1; zero or a negative value fails.
-            RuleFor(x => x.Sequence).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterIsRequired)
-                                    .Must(SequenceMustHaveValidValue).WithError(ErrorCode.ParameterWithInvalidValue)
+            RuleFor(x => x.Sequence).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterRequired)
+                                    .Must(SequenceMustHaveValidValue).WithError(ErrorCode.InvalidParameterValue)
                                     .When(SequenceMustBeRequired);
 
             // Depends on Period rather than the bank, so any request asking for a one-day period
             // must carry a date.
-            RuleFor(x => x.Date).NotNull().WithError(ErrorCode.ParameterIsRequired)
+            RuleFor(x => x.Date).NotNull().WithError(ErrorCode.ParameterRequired)
                                 .When(DateMustBeRequired);
         }
 
@@ -53,7 +53,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
 
         private bool PeriodMustBeRequired(GetAccountStatements statements)
         {
-            return _bank == Banks.PeriodStatementBank;
+            return _bank == Banks.KB;
         }
 
         private bool SequenceMustHaveValidValue(int? sequence)
@@ -63,7 +63,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
 
         private bool DateMustBeRequired(GetAccountStatements statements)
         {
-            return statements.Period == AccountStatementPeriod.OneDay;
+            return statements.Period == AccountStatementPeriod.Day;
         }
     }
 }

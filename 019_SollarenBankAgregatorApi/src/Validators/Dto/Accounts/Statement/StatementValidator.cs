@@ -15,7 +15,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
         /// <summary>
         /// Banks allowed to request statements; any other registration bank is rejected.
         /// </summary>
-        private static readonly IEnumerable<Banks> StatementSupportedBanks = new[] { Banks.RedirectBank, Banks.DecoupledBank, Banks.CertificateBank };
+        private static readonly IEnumerable<Banks> StatementSupportedBanks = new[] { Banks.ErsteBank, Banks.Raiffeisenbank, Banks.CSOB };
 
         public StatementValidator(IDateTimeService dateTimeService) : base(dateTimeService)
         {
@@ -49,14 +49,14 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
             }
 
             // Token-based bank: it needs a live token.
-            if (account.RegistrationBank == Banks.RedirectBank && ValidateTokenAuth(authorizations) is null)
+            if (account.RegistrationBank == Banks.ErsteBank && ValidateTokenAuth(authorizations) is null)
             {
                 throw new StatementsNonExistentOrExpiredTokenException();
             }
 
             // Both certificate-based banks need a valid certificate; a missing or expired one is
             // reported the same way.
-            if (new[] { Banks.DecoupledBank, Banks.CertificateBank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) is null)
+            if (new[] { Banks.Raiffeisenbank, Banks.CSOB }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) is null)
             {
                 throw new StatementsNonExistentOrExpiredCertificateException();
             }
@@ -77,7 +77,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
                 throw new ArgumentNullException(nameof(authorizations));
             }
 
-            if (account.RegistrationBank != Banks.CertificateBank)
+            if (account.RegistrationBank != Banks.CSOB)
             {
                 throw new LastStatementNotSupportedException(account.RegistrationBank);
             }

@@ -18,14 +18,14 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Transactions
         {
             // CascadeMode.Stop skips the comparison when From is null, so a missing value yields
             // only ParameterIsRequired.
-            RuleFor(x => x.From).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterIsRequired)
-                                .LessThan(_ => dateTimeService.UtcNow).WithError(ErrorCode.DateFromMustBeLessThanDateNow);
+            RuleFor(x => x.From).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterRequired)
+                                .LessThan(_ => dateTimeService.UtcNow).WithError(ErrorCode.DateGreatherThenCurrentDate);
 
             // To may equal From, so a single instant is accepted; both bounds use UtcNow, so
             // inputs are expected as UTC.
-            RuleFor(x => x.To).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterIsRequired)
-                              .GreaterThanOrEqualTo(_ => _.From).WithError(ErrorCode.DateToMustBeGreaterThanDateFrom)
-                              .LessThan(_ => dateTimeService.UtcNow).WithError(ErrorCode.DateToMustBeLessThanDateNow);
+            RuleFor(x => x.To).Cascade(CascadeMode.Stop).NotNull().WithError(ErrorCode.ParameterRequired)
+                              .GreaterThanOrEqualTo(_ => _.From).WithError(ErrorCode.FromDateGreatherThenToDate)
+                              .LessThan(_ => dateTimeService.UtcNow).WithError(ErrorCode.DateGreatherThenCurrentDate);
         }
     }
 }

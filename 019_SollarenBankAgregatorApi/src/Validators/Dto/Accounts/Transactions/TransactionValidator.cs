@@ -33,9 +33,9 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Transactions
             {
                 // This bank is rejected outright, after the range rules but before any
                 // authorization is looked at.
-                case Banks.CertificateBank:
+                case Banks.CSOB:
                     throw new TransactionNotSupportedException(account.RegistrationBank);
-                case Banks.DecoupledBank:
+                case Banks.Raiffeisenbank:
                     // Compares calendar dates only, so any time on the 90th day back still passes;
                     // for example, with today being the 100th day, day 10 is accepted and day 9 is
                     // rejected.
@@ -48,14 +48,14 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Transactions
             }
 
             // Only this bank needs a live token; other banks fall through with no token check.
-            if (account.RegistrationBank == Banks.RedirectBank && ValidateTokenAuth(authorizations) is null)
+            if (account.RegistrationBank == Banks.ErsteBank && ValidateTokenAuth(authorizations) is null)
             {
                 throw new TransactionsNonExistentOrExpiredTokenException();
             }
 
             // The age limit above is checked before the certificate, so an old range is reported
             // even when the certificate has also expired.
-            if (account.RegistrationBank == Banks.DecoupledBank && ValidateCertificateAuth(authorizations) is null)
+            if (account.RegistrationBank == Banks.Raiffeisenbank && ValidateCertificateAuth(authorizations) is null)
             {
                 throw new TransactionsNonExistentOrExpiredCertificateException();
             }
@@ -66,7 +66,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Transactions
         /// </summary>
         public Task ValidateLastTransactionAsync(Account account, IEnumerable<Authorization> authorizations, CancellationToken cancellationToken)
         {
-            if (account.RegistrationBank != Banks.RedirectBank)
+            if (account.RegistrationBank != Banks.ErsteBank)
             {
                 throw new LastTransactionNotSupportedException(account.RegistrationBank);
             }
@@ -79,7 +79,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Transactions
         /// </summary>
         public Task ValidatePutAccountLastTransactionsSetAsync(Account account, PutAccountLastTransactionsSet putAccountLastTransactionsSet, IEnumerable<Authorization> authorizations, CancellationToken cancellationToken)
         {
-            if (account.RegistrationBank != Banks.RedirectBank)
+            if (account.RegistrationBank != Banks.ErsteBank)
             {
                 throw new LastTransactionsSetNotSupportedException(account.RegistrationBank);
             }

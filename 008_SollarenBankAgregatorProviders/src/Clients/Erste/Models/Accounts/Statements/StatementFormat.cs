@@ -1,4 +1,4 @@
-using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Enums;
+using Sollaren.BankAgregator.Definition.Enums;
 using System.Text.Json.Serialization;
 
 namespace Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Statements;

@@ -1,0 +1,5 @@
+namespace Sollaren.BankAgregator.Providers.Clients.Base.Basic.Interfaces;
+
+public interface IBankClient : IDisposable
+{
+}

@@ -1,0 +1,9 @@
+namespace Sollaren.BankAgregator.Providers.Clients.Erste.Models.Enums;
+
+public enum IntructionStatus
+{
+    ACCP,
+    ACSC,
+    RJCT,
+    PDNG,
+}

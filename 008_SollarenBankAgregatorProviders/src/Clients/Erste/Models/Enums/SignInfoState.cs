@@ -1,0 +1,8 @@
+namespace Sollaren.BankAgregator.Providers.Clients.Erste.Models.Enums;
+
+public enum SignInfoState
+{
+    NONE,
+    OPEN,
+    DONE,
+}

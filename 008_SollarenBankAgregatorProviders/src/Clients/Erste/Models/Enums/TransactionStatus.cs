@@ -1,0 +1,7 @@
+namespace Sollaren.BankAgregator.Providers.Clients.Erste.Models.Enums;
+
+public enum TransactionStatus
+{
+    BOOK,
+    PDNG,
+}

@@ -1,0 +1,7 @@
+using Sollaren.BankAgregator.Providers.Interfaces.Providers.Base;
+
+namespace Sollaren.BankAgregator.Providers.Interfaces.Providers;
+
+public interface IRaiffeisenBankProvider : ICertificateProvider
+{
+}
