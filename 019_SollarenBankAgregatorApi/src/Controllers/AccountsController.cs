@@ -141,7 +141,7 @@ public class AccountsController : ControllerBase
     /// type. Any binding failure still becomes a 400 through ApiController.
     /// </summary>
     [HttpGet("authorizations/{authorizationId}/status")]
-    [ProducesResponseType<GetAccountAuthorizationStatusResponse>(StatusCodes.Status200OK)]
+    [ProducesResponseType<AuthorizationState>(StatusCodes.Status200OK)]
     [ProducesResponseType(StatusCodes.Status400BadRequest)]
     [ProducesResponseType(StatusCodes.Status500InternalServerError)]
     public Task<IActionResult> GetAccountAuthorizationStatusAsync([FromRoute] AuthGuid authorizationId,

@@ -26,15 +26,15 @@ public class AccountMapper : IAccountMapper
         // Only PrevQueryTimestamp is converted: its offset is normalised to UTC via UtcDateTime,
         // while a null stays null.
         return new DomainModels.Create.Account(
-            registrationBank: postAccount.RegistrationBank,
-            accountNumber: postAccount.AccountNumber,
-            bankCode: postAccount.BankCode,
-            iban: postAccount.Iban,
-            bic: postAccount.Bic,
-            currency: postAccount.Currency,
-            contractNumber: postAccount.ContractNumber,
-            prevQueryTimestamp: postAccount.PrevQueryTimestamp?.UtcDateTime,
-            anotherBankAccount: postAccount.AnotherBankAccount
+            RegistrationBank: postAccount.RegistrationBank,
+            AccountNumber: postAccount.AccountNumber,
+            BankCode: postAccount.BankCode,
+            Iban: postAccount.Iban,
+            Bic: postAccount.Bic,
+            Currency: postAccount.Currency,
+            ContractNumber: postAccount.ContractNumber,
+            PrevQueryTimestamp: postAccount.PrevQueryTimestamp?.UtcDateTime,
+            AnotherBankAccount: postAccount.AnotherBankAccount
         );
     }
 
@@ -49,16 +49,16 @@ public class AccountMapper : IAccountMapper
         // The id comes from the route argument, not the body, so the body cannot redirect the
         // update to another account.
         return new DomainModels.Account(
-            id: accountId,
-            registrationBank: putAccount.RegistrationBank,
-            accountNumber: putAccount.AccountNumber,
-            bankCode: putAccount.BankCode,
-            iban: putAccount.Iban,
-            bic: putAccount.Bic,
-            currency: putAccount.Currency,
-            contractNumber: putAccount.ContractNumber,
-            prevQueryTimestamp: putAccount.PrevQueryTimestamp?.UtcDateTime,
-            anotherBankAccount: putAccount.AnotherBankAccount
+            Id: accountId,
+            RegistrationBank: putAccount.RegistrationBank,
+            AccountNumber: putAccount.AccountNumber,
+            BankCode: putAccount.BankCode,
+            Iban: putAccount.Iban,
+            Bic: putAccount.Bic,
+            Currency: putAccount.Currency,
+            ContractNumber: putAccount.ContractNumber,
+            PrevQueryTimestamp: putAccount.PrevQueryTimestamp?.UtcDateTime,
+            AnotherBankAccount: putAccount.AnotherBankAccount
         );
     }
 

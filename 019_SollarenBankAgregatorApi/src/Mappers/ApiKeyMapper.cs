@@ -32,10 +32,10 @@ public class ApiKeyMapper : IApiKeyMapper
 
         // ValidTo is normalised to UTC; null means no expiry is stored.
         return new DomainModels.Create.ApiKey(
-            accountId: accountId,
-            clientId: postApiKey.ClientId,
-            clientSecret: postApiKey.ClientSecret,
-            validTo: postApiKey.ValidTo?.UtcDateTime
+            AccountId: accountId,
+            ClientId: postApiKey.ClientId,
+            ClientSecret: postApiKey.ClientSecret,
+            ValidTo: postApiKey.ValidTo?.UtcDateTime
         );
     }
 

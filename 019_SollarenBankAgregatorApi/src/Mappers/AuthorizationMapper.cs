@@ -106,13 +106,13 @@ public class AuthorizationMapper : IAuthorizationMapper
 
         return new Create.Authorization
         (
-            accountId: accountId,
-            typeAuth: Definition.Enums.TypeAuth.Certificate,
-            certificateContent: postCertificate.CertificateContent,
-            certificatePassword: postCertificate.Password,
-            refreshToken: null,
-            validTo: certificateExpireDate ?? _dateTimeService.UtcNow,
-            bankTokenConfigId: null
+            AccountId: accountId,
+            TypeAuth: Definition.Enums.TypeAuth.Certificate,
+            CertificateContent: postCertificate.CertificateContent,
+            CertificatePassword: postCertificate.Password,
+            RefreshToken: null,
+            ValidTo: certificateExpireDate ?? _dateTimeService.UtcNow,
+            AuthorizationRequestId: null
         );
     }
 
@@ -163,13 +163,13 @@ public class AuthorizationMapper : IAuthorizationMapper
 
         return new Create.Authorization
         (
-            accountId: accountId,
-            typeAuth: Definition.Enums.TypeAuth.RefreshToken,
-            certificateContent: null,
-            certificatePassword: null,
-            refreshToken: postToken.RefreshToken,
-            validTo: postToken.ValidTo ?? _dateTimeService.UtcNow,
-            bankTokenConfigId: null
+            AccountId: accountId,
+            TypeAuth: Definition.Enums.TypeAuth.RefreshToken,
+            CertificateContent: null,
+            CertificatePassword: null,
+            RefreshToken: postToken.RefreshToken,
+            ValidTo: postToken.ValidTo ?? _dateTimeService.UtcNow,
+            AuthorizationRequestId: null
         );
     }
 

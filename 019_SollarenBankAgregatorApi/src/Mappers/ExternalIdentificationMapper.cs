@@ -1,6 +1,7 @@
 using Sollaren.BankAgregator.Api.Interfaces.Mappers;
 using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.ExternalIdentifications;
+using ExternalIdentification = Sollaren.BankAgregator.Definition.Dto.Accounts.ExternalIdentifications.ExternalIdentification;
 
 namespace Sollaren.BankAgregator.Api.Mappers;
 

@@ -9,6 +9,7 @@ using Sollaren.BankAgregator.Api.Interfaces.Services;
 using Sollaren.BankAgregator.Api.Interfaces.Validators.Accounts.ExternalIdentifications;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.ExternalIdentifications;
 using Sollaren.BankAgregator.Definition.DomainModels;
+using ExternalIdentification = Sollaren.BankAgregator.Definition.DomainModels.ExternalIdentification;
 using Sollaren.BankAgregator.Definition.Exceptions;
 using Sollaren.BankAgregator.Providers.Interfaces;
 

@@ -1,4 +1,5 @@
 using Sollaren.BankAgregator.Definition.DomainModels;
+using Authorization = Sollaren.BankAgregator.Definition.DomainModels.Authorization;
 using Sollaren.BankAgregator.Definition.Dto.Accounts;
 
 namespace Sollaren.BankAgregator.Api.Interfaces.Mappers;

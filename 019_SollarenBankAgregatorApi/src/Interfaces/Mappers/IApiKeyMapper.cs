@@ -1,4 +1,5 @@
 using Sollaren.BankAgregator.Definition.DomainModels;
+using ApiKey = Sollaren.BankAgregator.Definition.DomainModels.ApiKey;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.ApiKeys;
 
 namespace Sollaren.BankAgregator.Api.Interfaces.Mappers;

@@ -1,4 +1,5 @@
 using Sollaren.BankAgregator.Definition.DomainModels;
+using ExternalIdentification = Sollaren.BankAgregator.Definition.DomainModels.ExternalIdentification;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.ExternalIdentifications;
 
 namespace Sollaren.BankAgregator.Api.Interfaces.Mappers;

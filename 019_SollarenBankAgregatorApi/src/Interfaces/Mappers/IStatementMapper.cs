@@ -1,4 +1,6 @@
 using Sollaren.BankAgregator.Definition.DomainModels;
+using AccountStatements = Sollaren.BankAgregator.Definition.DomainModels.AccountStatements;
+using AccountTransactions = Sollaren.BankAgregator.Definition.DomainModels.AccountTransactions;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.Statements;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.Transactions;
 

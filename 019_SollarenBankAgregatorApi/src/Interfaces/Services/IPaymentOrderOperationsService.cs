@@ -3,7 +3,6 @@ using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Definition.Dto;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.PaymentOrders;
 using Sollaren.BankAgregator.Definition.Exceptions;
-using Sollaren.BankAgregator.Definition.Models;
 
 namespace Sollaren.BankAgregator.Api.Interfaces.Services;
 

@@ -4,6 +4,7 @@ using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.PaymentOrders;
 using Sollaren.BankAgregator.Definition.Enums;
 using Sollaren.BankAgregator.Definition.Exceptions;
+using Sollaren.BankAgregator.Definition.Extensions;
 using Sollaren.BankAgregator.Definition.Interfaces.Services;
 using Sollaren.BankAgregator.Definition.Resources;
 using IbanNet;
@@ -87,6 +88,35 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             // Items of all orders are flattened into one sequence so item rules see the whole
             // batch at once; null PaymentOrders yields an empty sequence.
             ValidateItems(account, postAccountPaymentOrder, postAccountPaymentOrder.PaymentOrders?.SelectMany(a => a.Items) ?? []);
+        }
+
+        /// <summary>
+        /// Item rules over the whole batch: one payment type only, domestic items in the bank's home
+        /// currency, SEPA items in euro; a bulk (single pain.001) batch must be SEPA with one due date.
+        /// </summary>
+        private static void ValidateItems(Account account, PostAccountPaymentOrder postAccountPaymentOrder, IEnumerable<PostPaymentOrderItem> items)
+        {
+            var paymentTypes = items.Select(a => a.PaymentType).Distinct().ToArray();
+
+            if (paymentTypes.Length > 1)
+                throw new PaymentOrderMultiplePaymentTypesException();
+
+            var domesticCurrencyCode = account.RegistrationBank.IsCzBank() ? CzkCurrencyCode : EurCurrencyCode;
+
+            if (items.Any(a => a.PaymentType == PaymentType.DomesticPayment && !string.Equals(a.Currency, domesticCurrencyCode, StringComparison.OrdinalIgnoreCase)))
+                throw new PaymentOrderInvalidDomesticCurrencyException();
+
+            if (items.Any(a => a.PaymentType == PaymentType.SepaPayment && !string.Equals(a.Currency, EurCurrencyCode, StringComparison.OrdinalIgnoreCase)))
+                throw new PaymentOrderInvalidSepaPaymentCurrencyException();
+
+            if (postAccountPaymentOrder.PaymentService == PaymentOrderPaymentService.BulkPayment)
+            {
+                if (paymentTypes.Any(a => a != PaymentType.SepaPayment))
+                    throw new PaymentOrderBulkPaymentSepaRequiredException();
+
+                if (postAccountPaymentOrder.PaymentOrders.Select(a => a.Header?.Date).Distinct().Count() > 1)
+                    throw new PaymentOrderBulkPaymentSameDateRequiredException();
+            }
         }
 
         public async Task ValidatePaymentOrdersStatusAsync(Account account, IEnumerable<Authorization> authorizations, GetAccountPaymentOrdersStatus getAccountPaymentOrdersStatus, CancellationToken cancellationToken)

@@ -1,5 +1,4 @@
 using Sollaren.BankAgregator.Api.Interfaces.Validators.Accounts.PaymentOrders;
-using Sollaren.BankAgregator.Definition.Constants;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.PaymentOrders;
 using Sollaren.BankAgregator.Definition.Enums;
 using Sollaren.BankAgregator.Definition.Extensions;

@@ -51,6 +51,22 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.Statement
             return year >= 2020;
         }
 
+        /// <summary>
+        /// A statement is picked by year and sequence unless a from/to range is given.
+        /// </summary>
+        private bool YearMustBeRequired(GetAccountStatements statements)
+        {
+            return statements.From is null && statements.To is null;
+        }
+
+        /// <summary>
+        /// A one-day statement is picked by its date instead of a sequence number.
+        /// </summary>
+        private bool SequenceMustBeRequired(GetAccountStatements statements)
+        {
+            return YearMustBeRequired(statements) && statements.Period != AccountStatementPeriod.Day;
+        }
+
         private bool PeriodMustBeRequired(GetAccountStatements statements)
         {
             return _bank == Banks.KB;

@@ -1,0 +1,8 @@
+using FluentValidation;
+using Sollaren.BankAgregator.Definition.Dto.Accounts;
+
+namespace Sollaren.BankAgregator.Api.Interfaces.Validators.Accounts;
+
+public interface IPostAccountValidator : IValidator<PostAccount>
+{
+}
