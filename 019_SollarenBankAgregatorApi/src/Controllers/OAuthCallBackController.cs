@@ -21,7 +21,7 @@ public class OAuthCallBackController : ControllerBase
         // A missing handler or environment fails at construction rather than on the first
         // callback.
         _oAuthCallBackHandler = oAuthCallBackHandler ?? throw new ArgumentNullException(nameof(oAuthCallBackHandler));
-        _webHostEnvironment = webHostEnvironment ?? throw new ArgumentNullException(nameof(oAuthCallBackHandler));
+        _webHostEnvironment = webHostEnvironment ?? throw new ArgumentNullException(nameof(webHostEnvironment));
         _logger = logger;
     }
 

@@ -17,7 +17,7 @@ public class PaymentCallBackController : ControllerBase
     public PaymentCallBackController(IOAuthCallBackHandler oAuthCallBackHandler, IWebHostEnvironment webHostEnvironment, ILogger<OAuthCallBackController> logger)
     {
         // Only the environment is kept. The handler and logger are injected but not stored.
-        _webHostEnvironment = webHostEnvironment ?? throw new ArgumentNullException(nameof(oAuthCallBackHandler));
+        _webHostEnvironment = webHostEnvironment ?? throw new ArgumentNullException(nameof(webHostEnvironment));
     }
 
     [HttpGet]
