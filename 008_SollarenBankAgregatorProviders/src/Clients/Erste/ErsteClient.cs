@@ -196,9 +196,9 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 
 		protected override async Task<IBankHttpClient> CreateBankHttpClientAsync(IDictionary<string, string> headerValues = null)
 		{
-			// The incoming header values are not passed on; only the API key is added to every
-			// request made with this client.
-			var bankClient = await base.CreateBankHttpClientAsync();
+			// The incoming header values (e.g. Callback-Uri) are passed on; the API key is added to
+			// every request made with this client.
+			var bankClient = await base.CreateBankHttpClientAsync(headerValues);
 
 			bankClient.AddDefaultHeader("WEB-API-key", Configuration.ApiKey);
 
