@@ -4,6 +4,7 @@ using Sollaren.BankAgregator.Definition.DomainModels;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.PaymentOrders;
 using Sollaren.BankAgregator.Definition.Enums;
 using Sollaren.BankAgregator.Definition.Exceptions;
+using Sollaren.BankAgregator.Definition.Extensions;
 using Sollaren.BankAgregator.Definition.Interfaces.Services;
 using Sollaren.BankAgregator.Definition.Resources;
 using IbanNet;
@@ -27,8 +28,8 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         /// </summary>
         private static readonly IEnumerable<Banks> PaymentOrderAuthorizationSupportedBanks =
         [
-            Banks.Memo,
-            Banks.CsasPsd2,
+            Banks.ErsteBank,
+            Banks.ErsteBank,
         ];
 
         /// <summary>
@@ -61,13 +62,13 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
 
             // Raiffeisen needs a valid token, KB and Sberbank need a valid certificate; a null
             // result from the helper means none was found or it has expired.
-            if (account.RegistrationBank == Banks.Raiffeisen && ValidateTokenAuth(authorizations) == null)
+            if (account.RegistrationBank == Banks.Raiffeisenbank && ValidateTokenAuth(authorizations) == null)
                 throw new PaymentOrderNonExistentOrExpiredTokenException();
 
-            if (new[] { Banks.KB, Banks.Sberbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
+            if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
                 throw new PaymentOrderNonExistentOrExpiredCertificateException();
 
-            if (account.RegistrationBank == Banks.Fio)
+            if (account.RegistrationBank == Banks.FIO)
             {
                 // A null PaymentOrders counts as zero here, though the model validator above
                 // already rejects an empty list.
@@ -89,6 +90,35 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             ValidateItems(account, postAccountPaymentOrder, postAccountPaymentOrder.PaymentOrders?.SelectMany(a => a.Items) ?? []);
         }
 
+        /// <summary>
+        /// Item rules over the whole batch: one payment type only, domestic items in the bank's home
+        /// currency, SEPA items in euro; a bulk (single pain.001) batch must be SEPA with one due date.
+        /// </summary>
+        private static void ValidateItems(Account account, PostAccountPaymentOrder postAccountPaymentOrder, IEnumerable<PostPaymentOrderItem> items)
+        {
+            var paymentTypes = items.Select(a => a.PaymentType).Distinct().ToArray();
+
+            if (paymentTypes.Length > 1)
+                throw new PaymentOrderMultiplePaymentTypesException();
+
+            var domesticCurrencyCode = account.RegistrationBank.IsCzBank() ? CzkCurrencyCode : EurCurrencyCode;
+
+            if (items.Any(a => a.PaymentType == PaymentType.DomesticPayment && !string.Equals(a.Currency, domesticCurrencyCode, StringComparison.OrdinalIgnoreCase)))
+                throw new PaymentOrderInvalidDomesticCurrencyException();
+
+            if (items.Any(a => a.PaymentType == PaymentType.SepaPayment && !string.Equals(a.Currency, EurCurrencyCode, StringComparison.OrdinalIgnoreCase)))
+                throw new PaymentOrderInvalidSepaPaymentCurrencyException();
+
+            if (postAccountPaymentOrder.PaymentService == PaymentOrderPaymentService.BulkPayment)
+            {
+                if (paymentTypes.Any(a => a != PaymentType.SepaPayment))
+                    throw new PaymentOrderBulkPaymentSepaRequiredException();
+
+                if (postAccountPaymentOrder.PaymentOrders.Select(a => a.Header?.Date).Distinct().Count() > 1)
+                    throw new PaymentOrderBulkPaymentSameDateRequiredException();
+            }
+        }
+
         public async Task ValidatePaymentOrdersStatusAsync(Account account, IEnumerable<Authorization> authorizations, GetAccountPaymentOrdersStatus getAccountPaymentOrdersStatus, CancellationToken cancellationToken)
         {
             // The model is validated before the bank checks, so a malformed request reports
@@ -96,10 +126,10 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             await _getAccountPaymentOrdersStatusValidator.ValidateAndThrowAsync(getAccountPaymentOrdersStatus);
 
             // Raiffeisen accounts cannot query order status at all, whatever authorizations exist.
-            if (account.RegistrationBank == Banks.Raiffeisen)
+            if (account.RegistrationBank == Banks.Raiffeisenbank)
                 throw new PaymentOrderStatusNonSupportedException(account.RegistrationBank);
 
-            if (new[] { Banks.KB, Banks.Sberbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
+            if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
                 throw new PaymentOrderStatusNonExistentOrExpiredCertificateException();
         }
 
@@ -123,8 +153,8 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
 
             // CsasPsd2 needs PaymentId to look up authorization status; Memo accepts a request
             // without it.
-            if (account.RegistrationBank == Banks.CsasPsd2 && string.IsNullOrEmpty(getAccountPaymentOrderAuthorizationStatus.PaymentId))
-                throw new InvalidModelException(ErrorCode.InvalidParameters, "Parameter 'PaymentId' is required");
+            if (account.RegistrationBank == Banks.ErsteBank && string.IsNullOrEmpty(getAccountPaymentOrderAuthorizationStatus.PaymentId))
+                throw new InvalidModelException(ErrorCode.InvalidParameterValue, "Parameter 'PaymentId' is required");
         }
     }
 }

@@ -1,5 +1,4 @@
 using Sollaren.BankAgregator.Api.Interfaces.Validators.Accounts.PaymentOrders;
-using Sollaren.BankAgregator.Definition.Constants;
 using Sollaren.BankAgregator.Definition.Dto.Accounts.PaymentOrders;
 using Sollaren.BankAgregator.Definition.Enums;
 using Sollaren.BankAgregator.Definition.Extensions;
@@ -17,16 +16,16 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         {
             RuleFor(x => x.Language)
                 .IsInEnum()
-                .WithError(ErrorCode.InvalidModel);
+                .WithError(ErrorCode.PaymentOrderInvalid);
             
             RuleFor(x => x.PaymentService)
                 .IsInEnum()
-                .WithError(ErrorCode.InvalidModel);
+                .WithError(ErrorCode.PaymentOrderInvalid);
             
             // An empty or null order list fails with MaximumReached rather than InvalidModel.
             RuleFor(x => x.PaymentOrders)
                 .NotEmpty()
-                .WithError(ErrorCode.MaximumReached);
+                .WithError(ErrorCode.PaymentOrderBodyEmptyList);
 
             RuleForEach(x => x.PaymentOrders).SetValidator(new PostPaymentOrderValidator());
         }
