@@ -1,0 +1,56 @@
+// Stand-in for HotChocolate.Data (not served here): applies the `where` argument to the resolver's result as Queryable.Where.
+using System.Collections;
+using System.Linq.Expressions;
+using HotChocolate.Language;
+using HotChocolate.Resolvers;
+using HotChocolate.Types;
+
+namespace HotChocolate.Data.Filters;
+
+internal static class QueryableFiltering
+{
+    public const string ArgumentName = "where";
+
+    public static FieldMiddleware Middleware => next => async context =>
+    {
+        await next(context).ConfigureAwait(false);
+
+        var argument = context.Selection.Field.Arguments[ArgumentName];
+        var literal = context.ArgumentLiteral<IValueNode>(ArgumentName);
+        if (literal is NullValueNode || context.Result is null || argument.Type.NamedType() is not FilterInputType filterType)
+        {
+            return;
+        }
+
+        var query = AsQueryable(context.Result);
+        var parameter = Expression.Parameter(query.ElementType, "_s0");
+        var body = new FilterExpressionBuilder(context.Variables).Build(literal, filterType, parameter);
+        if (body == null)
+        {
+            return;
+        }
+
+        var predicate = Expression.Lambda(body, parameter);
+        context.Result = query.Provider.CreateQuery(Expression.Call(
+            typeof(Queryable),
+            nameof(Queryable.Where),
+            new[] { query.ElementType },
+            query.Expression,
+            Expression.Quote(predicate)));
+    };
+
+    internal static IQueryable AsQueryable(object result)
+    {
+        if (result is IQueryable queryable)
+        {
+            return queryable;
+        }
+
+        if (result is IEnumerable enumerable)
+        {
+            return enumerable.AsQueryable();
+        }
+
+        throw new GraphQLException($"Filtering and sorting need a list result, not `{result.GetType().Name}`.");
+    }
+}
