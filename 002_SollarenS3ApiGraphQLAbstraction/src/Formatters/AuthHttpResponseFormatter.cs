@@ -15,7 +15,7 @@ namespace Sollaren.S3Api.GraphQL.Abstraction.Formatters
         {
         }
 
-        protected override HttpStatusCode OnDetermineStatusCode(IQueryResult result, FormatInfo format, HttpStatusCode? proposedStatusCode)
+        protected override HttpStatusCode OnDetermineStatusCode(IOperationResult result, FormatInfo format, HttpStatusCode? proposedStatusCode)
         {
             // Checked first, so a result carrying both an unauthenticated and a forbidden error
             // yields 401, not 403.

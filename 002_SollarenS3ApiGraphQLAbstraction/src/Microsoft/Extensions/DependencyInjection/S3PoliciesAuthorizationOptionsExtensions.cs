@@ -1,6 +1,6 @@
 using Microsoft.AspNetCore.Authorization;
 using Sollaren.S3Api.GraphQL.Abstraction.Authorization;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
 namespace Microsoft.Extensions.DependencyInjection;
 
