@@ -45,6 +45,12 @@ using CombinedNomenclatureModel = Sollaren.S3Api.Data.Models.Main.CodeList.Combi
 using MunicipalityPostalCode = Sollaren.S3Api.Data.ModelWrappers.Main.CodeList.MunicipalityPostalCode;
 using ShippingAddType = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Main.CodeList.ShippingAddType;
 using ShippingAddObjectType = Sollaren.S3Api.GraphQL.Types.Main.CodeList.ShippingAddType;
+using AccountChartType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.AccountChartType;
+using NonMonetaryPaymentType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.NonMonetaryPaymentType;
+using VatClassificationType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.VatClassificationType;
+using AccountAssignmentAccType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.AccountAssignmentAccType;
+using BankAccountCashBoxType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.BankAccountCashBoxType;
+using StockItemType = Sollaren.S3Api.GraphQL.Types.Agenda.Stock.Document.StockItemType;
 
 namespace Sollaren.S3Api.GraphQL.Extensions
 {
@@ -278,6 +284,10 @@ namespace Sollaren.S3Api.GraphQL.Extensions
                     return s3context.NumericalSeries.FirstOrDefault(s =>
                         s.Prefix == numericalSerie_FK && s.Year == year);
                 });
+
+        internal static IObjectFieldDescriptor AsCompanyField<TParent, TField>(this IObjectTypeDescriptor<TParent> descriptor,
+            System.Linq.Expressions.Expression<Func<TParent, TField>> field, Func<TParent, int> fieldSelector) =>
+            descriptor.Field(field).AsCompanyField(fieldSelector);
 
         internal static IObjectFieldDescriptor AsCompanyField<TParent>(this IObjectFieldDescriptor descriptor,
             Func<TParent, int> fieldSelector) =>
@@ -529,6 +539,14 @@ namespace Sollaren.S3Api.GraphQL.Extensions
                         si.DocumentId == documentId &&
                         si.Year == year);
                 });
+
+        internal static IObjectFieldDescriptor AsAccountAssignmentAccField<TParent, TField>(this IObjectTypeDescriptor<TParent> descriptor,
+            System.Linq.Expressions.Expression<Func<TParent, TField>> field, Func<TParent, string> shortCutResolver, Func<TParent, int>? yearResolver = null) =>
+            descriptor.Field(field).AsAccountAssignmentAccField(shortCutResolver, yearResolver);
+
+        internal static IObjectFieldDescriptor AsAccountAssignmentTrField<TParent, TField>(this IObjectTypeDescriptor<TParent> descriptor,
+            System.Linq.Expressions.Expression<Func<TParent, TField>> field, Func<TParent, string> shortCutResolver, Func<TParent, int>? yearResolver = null) =>
+            descriptor.Field(field).AsAccountAssignmentTrField(shortCutResolver, yearResolver);
 
         internal static IObjectFieldDescriptor AsAccountAssignmentAccField<TParent>(
             this IObjectFieldDescriptor descriptor, Func<TParent, string> shortCutResolver,

@@ -34,7 +34,7 @@ public class HttpRequestInterceptor : DefaultHttpRequestInterceptor
         _logger = logger ?? throw new ArgumentNullException(nameof(logger));
 	}
 	
-	public override async ValueTask OnCreateAsync(HttpContext context, IRequestExecutor requestExecutor, IQueryRequestBuilder? requestBuilder, CancellationToken cancellationToken)
+	public override async ValueTask OnCreateAsync(HttpContext context, IRequestExecutor requestExecutor, OperationRequestBuilder requestBuilder, CancellationToken cancellationToken)
 	{
         // Log licence
         Activity.Current.AddTagToRequestActivity("LicenceNo",  _monS3ApiContext.LicenceNo);
@@ -56,8 +56,8 @@ public class HttpRequestInterceptor : DefaultHttpRequestInterceptor
 			await using var ms = new MemoryStream();
 			// The query is rebuilt and serialised to text only so the introspection test can read
 			// it.
-			await requestBuilder.Create()
-				.Query!
+			await requestBuilder.Build()
+				.Document!
 				.WriteToAsync(ms);
 	        
 	        // Check L_S3API licence
@@ -157,7 +157,7 @@ public class HttpRequestInterceptor : DefaultHttpRequestInterceptor
     /// Copies the AgendaId and YearId headers into global state for resolvers; an absent header
     /// stores null.
     /// </summary>
-    private void GetRequestAgendaHeaders(HttpContext context, IQueryRequestBuilder? requestBuilder)
+    private void GetRequestAgendaHeaders(HttpContext context, OperationRequestBuilder requestBuilder)
 	{
 		// Get header
 		context.Request.Headers.TryGetValue("AgendaId", out var agendaId);

@@ -8,7 +8,7 @@ using Sollaren.S3Api.Data.InputModels.Agenda;
 using Sollaren.S3Api.Data.InputModels.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.InputModels.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.Modifiers.Agenda;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.Accounting.BankStatement;

@@ -6,7 +6,7 @@ using Sollaren.S3Api.Data.Modifiers;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda;
 

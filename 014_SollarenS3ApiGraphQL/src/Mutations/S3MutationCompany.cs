@@ -5,7 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 using Sollaren.S3Api.Data.InputModels.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Modifiers;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.AddressBook;
 using Sollaren.S3Api.GraphQL.Types;
@@ -47,7 +47,7 @@ public class S3MutationCompany : ObjectTypeExtension<Mutation>
             .Resolve(context => context.Services.GetService<ICompanyModifier>()!.CreateCompanyAsync(
                 company: context.ArgumentValue<Data.InputModels.Agenda.AddressBook.Company>(CompanyArgumentName),
                 context.GetDefinitionXMLTransferArgumentValue(),
-                supressWarnings: context.ArgumentValue<bool>(SupressWarningsArgumentName)));
+                supressWarning: context.ArgumentValue<bool>(SupressWarningsArgumentName)));
 
         // Update uses a different input type but is read back as the same Company model, so the
         // two shapes must stay bindable to it.

@@ -6,7 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Sollaren.S3Api.Data.Abstraction.DependencyInjection.Marker;
 using Sollaren.S3Api.Data.InputModels.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Modifiers.Agenda;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.Invoicing;
 using Sollaren.S3Api.GraphQL.Types;

@@ -4,7 +4,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.FilterInputTypes.Agenda.Accounting;
 using Sollaren.S3Api.GraphQL.FilterInputTypes.Agenda.Accounting.BankStatement;

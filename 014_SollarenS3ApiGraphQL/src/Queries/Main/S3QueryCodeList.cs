@@ -8,7 +8,7 @@ using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
 using HotChocolate.Authorization;
 using HotChocolate.Data;
 using HotChocolate.Types;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.FilterInputTypes.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.FilterInputTypes.Main.CodeList;
 using Sollaren.S3Api.GraphQL.SortInputTypes.Main.CodeList;

@@ -19,7 +19,7 @@ namespace Sollaren.S3Api.GraphQL.FilterInputTypes.Agenda.CodeList
             descriptor.Field(_ => _.Description).Type<EqualNonEqualStringOperationFilterInputType>();
             // Column is an enum, so it gets enum operators rather than the string operators used
             // for ShortCut and Description.
-            descriptor.Field(_ => _.Column).Type<EnumOperationFilterInputType<AccountMovementColumn>>();
+            descriptor.Field(_ => _.Column).Type<BaseFields.EnumOperationFilterInputType<AccountMovementColumn>>();
        
             descriptor.Field(_ => _.LastChangeDate).Type<DateOnlyFilterInputType>();
                 

@@ -15,7 +15,7 @@ internal class VatAccountingTrFilterInputType : FilterInputType<IVatAccountingTr
         descriptor.BindFieldsExplicitly();
         descriptor.Field(_ => _.Year);
         descriptor.Field(_ => _.ShortCut).Type<EqualNonEqualStringOperationFilterInputType>();
-        descriptor.Field(_ => _.Type).Type<EnumOperationFilterInputType<AccountingMovementType>>();
+        descriptor.Field(_ => _.Type).Type<BaseFields.EnumOperationFilterInputType<AccountingMovementType>>();
         descriptor.Field(_ => _.Description).Type<EqualNonEqualStringOperationFilterInputType>();
         // Date and time of the last change are separate fields, so a single point in time needs
         // both conditions combined with and.

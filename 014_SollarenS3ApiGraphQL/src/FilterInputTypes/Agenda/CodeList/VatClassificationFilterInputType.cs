@@ -15,8 +15,8 @@ internal class VatClassificationFilterInputType : FilterInputType<IVatClassifica
         descriptor.BindFieldsExplicitly();
         descriptor.Field(_ => _.ShortCut).Type<EqualNonEqualStringOperationFilterInputType>();
         descriptor.Field(_ => _.Description).Type<EqualNonEqualStringOperationFilterInputType>();
-        descriptor.Field(_ => _.Type).Type<EnumOperationFilterInputType<VatClassificationType>>();
-        descriptor.Field(_ => _.VatReturnRow).Type<EnumOperationFilterInputType<VatClassificationVatReturnRow>>();
+        descriptor.Field(_ => _.Type).Type<BaseFields.EnumOperationFilterInputType<VatClassificationType>>();
+        descriptor.Field(_ => _.VatReturnRow).Type<BaseFields.EnumOperationFilterInputType<VatClassificationVatReturnRow>>();
         descriptor.Field(_ => _.LastChangeDate).Type<DateOnlyFilterInputType>();
         descriptor.Field(_ => _.LastChangeTime).Type<TimeOnlyFilterInputType>();
         descriptor.AllowAnd().AllowOr();

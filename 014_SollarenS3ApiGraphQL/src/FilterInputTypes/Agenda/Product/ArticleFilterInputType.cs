@@ -29,7 +29,7 @@ internal class ArticleFilterInputType : FilterInputType<IArticle>
         // Without the explicit type the Guid field would not map to the native UUID input type.
         descriptor
             .Field(_ => _.Guid)
-            .Type<HotChocolate.Data.UuidOperationFilterInputType>(); // NOTE: tell HC to use native UUID GraphQL Input Type
+            .Type<HotChocolate.Data.Filters.UuidOperationFilterInputType>(); // NOTE: tell HC to use native UUID GraphQL Input Type
 
         descriptor
             .Field(_ => _.Catalogue);
@@ -40,7 +40,7 @@ internal class ArticleFilterInputType : FilterInputType<IArticle>
         // The item type filter accepts only values of the ArticleItemType enumeration.
         descriptor
             .Field(_ => _.ArticleItemType)
-            .Type<EnumOperationFilterInputType<Data.Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType>>();
+            .Type<BaseFields.EnumOperationFilterInputType<Data.Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType>>();
 
         descriptor
             .Field(_ => _.LastChange);

@@ -109,6 +109,8 @@ public static class GraphQLTypesRequestExecutorBuilderExtensions
   public static IRequestExecutorBuilder AddGraphQLTypes(this IRequestExecutorBuilder builder)
   {
     return builder
+      .TryAddTypeInterceptor<global::Sollaren.S3Api.GraphQL.Attributes.LocalizedNameTypeInterceptor>()
+
       #region Enums
 
       .AddType<AllPriceType>()

@@ -1,6 +1,6 @@
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook

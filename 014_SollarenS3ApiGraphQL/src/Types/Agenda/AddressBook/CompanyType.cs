@@ -1,7 +1,7 @@
 using Sollaren.S3Api.Abstraction.Models.Bases;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook.Parts;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Abstraction.Types.Agenda.AddressBook;
 using Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook.Parts;

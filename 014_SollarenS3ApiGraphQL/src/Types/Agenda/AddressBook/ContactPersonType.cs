@@ -3,7 +3,7 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook.Parts;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using HotChocolate.Types;
 using Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook.Parts;

@@ -4,7 +4,7 @@ using Sollaren.S3Api.Common;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 using StockMovementType = Sollaren.S3Api.GraphQL.Types.Agenda.Stock.StockMovementType;

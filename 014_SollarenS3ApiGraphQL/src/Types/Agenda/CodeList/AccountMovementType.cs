@@ -1,7 +1,7 @@
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
 

@@ -3,7 +3,7 @@ using Models = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Abstraction = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.Data.Models;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.Data.Models.Agenda.CodeList;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.DataSources;

@@ -3,7 +3,7 @@ using System.Linq;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using HotChocolate.Resolvers;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList

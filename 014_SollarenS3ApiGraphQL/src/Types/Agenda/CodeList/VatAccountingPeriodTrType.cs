@@ -6,7 +6,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
 using Sollaren.S3Api.GraphQL.Abstraction;
 using Sollaren.S3Api.GraphQL.Abstraction.DataLoaders;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using System.Linq;
 

@@ -3,7 +3,7 @@ using HotChocolate.Types;
 using Sollaren.S3Api.Data.Abstraction.Results;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Abstraction.DataLoaders;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using System;
 using System.Linq;

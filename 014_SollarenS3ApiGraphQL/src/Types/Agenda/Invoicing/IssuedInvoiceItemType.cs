@@ -13,7 +13,7 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock.Document;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing;
 

@@ -309,7 +309,7 @@ public class IssuedInvoiceType :
 			.Description("Intrastat date");
 		
 		descriptor.Field(x => x.PartnerAddress)
-			.Type<PartnerAddressType>()
+			.Type<Parts.PartnerAddressType>()
 			.Description("Customer address including billing address");
 		
 		descriptor.Field(x => x.DeliveryAddress)

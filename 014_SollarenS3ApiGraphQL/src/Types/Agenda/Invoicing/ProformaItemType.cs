@@ -12,7 +12,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Queryable.Extensions;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.EnumTypes;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Services;

@@ -5,7 +5,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
@@ -315,7 +315,7 @@ public class ReceivedInvoiceType : BaseS3ObjectType<IReceivedInvoice>
 
         descriptor
             .Field(x => x.PartnerAddress)
-            .Type<PartnerAddressType>()
+            .Type<Parts.PartnerAddressType>()
             .Description("Address of the supplier");
 
         // Navigable fields

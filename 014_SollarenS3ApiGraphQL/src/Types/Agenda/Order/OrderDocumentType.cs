@@ -102,7 +102,7 @@ public class OrderDocumentType
 		descriptor.Field(x => x.VatRateSummaryHc).Type<ListType<VatRateSummaryType>>().Description("Breakdown of VAT rates in domestic currency");
 		descriptor.Field(x => x.RepairVatRateSummary).Type<ListType<VatRateSummaryType>>().Description("Breakdown of VAT rates on the repair document in the currency of the document");
 		descriptor.Field(x => x.RepairVatRateSummaryHc).Type<ListType<VatRateSummaryType>>().Description("Breakdown of VAT rates on the repair document in domestic currency");
-		descriptor.Field(x => x.Eshop).Type<EshopType>().Description("E-shop");
+		descriptor.Field(x => x.Eshop).Type<Parts.EshopType>().Description("E-shop");
 		// Code-list links resolve through their _FK columns via the As...Field helpers, not
 		// through the navigation property on the wrapper.
 		descriptor.Field(_ => _.NumericalSerie).AsNumericalSerieField(od => od.NumericalSerie_FK).Description("Identification of the number series of the document");

@@ -6,10 +6,11 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Pricing;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Pricing;
+using AccountAssignmentAccType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.AccountAssignmentAccType;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Product;
 

@@ -3,7 +3,7 @@ using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Inventory;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Product;

@@ -2,7 +2,7 @@ using HotChocolate.Authorization;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Product;

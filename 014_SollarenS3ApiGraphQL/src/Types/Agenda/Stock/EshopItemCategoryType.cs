@@ -4,7 +4,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Stock;
 

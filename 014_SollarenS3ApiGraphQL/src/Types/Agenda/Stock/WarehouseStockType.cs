@@ -1,4 +1,4 @@
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
@@ -409,7 +409,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 				// The type is copied into a local before the query so the filter compares against
 				// a captured value. Alternatives and accessories come from the same table and
 				// differ only in this type.
-				var type = TypeAlternativeAccessoryType.Alternative;
+				var type = AlternativeAccessoryType.Alternative;
 				return s3context.AlternativeAccessories.Where(aa =>
 					aa.Type == type &&
 					aa.Article_FK == article_FK &&
@@ -425,7 +425,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 				var c = context.Parent<IWarehouseStock>();
 				var article_FK = c.ArticleId;
 				var warehouse_FK = c.Warehouse_FK;
-				var type = TypeAlternativeAccessoryType.Accessory;
+				var type = AlternativeAccessoryType.Accessory;
 				return s3context.AlternativeAccessories.Where(aa =>
 					aa.Type == type &&
 					aa.Article_FK == article_FK &&
@@ -556,11 +556,11 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 		return Data.ModelWrappers.Agenda.Stock.Parts.DefinitionSalePrice.Create(isWithVat, roundingSystem, roundingMode, priceLevel_FK, currency_FK, salePricesMethod, priceCalculation,
 			priceCalculation2_5, priceCalculationMode, priceCalculationMode2_5, new ISalePrice[]
 			{
-				SalePrice.CreateWithoutLimit(level: 1, defaultPrice: price1, defaultPercentage: percentageCalculation1),
-				SalePrice.Create(level: 2, limit: limit2, price: price2, percentage: percentageCalculation2),
-				SalePrice.Create(level: 3, limit: limit3, price: price3, percentage: percentageCalculation3),
-				SalePrice.Create(level: 4, limit: limit4, price: price4, percentage: percentageCalculation4),
-				SalePrice.Create(level: 5, limit: limit5, price: price5, percentage: percentageCalculation5)
+				SalePrice.CreateWithoutLimit(sequence: 1, price: price1, percentageCalculation: percentageCalculation1),
+				SalePrice.Create(sequence: 2, limit: limit2, price: price2, percentageCalculation: percentageCalculation2),
+				SalePrice.Create(sequence: 3, limit: limit3, price: price3, percentageCalculation: percentageCalculation3),
+				SalePrice.Create(sequence: 4, limit: limit4, price: price4, percentageCalculation: percentageCalculation4),
+				SalePrice.Create(sequence: 5, limit: limit5, price: price5, percentageCalculation: percentageCalculation5)
 			});
 	}
 

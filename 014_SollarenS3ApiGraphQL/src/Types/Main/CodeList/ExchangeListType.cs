@@ -2,7 +2,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using HotChocolate.Types;
 using System;
 using HotChocolate.Resolvers;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using System.Linq;
 

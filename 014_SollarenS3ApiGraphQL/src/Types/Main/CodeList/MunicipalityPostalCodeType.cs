@@ -3,7 +3,7 @@ using HotChocolate.Types;
 
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
 namespace Sollaren.S3Api.GraphQL.Types.Main.CodeList;
 

@@ -37,7 +37,7 @@ public class InStoreDocumentFilterInputType : FilterInputType<IInStoreDocument>
 
         descriptor
             .Field(f => f.Guid)
-            .Type<HotChocolate.Data.UuidOperationFilterInputType>();
+            .Type<HotChocolate.Data.Filters.UuidOperationFilterInputType>();
 
         descriptor
             .Field(f => f.Description)

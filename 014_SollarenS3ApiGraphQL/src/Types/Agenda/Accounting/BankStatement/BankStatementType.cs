@@ -12,7 +12,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.PaymentInstruments;
 using Sollaren.S3Api.Data.Models.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
@@ -20,6 +20,8 @@ using Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.GraphQL.Types.Agenda.PaymentInstruments;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Stock.Document;
 using System.Globalization;
+using BankAccountCashBoxType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.BankAccountCashBoxType;
+using VatClassificationType = Sollaren.S3Api.GraphQL.Types.Agenda.CodeList.VatClassificationType;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.BankStatement;
 

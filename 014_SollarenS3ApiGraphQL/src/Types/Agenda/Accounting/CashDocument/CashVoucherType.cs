@@ -13,7 +13,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
 using Sollaren.S3Api.Extensions.Abstraction.Constants;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Filters.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.CashDocument.Parts;
@@ -136,7 +136,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
             .Description("The payroll pays a liability or an internal document generated when posting wages");
 
         descriptor.Field(_ => _.PartnerAddress)
-            .Type<PartnerAddressType>()
+            .Type<Parts.PartnerAddressType>()
             .Description("Partner address");
         // VatRateSummary gives the VAT breakdown in document currency, and VatRateSummaryHc gives
         // the same breakdown in domestic currency, matching the two total fields above.

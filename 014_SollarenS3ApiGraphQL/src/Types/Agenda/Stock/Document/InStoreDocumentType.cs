@@ -11,7 +11,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.PaymentInstruments;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Document;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Models.Agenda.Stock.Document;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Filtering.Agenda.Stock;
 using Sollaren.S3Api.GraphQL.Sorting.Agenda.Stock;

@@ -10,7 +10,7 @@ using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Resolvers;
 using Sollaren.S3Api.GraphQL.EnumTypes;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Stock.Document
 {
