@@ -13,10 +13,6 @@ using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.GraphQL.Types;
-using Sollaren.S3Api.GraphQL.Types.ClientErrors;
-using Sollaren.S3Api.GraphQL.Types.ClientErrors.Agenda.Common.Authorization;
-using Sollaren.S3Api.GraphQL.Types.ClientErrors.Agenda.Common.Validation;
-using Sollaren.S3Api.GraphQL.Types.ClientErrors.Agenda.System.ProgramVersionCheck;
 
 namespace Sollaren.S3Api.GraphQL.Mutations;
 

@@ -3,7 +3,6 @@ using HotChocolate.Types;
 
 using Microsoft.Extensions.DependencyInjection;
 
-using Sollaren.S3Api.Data.Abstraction.DependencyInjection.Marker;
 using Sollaren.S3Api.Data.InputModels.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Modifiers.Agenda;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;

@@ -1,7 +1,6 @@
 using Sollaren.S3Api.Abstraction;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.Definition.Authorization;
 using Sollaren.S3Api.GraphQL.Abstraction;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
@@ -19,7 +18,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.GraphQL.Types.Main.CodeList;
-using Sollaren.S3Api.GraphQL.Middlewares;
 
 namespace Sollaren.S3Api.GraphQL.Queries.Main
 {

@@ -1,6 +1,5 @@
 using HotChocolate.Data.Filters;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.Data.Models._Base.AuxiliaryTypes;
 using Sollaren.S3Api.GraphQL.FilterInputTypes.BaseFields;
 
 namespace Sollaren.S3Api.GraphQL.FilterInputTypes.Agenda.CodeList

@@ -1,6 +1,5 @@
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
-using Sollaren.S3Api.Data.InputModels.Agenda.Project;
 using Sollaren.S3Api.GraphQL.Types;
 using System;
 

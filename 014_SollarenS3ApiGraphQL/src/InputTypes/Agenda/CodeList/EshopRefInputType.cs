@@ -1,6 +1,5 @@
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
-using Sollaren.S3Api.Data.InputModels.Agenda.Delivery;
 
 namespace Sollaren.S3Api.GraphQL.InputTypes.Agenda.CodeList
 {

@@ -1,12 +1,8 @@
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.InputModels.Agenda.AddressBook;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
-using Sollaren.S3Api.Data.InputModels.Agenda.Project;
-using Sollaren.S3Api.Data.InputModels.S3;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.AddressBook;
 using Sollaren.S3Api.GraphQL.InputTypes.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.InputTypes.Agenda.Project;
-using Sollaren.S3Api.GraphQL.InputTypes.S3;
 using Sollaren.S3Api.GraphQL.Types;
 using System;
 

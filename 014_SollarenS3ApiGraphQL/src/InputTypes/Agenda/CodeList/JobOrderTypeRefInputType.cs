@@ -1,5 +1,4 @@
 using HotChocolate.Types;
-using Sollaren.S3Api.Data.InputModels.Agenda.AccountMovements;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
 using System;
 

@@ -1,7 +1,6 @@
 using HotChocolate;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Main.CodeList;
-using Sollaren.S3Api.Data.Abstraction.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.InputModels.Agenda.Order;
 using Sollaren.S3Api.Data.InputModels.Main.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;

@@ -1,9 +1,7 @@
 using HotChocolate.Data.Sorting;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.Data.Services.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.SortInputTypes.Agenda.AddressBook;
-using Sollaren.S3Api.GraphQL.SortInputTypes.Agenda.Metadata;
 
 namespace Sollaren.S3Api.GraphQL.SortInputTypes.Agenda.CodeList;
 

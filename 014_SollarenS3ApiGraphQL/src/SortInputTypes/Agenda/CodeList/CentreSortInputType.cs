@@ -1,6 +1,5 @@
 using HotChocolate.Data.Sorting;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.Data.Services.Agenda.CodeList;
 
 namespace Sollaren.S3Api.GraphQL.SortInputTypes.Agenda.CodeList;
 

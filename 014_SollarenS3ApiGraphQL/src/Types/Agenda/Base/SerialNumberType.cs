@@ -1,13 +1,11 @@
 using HotChocolate.Authorization;
 using HotChocolate.Types;
-using Sollaren.S3Api.Common;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
-using StockMovementType = Sollaren.S3Api.GraphQL.Types.Agenda.Stock.StockMovementType;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 

@@ -5,7 +5,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Inventory;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.Data.Queryable.JoinableWrappers;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Eshop = Sollaren.S3Api.Data.Models.Agenda.CodeList.Eshop;
 

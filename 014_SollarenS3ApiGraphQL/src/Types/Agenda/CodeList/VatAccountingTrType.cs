@@ -1,8 +1,6 @@
 using HotChocolate.Resolvers;
 using HotChocolate.Types;
-using Sollaren.S3Api.Data.Abstraction.Results;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.DataLoaders;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using System;

@@ -1,7 +1,6 @@
 using HotChocolate.Authorization;
 using HotChocolate.Resolvers;
 using HotChocolate.Types;
-using Microsoft.EntityFrameworkCore;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
@@ -10,12 +9,10 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Inventory;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
-using Sollaren.S3Api.Data.Queryable.Extensions;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.EnumTypes;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Services;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing;
 

@@ -4,11 +4,7 @@ using HotChocolate.Types;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock.Document;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing;
-using Sollaren.S3Api.Data.Queryable.Services.Agenda.CodeList;
-using Sollaren.S3Api.Data.Queryable.Services.Agenda.Stock.Document;
-using Sollaren.S3Api.Data.Queryable.Services.Main.CodeList;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
-using Sollaren.S3Api.GraphQL.Abstraction.Wrappers.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing.Parts;
 

@@ -11,7 +11,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Order;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Order.Parts;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.Data.Queryable.NamedQueryables;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;

@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using FluentValidation;
 using HotChocolate.Authorization;
-using HotChocolate.Data.Projections;
 using HotChocolate.Types;
 using Sollaren.S3Api.GraphQL.Abstraction;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;

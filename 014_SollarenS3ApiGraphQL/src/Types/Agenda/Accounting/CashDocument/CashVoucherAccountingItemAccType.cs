@@ -3,11 +3,7 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.Base;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Resolvers.Agenda.AddressBook;
-using Sollaren.S3Api.GraphQL.Resolvers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Resolvers.Agenda.CodeList.AccountingDocument;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.CashDocument;
 

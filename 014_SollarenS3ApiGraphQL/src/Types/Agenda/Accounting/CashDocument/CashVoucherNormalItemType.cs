@@ -2,10 +2,7 @@ using HotChocolate.Types;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.Base;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Resolvers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Resolvers.Agenda.CodeList.AccountingDocument;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing.Parts;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.CashDocument;

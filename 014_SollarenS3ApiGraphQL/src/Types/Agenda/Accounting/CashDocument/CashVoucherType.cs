@@ -12,10 +12,8 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocumen
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.Extensions.Abstraction.Constants;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Filters.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.CashDocument.Parts;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;

@@ -1,4 +1,3 @@
-using HotChocolate.Data.Filters.Expressions;
 using HotChocolate.Data.Sorting;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
@@ -13,8 +12,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Models.Agenda.Stock.Document;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Filtering.Agenda.Stock;
-using Sollaren.S3Api.GraphQL.Sorting.Agenda.Stock;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using InStoreDocumentKind = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock.Document.InStoreDocumentType;
 

@@ -8,7 +8,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Movement;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
-using Sollaren.S3Api.GraphQL.Resolvers;
 using Sollaren.S3Api.GraphQL.EnumTypes;
 using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 
