@@ -90,33 +90,33 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting
             // The debit and credit accounts resolve through separate foreign keys, so an entry can
             // point at two different chart accounts.
             descriptor.Field(_ => _.AccountDebits)
-                .AsAccountChartField(a => a.AccountDebits_Fk)
+                .AsAccountChartField<IJournalAcc>(a => a.AccountDebits_Fk)
                 .Description("Account debit");
 
             descriptor.Field(_ => _.AccountCredits)
-                .AsAccountChartField(a => a.AccountCredits_Fk)
+                .AsAccountChartField<IJournalAcc>(a => a.AccountCredits_Fk)
                 .Description("Account credit");
 
             descriptor.Field(_ => _.Centre)
-                .AsCentreField(a => a.Centre_Fk)
+                .AsCentreField<IJournalAcc>(a => a.Centre_Fk)
                 .Description("Centre");
 
             descriptor.Field(_ => _.JobOrder)
-                .AsJobOrderField(a => a.JobOrder_Fk)
+                .AsJobOrderField<IJournalAcc>(a => a.JobOrder_Fk)
                 .Description("Job order");
 
             descriptor.Field(_ => _.Operation)
-                .AsOperationField(a => a.Operation_Fk)
+                .AsOperationField<IJournalAcc>(a => a.Operation_Fk)
                 .Description("Operation");
 
             // The currency field uses the variant with a default, so a missing currency key
             // resolves to the fallback rather than to nothing.
             descriptor.Field(_ => _.Currency)
-                .AsCurrencyWithDefaultField(a => a.Currency_Fk)
+                .AsCurrencyWithDefaultField<IJournalAcc>(a => a.Currency_Fk)
                 .Description("Currency of the primary document");
 
             descriptor.Field(_ => _.Company)
-                .AsCompanyField(a => a.Company_Fk)
+                .AsCompanyField<IJournalAcc>(a => a.Company_Fk)
                 .Description("Partner address");
 
             // Flags are looked up by the entry Id as a string together with the accounting journal

@@ -98,19 +98,19 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting
             // Instead of debit and credit accounts, this entry links to a single accounting
             // movement through its own foreign key.
             descriptor.Field(_ => _.AccountMovement)
-                .AsAccountMovementField(a => a.AccountMovement_Fk)
+                .AsAccountMovementField<IJournalTr>(a => a.AccountMovement_Fk)
                 .Description("Accounting movement");
 
             descriptor.Field(_ => _.Centre)
-                .AsCentreField(a => a.Centre_Fk)
+                .AsCentreField<IJournalTr>(a => a.Centre_Fk)
                 .Description("Centre");
 
             descriptor.Field(_ => _.JobOrder)
-                .AsJobOrderField(a => a.JobOrder_Fk)
+                .AsJobOrderField<IJournalTr>(a => a.JobOrder_Fk)
                 .Description("Job order");
 
             descriptor.Field(_ => _.Operation)
-                .AsOperationField(a => a.Operation_Fk)
+                .AsOperationField<IJournalTr>(a => a.Operation_Fk)
                 .Description("Operation");
 
             // IssuedUser is exposed here without a description, unlike the same field on the
@@ -120,11 +120,11 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting
             // The currency field uses the variant with a default, so a missing currency key
             // resolves to the fallback rather than to nothing.
             descriptor.Field(_ => _.Currency)
-                .AsCurrencyWithDefaultField(a => a.Currency_Fk)
+                .AsCurrencyWithDefaultField<IJournalTr>(a => a.Currency_Fk)
                 .Description("Currency of the primary document");
 
             descriptor.Field(_ => _.Company)
-                .AsCompanyField(a => a.Company_Fk)
+                .AsCompanyField<IJournalTr>(a => a.Company_Fk)
                 .Description("Partner address");
 
             // Flags use the repair document type rather than the accounting journal type, so flags

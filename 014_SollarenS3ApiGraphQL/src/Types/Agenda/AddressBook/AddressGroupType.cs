@@ -118,12 +118,12 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook
       // The shipper is resolved from the stored foreign key rather than exposed as the raw key
       // value.
       descriptor.Field(_ => _.Shipping)
-                .AsShippingField(ag => ag.Shipping_FK)
+                .AsShippingField<IAddressGroup>(ag => ag.Shipping_FK)
                 .Description("Shortcut of the shipper");
 
       // Resolved from its own foreign key, separately from the shipper above.
       descriptor.Field(_ => _.ShippingType)
-                .AsShippingTypeField(ag => ag.ShippingType_FK)
+                .AsShippingTypeField<IAddressGroup>(ag => ag.ShippingType_FK)
                 .Description("Insurance on - amount (SK version only)");
 
       // User fields are not loaded with the group; they are queried per group when the field is

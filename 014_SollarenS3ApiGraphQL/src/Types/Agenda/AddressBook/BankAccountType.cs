@@ -43,7 +43,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook
 
       // Currency is resolved from its foreign key through the shared currency field helper.
       descriptor.Field(_ => _.Currency)
-                .AsCurrencyField(ba => ba.Currency_FK)
+                .AsCurrencyField<IAgendaBankAccount>(ba => ba.Currency_FK)
                 .Description("Currency");
     }
   }

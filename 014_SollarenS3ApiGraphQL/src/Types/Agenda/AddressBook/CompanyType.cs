@@ -144,9 +144,9 @@ public class CompanyType : BaseS3ObjectType<ICompany> {
         // Operations, price levels, flag links, attachments and shipping fields use shared
         // extension helpers. Each is given only the key selector that links the company to the
         // target records.
-        descriptor.Field(c => c.Operations).AsOperationsField(a => a.Operations_FKs)
+        descriptor.Field(c => c.Operations).AsOperationsField<ICompany>(a => a.Operations_FKs)
             .Description($"Operations");
-        descriptor.Field(c => c.PriceLevels).AsPriceLevelsField(c => c.PriceLevels_FKs)
+        descriptor.Field(c => c.PriceLevels).AsPriceLevelsField<ICompany>(c => c.PriceLevels_FKs)
             .Description($"Price levels");
 
         // Sales price lists live in the warehouse table, so the lookup goes by warehouse Id and
@@ -172,7 +172,7 @@ public class CompanyType : BaseS3ObjectType<ICompany> {
         // Flag links key the company by its Id converted to a string, together with the Company
         // document type. Changing either value would stop the company matching its existing flag
         // links.
-        descriptor.Field(c => c.FlagLinks).AsFlagLinksField(c => c.Id.ToString(), RelatedDocumentDocumentType.Company)
+        descriptor.Field(c => c.FlagLinks).AsFlagLinksField<ICompany>(c => c.Id.ToString(), RelatedDocumentDocumentType.Company)
             .Description($"Flag links");
 
         descriptor.Field(c => c.UserFields).ResolveOnS3DbContext((context, s3context) => {
@@ -183,27 +183,27 @@ public class CompanyType : BaseS3ObjectType<ICompany> {
 
         // Attachments are looked up by the numeric Id paired with the Company entity type. This
         // differs from the string key used for flag links.
-        descriptor.Field(c => c.AttachedDocuments).AsAttachedDocumentsField(c => c.Id, AttachedDocumentEntityType.Company)
+        descriptor.Field(c => c.AttachedDocuments).AsAttachedDocumentsField<ICompany>(c => c.Id, AttachedDocumentEntityType.Company)
             .Description($"Attached documents");
 
         // Shipping, payroll, payment, class and list services are all keyed by Shipping_FK.
         // ShippingType is the only shipping field with its own key, ShippingType_FK.
-        descriptor.Field(c => c.Shipping).AsShippingField(c => c.Shipping_FK)
+        descriptor.Field(c => c.Shipping).AsShippingField<ICompany>(c => c.Shipping_FK)
             .Description($"Shipping");
 
-        descriptor.Field(c => c.ShippingType).AsShippingTypeField(c => c.ShippingType_FK)
+        descriptor.Field(c => c.ShippingType).AsShippingTypeField<ICompany>(c => c.ShippingType_FK)
             .Description($"Shipping type");
 
-        descriptor.Field(c => c.ShippingPayroll).AsShippingPayrollField(c => c.Shipping_FK)
+        descriptor.Field(c => c.ShippingPayroll).AsShippingPayrollField<ICompany>(c => c.Shipping_FK)
             .Description($"Shipping payroll");
 
-        descriptor.Field(c => c.ShippingPayment).AsShippingPaymentField(c => c.Shipping_FK)
+        descriptor.Field(c => c.ShippingPayment).AsShippingPaymentField<ICompany>(c => c.Shipping_FK)
             .Description($"Shipping payment");
 
-        descriptor.Field(c => c.ShippingClass).AsShippingClassField(c => c.Shipping_FK)
+        descriptor.Field(c => c.ShippingClass).AsShippingClassField<ICompany>(c => c.Shipping_FK)
             .Description($"Shipping class");
 
-        descriptor.Field(c => c.ShippingListServices).AsShippingListServicesField(c => c.Shipping_FK)
+        descriptor.Field(c => c.ShippingListServices).AsShippingListServicesField<ICompany>(c => c.Shipping_FK)
             .Description($"Shipping list services");
 
         // The e-shop data has no resolver here and is read directly from the ICompany instance.

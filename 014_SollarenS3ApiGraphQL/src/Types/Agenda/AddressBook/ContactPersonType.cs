@@ -47,7 +47,7 @@ public class ContactPersonType : BaseS3ObjectType<IContactPerson>
         descriptor.Field(x => x.BirthDate).Description("Date of birth");
         descriptor.Field(x => x.Address).Type<AddressType>().Description("Address");
         descriptor.Field(x => x.AttachedDocuments)
-            .AsAttachedDocumentsField(cp => cp.Id!, AttachedDocumentEntityType.ContactPerson)
+            .AsAttachedDocumentsField<IContactPerson>(cp => cp.Id!, AttachedDocumentEntityType.ContactPerson)
             .Description("Attached documents");
     }
 }

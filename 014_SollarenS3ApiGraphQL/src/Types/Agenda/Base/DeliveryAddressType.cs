@@ -30,7 +30,7 @@ public class DeliveryAddressType : BaseS3ObjectType<IDeliveryAddress>
         // Resolves the company from the foreign key through the shared company field helper rather
         // than the navigation property.
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(da => da.Company_FK)
+            .AsCompanyField<IDeliveryAddress>(da => da.Company_FK)
             .Description("Delivery company");
             
         descriptor.Field(_ => _.Branch)

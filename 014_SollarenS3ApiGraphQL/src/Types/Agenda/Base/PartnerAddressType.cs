@@ -43,7 +43,7 @@ public class PartnerAddressType : BaseS3ObjectType<IPartnerAddress>
             .Description("VAT identification number in SK version");
             
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(pa => pa.Company_FK)
+            .AsCompanyField<IPartnerAddress>(pa => pa.Company_FK)
             .Description("Company");
 
         // Contact persons are keyed per company, so both the company-unique id and the company id

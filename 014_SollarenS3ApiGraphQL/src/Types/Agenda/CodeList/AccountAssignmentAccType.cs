@@ -46,11 +46,11 @@ public class AccountAssignmentAccType : BaseS3ObjectType<IAccountAssignmentAcc>
         // Debit and credit accounts are resolved from their own foreign keys through the account
         // chart helper.
         descriptor.Field(_ => _.AccountDebits)
-            .AsAccountChartField(aaa => aaa.AccountDebits_FK)
+            .AsAccountChartField<IAccountAssignmentAcc>(aaa => aaa.AccountDebits_FK)
             .Description("Account debit for the tax base");
 
         descriptor.Field(_ => _.AccountCredits)
-            .AsAccountChartField(aaa => aaa.AccountCredits_FK)
+            .AsAccountChartField<IAccountAssignmentAcc>(aaa => aaa.AccountCredits_FK)
             .Description("Account credit for the tax base");
 
         descriptor.Field(_ => _.VatAccounting)
@@ -80,7 +80,7 @@ public class AccountAssignmentAccType : BaseS3ObjectType<IAccountAssignmentAcc>
                   .Description("VAT accounting");
 
         descriptor.Field(_ => _.VatClassification)
-                  .AsVatClassificationField(ii => ii.VatClassification_FK)
+                  .AsVatClassificationField<IAccountAssignmentAcc>(ii => ii.VatClassification_FK)
                   .Description("Abbreviation of VAT breakdown")
                   .Description("VAT classification");
     }

@@ -43,7 +43,7 @@ public class AccountAssignmentTrType : BaseS3ObjectType<IAccountAssignmentTr>
                   .Description("Year");
 
         descriptor.Field(_ => _.AccountMovement)
-            .AsAccountMovementField(aatr => aatr.AccountMovement_Id)
+            .AsAccountMovementField<IAccountAssignmentTr>(aatr => aatr.AccountMovement_Id)
             .Description("Accounting movement for the tax base");
 
         descriptor.Field(_ => _.VatAccountingTr)
@@ -72,7 +72,7 @@ public class AccountAssignmentTrType : BaseS3ObjectType<IAccountAssignmentTr>
             .Description("VAT accounting");
 
         descriptor.Field(_ => _.VatClassification)
-                  .AsVatClassificationField(ii => ii.VatClassification_Id)
+                  .AsVatClassificationField<IAccountAssignmentTr>(ii => ii.VatClassification_Id)
                   .Description("VAT classification");
     }
 }

@@ -97,25 +97,25 @@ public class ActivityType : BaseS3ObjectType<IActivity>
         //Agenda
         descriptor
             .Field(_ => _.Company)
-            .AsCompanyField(a => a.Company_FK)
+            .AsCompanyField<IActivity>(a => a.Company_FK)
             .Description("Company");
 
         // Each linked field is resolved from its own foreign key when the client asks for it, so a
         // query that omits these fields triggers no lookup.
         descriptor
             .Field(_ => _.Centre)
-            .AsCentreField(a => a.Centre_FK)
+            .AsCentreField<IActivity>(a => a.Centre_FK)
             .Description("Shortcut of the centre");
 
         descriptor
             .Field(_ => _.JobOrder)
-            .AsJobOrderField(a => a.JobOrder_FK)
+            .AsJobOrderField<IActivity>(a => a.JobOrder_FK)
             .Description("Shortcut of the job order");
 
         // The operation link uses its own foreign key, separate from the centre and the job order.
         descriptor
             .Field(_ => _.Operation)
-            .AsOperationField(a => a.Operation_FK)
+            .AsOperationField<IActivity>(a => a.Operation_FK)
             .Description("Shortcut of the activity ");
     }
 }

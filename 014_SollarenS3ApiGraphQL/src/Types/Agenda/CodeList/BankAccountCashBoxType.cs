@@ -64,7 +64,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             // Resolved through the shared currency helper from Currency_FK, so the same key rules
             // hold as for currency fields on other types.
             descriptor.Field(_ => _.Currency)
-                .AsCurrencyField(bacb => bacb.Currency_FK)
+                .AsCurrencyField<IBankAccountCashBox>(bacb => bacb.Currency_FK)
                 .Description("Foreign currency");
             // The linked bank is looked up by code from Bank_FK; FirstOrDefault makes the field
             // null when no bank carries that code, rather than failing the query.
@@ -86,7 +86,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
                 .Description("Bank of the used exchange rate");
             // Resolved through the shared account chart helper from PrimaryAccount_FK.
             descriptor.Field(_ => _.PrimaryAccount)
-                .AsAccountChartField(bacb => bacb.PrimaryAccount_FK)
+                .AsAccountChartField<IBankAccountCashBox>(bacb => bacb.PrimaryAccount_FK)
                 .Description("Primary account");
         }
     }

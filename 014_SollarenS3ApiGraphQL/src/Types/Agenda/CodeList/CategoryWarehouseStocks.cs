@@ -27,10 +27,10 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             // Article and warehouse are resolved from their foreign keys via shared helpers,
             // keeping lookup behaviour consistent with other types.
             descriptor.Field(_ => _.Article)
-                .AsArticleField(a => a.Article_FK)
+                .AsArticleField<IEshopItemCategory>(a => a.Article_FK)
                 .Description("Article");
             descriptor.Field(_ => _.Warehouse)
-                .AsWarehouseField(a => a.Warehouse_FK)
+                .AsWarehouseField<IEshopItemCategory>(a => a.Warehouse_FK)
                 .Description("Warehouse stock");
         }
     }

@@ -42,7 +42,7 @@ public class EshopCategoryType : BaseS3ObjectType<IEshopCategory>
             .Description("Unique category identifier in Shoptet (GUID)");
         descriptor
             .Field(_ => _.WarehouseGroup)
-            .AsWarehouseGroupField(ec => ec.WarehouseGroup_FK)
+            .AsWarehouseGroupField<IEshopCategory>(ec => ec.WarehouseGroup_FK)
             .Description("Warehouse group");
         descriptor
             .Field(_ => _.Eshop)

@@ -81,10 +81,10 @@ public class JobOrderType : BaseS3ObjectType<Models.IJobOrder>
             .Description("Order number");
 
         descriptor.Field(f => f.AttachedDocuments)
-                .AsAttachedDocumentsField(a => a.Id, a => Abstraction.AttachedDocumentEntityType.JobOrder)
+                .AsAttachedDocumentsField<Models.IJobOrder>(a => a.Id, a => Abstraction.AttachedDocumentEntityType.JobOrder)
                 .Description("Attached documents");
         descriptor.Field(f => f.NumericalSerie)
-            .AsNumericalSerieField(jo => jo.NumericalSerie_FK);
+            .AsNumericalSerieField<Models.IJobOrder>(jo => jo.NumericalSerie_FK);
         descriptor.Field(f => f.JobOrderType)
                 .Type<JobOrderTypeType>()
                 .ResolveOnS3DbContext<Models.IJobOrderType>((context, s3context) =>
@@ -97,7 +97,7 @@ public class JobOrderType : BaseS3ObjectType<Models.IJobOrder>
                 })
                 .Description("Job order type");
         descriptor.Field(f => f.Company)
-            .AsCompanyField(jo => jo.Company_FK)
+            .AsCompanyField<Models.IJobOrder>(jo => jo.Company_FK)
             .Description("Company");
         descriptor.Field(f => f.User)
             .Type<Main.UserType>()
@@ -109,7 +109,7 @@ public class JobOrderType : BaseS3ObjectType<Models.IJobOrder>
             })
             .Description("User");
         descriptor.Field(f => f.Flags)
-            .AsFlagLinksField(js => js.ShortCut, RelatedDocumentDocumentType.JobOrder)
+            .AsFlagLinksField<Models.IJobOrder>(js => js.ShortCut, RelatedDocumentDocumentType.JobOrder)
             .Description("Flags");
         descriptor.Field(f => f.Activities)
             .Type<ListType<ActivityType>>()

@@ -73,7 +73,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             // than read from the Issuer property directly.
             descriptor
                 .Field(_ => _.Issuer)
-                .AsCompanyField(nmp => nmp.Issuer_FK)
+                .AsCompanyField<INonMonetaryPayment>(nmp => nmp.Issuer_FK)
                 .Description("Issuer of the non-monetary payment");
         }
     }

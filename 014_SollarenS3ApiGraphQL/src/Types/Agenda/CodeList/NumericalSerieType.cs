@@ -165,7 +165,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             descriptor
                 .Field(_ => _.Centre)
                 .Description("")
-                .AsCentreField(ns => ns.Centre_FK)
+                .AsCentreField<INumericalSerie>(ns => ns.Centre_FK)
                 .Description("Shortcut of the centre");
 
             // Free numbers are matched to the series by both prefix and year, so a prefix reused

@@ -51,7 +51,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             descriptor
                 .Field(_ => _.Currency)
                 .Description("Price level currency")
-                .AsCurrencyField(pl => pl.Currency_FK);
+                .AsCurrencyField<IPriceLevel>(pl => pl.Currency_FK);
 
             // The type refers to itself, so a grouped level lists its member levels, which can be
             // nested again in the query.

@@ -64,7 +64,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
         /// </summary>
         private void RegisterRefField(IObjectTypeDescriptor<IVatAccountingAcc> d, System.Linq.Expressions.Expression<Func<IVatAccountingAcc, Data.Interfaces.ModelWrappers.Agenda.CodeList.IAccountChart>> member, Func<IVatAccountingAcc, string> memberRef)
         {
-            d.Field(member).AsAccountChartField(vaa => memberRef(vaa));
+            d.Field(member).AsAccountChartField<IVatAccountingAcc>(vaa => memberRef(vaa));
         }
     }
 }

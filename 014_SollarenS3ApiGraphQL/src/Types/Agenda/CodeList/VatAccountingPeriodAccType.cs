@@ -57,7 +57,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
         /// </summary>
         private void RegisterRefField(IObjectTypeDescriptor<IVatAccountingPeriodAcc> d, System.Linq.Expressions.Expression<Func<IVatAccountingPeriodAcc, Data.Interfaces.ModelWrappers.Agenda.CodeList.IAccountChart>> member, Func<IVatAccountingPeriodAcc, string> memberRef)
         {
-            d.Field(member).AsAccountChartField(vapa => memberRef(vapa));
+            d.Field(member).AsAccountChartField<IVatAccountingPeriodAcc>(vapa => memberRef(vapa));
         }
     }
 }

@@ -50,32 +50,32 @@ public class VatAccountingPeriodTrType : BaseS3ObjectType<IVatAccountingPeriodTr
         // matching id column, one per VAT rate character in order from first to sixth.
         descriptor
             .Field(v => v.AccountMovement_1)
-            .AsAccountMovementField(vaptr => vaptr.AccountMovement_1_Id)
+            .AsAccountMovementField<IVatAccountingPeriodTr>(vaptr => vaptr.AccountMovement_1_Id)
             .Description("Account movement for VAT at the first vat rate character");
 
         descriptor
             .Field(v => v.AccountMovement_2)
-            .AsAccountMovementField(vaptr => vaptr.AccountMovement_2_Id)
+            .AsAccountMovementField<IVatAccountingPeriodTr>(vaptr => vaptr.AccountMovement_2_Id)
             .Description("Account movement for VAT at the second vat rate character");
 
         descriptor
             .Field(v => v.AccountMovement_3)
-            .AsAccountMovementField(vaptr => vaptr.AccountMovement_3_Id)
+            .AsAccountMovementField<IVatAccountingPeriodTr>(vaptr => vaptr.AccountMovement_3_Id)
             .Description("Account movement for VAT at the third vat rate character");
 
         descriptor
             .Field(v => v.AccountMovement_4)
-            .AsAccountMovementField(vaptr => vaptr.AccountMovement_4_Id)
+            .AsAccountMovementField<IVatAccountingPeriodTr>(vaptr => vaptr.AccountMovement_4_Id)
             .Description("Account movement for VAT at the fourth vat rate character");
 
         descriptor
             .Field(v => v.AccountMovement_5)
-            .AsAccountMovementField(vaptr => vaptr.AccountMovement_5_Id)
+            .AsAccountMovementField<IVatAccountingPeriodTr>(vaptr => vaptr.AccountMovement_5_Id)
             .Description("Account movement for VAT at the fifth vat rate character");
 
         descriptor
             .Field(v => v.AccountMovement_6)
-            .AsAccountMovementField(vaptr => vaptr.AccountMovement_6_Id)
+            .AsAccountMovementField<IVatAccountingPeriodTr>(vaptr => vaptr.AccountMovement_6_Id)
             .Description("Account movement for VAT at the six vat rate character");
     }
 }

@@ -58,12 +58,12 @@ public class VatAccountingTrType : BaseS3ObjectType<IVatAccountingTr>
 
         descriptor
             .Field(v => v.AccountMovementReduced)
-            .AsAccountMovementField(vatr => vatr.AccountMovementReduced_Id)
+            .AsAccountMovementField<IVatAccountingTr>(vatr => vatr.AccountMovementReduced_Id)
             .Description("Account movement for VAT at reduced level");
 
         descriptor
             .Field(v => v.AccountMovementBasic)
-            .AsAccountMovementField(vatr => vatr.AccountMovementBasic_Id)
+            .AsAccountMovementField<IVatAccountingTr>(vatr => vatr.AccountMovementBasic_Id)
             .Description("Account movement for VAT at base level");
 
         // Periods are loaded as a separate query per entry rather than in a batch.

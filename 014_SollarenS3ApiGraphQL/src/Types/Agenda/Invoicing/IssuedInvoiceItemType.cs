@@ -108,33 +108,33 @@ internal class IssuedInvoiceItemType : BaseS3ObjectType<IIssuedInvoiceItem>
         // Each linked entity is resolved from its own key column on the item; the object field
         // itself is not read directly.
         descriptor.Field(x => x.Operation)
-            .AsOperationField(iii => iii.Operation_FK)
+            .AsOperationField<IIssuedInvoiceItem>(iii => iii.Operation_FK)
             .Description("Operation");
         descriptor.Field(x => x.VatClassification)
-            .AsVatClassificationField(iii => iii.VatClassification_FK)
+            .AsVatClassificationField<IIssuedInvoiceItem>(iii => iii.VatClassification_FK)
             .Description("VAT classification");
         descriptor.Field(x => x.Centre)
-            .AsCentreField(iii => iii.Centre_FK)
+            .AsCentreField<IIssuedInvoiceItem>(iii => iii.Centre_FK)
             .Description("Centre");
         descriptor.Field(x => x.JobOrder)
-            .AsJobOrderField(iii => iii.JobOrder_FK)
+            .AsJobOrderField<IIssuedInvoiceItem>(iii => iii.JobOrder_FK)
             .Description("Job order");
         descriptor.Field(x => x.CountryOfOrigin)
-            .AsStateField(iii => iii.CountryOfOrigin_FK)
+            .AsStateField<IIssuedInvoiceItem>(iii => iii.CountryOfOrigin_FK)
             .Description("Country of origin code");
         descriptor.Field(x => x.Supplier)
-            .AsCompanyField(iii => iii.Supplier_FK)
+            .AsCompanyField<IIssuedInvoiceItem>(iii => iii.Supplier_FK)
             .Description("Supplier's address");
         // Unlike the other links, this one is resolved from ReverseChargePossibleCode rather than
         // a field ending in _FK.
         descriptor.Field(x => x.ReverseChargeCode)
-            .AsReverseChargeCodeField(iii => iii.ReverseChargePossibleCode)
+            .AsReverseChargeCodeField<IIssuedInvoiceItem>(iii => iii.ReverseChargePossibleCode)
             .Description("Reverse charge code");
         // The stock item is resolved from StockItem_FK together with the owning invoice id and the
         // IssuedInvoice document type, so the same stock item id on another kind of document does
         // not match.
         descriptor.Field(@_ => @_.StockItem)
-            .AsStockItemField(iii => iii.StockItem_FK, iii => iii.IssuedInvoice_FK, StockItemDocumentType.IssuedInvoice)
+            .AsStockItemField<IIssuedInvoiceItem>(iii => iii.StockItem_FK, iii => iii.IssuedInvoice_FK, StockItemDocumentType.IssuedInvoice)
             .Description("Stock item");
         descriptor.Field(@_ => @_.DepositItem)
                   .Type<DepositItemType>()

@@ -53,7 +53,7 @@ public class IssuedInvoiceType :
 		// The null-forgiving operator tells the resolver to treat the foreign key as non-null; it
 		// does not check the value at run time.
 		descriptor.Field(x => x.NumericalSerie)
-			.AsNumericalSerieField(ii => ii.NumericalSerie_FK!)
+			.AsNumericalSerieField<IIssuedInvoice>(ii => ii.NumericalSerie_FK!)
 			.Description("Identification of the number series of the document");
 		
 		descriptor.Field(x => x.NumericalSerieSequence)
@@ -63,7 +63,7 @@ public class IssuedInvoiceType :
 			.Description("User number of the final payment document (cash, bank or internal document)");
 		
 		descriptor.Field(x => x.PayOn)
-			.AsBankAccountCashBoxField(ii => ii.PayOn_FK)
+			.AsBankAccountCashBoxField<IIssuedInvoice>(ii => ii.PayOn_FK)
 			.Description("Bank account / cashier (Pay on)");
 		
 		descriptor.Field(x => x.Description)
@@ -106,7 +106,7 @@ public class IssuedInvoiceType :
 			.Description("Pairing symbol");
 		
 		descriptor.Field(x => x.VatClassification)
-			.AsVatClassificationField(ii => ii.VatClassification_FK)
+			.AsVatClassificationField<IIssuedInvoice>(ii => ii.VatClassification_FK)
 			.Description("VAT classification");
 
 		descriptor.Field(x => x.OrderNumber)
@@ -122,15 +122,15 @@ public class IssuedInvoiceType :
 			.Description("Date of taxing of the credit note");
 		
 		descriptor.Field(x => x.Centre)
-			.AsCentreField(ii => ii.Centre_FK)
+			.AsCentreField<IIssuedInvoice>(ii => ii.Centre_FK)
 			.Description("Centre");
 		
 		descriptor.Field(x => x.JobOrder)
-			.AsJobOrderField(ii => ii.JobOrder_FK)
+			.AsJobOrderField<IIssuedInvoice>(ii => ii.JobOrder_FK)
 			.Description("Job order");
 		
 		descriptor.Field(x => x.Operation)
-			.AsOperationField(ii => ii.Operation_FK)
+			.AsOperationField<IIssuedInvoice>(ii => ii.Operation_FK)
 			.Description("Operation");
 		
 		descriptor.Field(x => x.ShippingMethod)
@@ -166,19 +166,19 @@ public class IssuedInvoiceType :
 		// Together with the document's relevant date, the OSS country determines which VAT rates
 		// apply, so a wrong country changes every VAT figure.
 		descriptor.Field(x => x.OssCountry)
-			.AsStateField(_ => _.OssCountry_FK!)
+			.AsStateField<IIssuedInvoice>(_ => _.OssCountry_FK!)
 			.Description("OSS country code. The OSS country together with the relevant date of the document determines the VAT rates used on the document.");
 		
 		descriptor.Field(x => x.Currency)
-			.AsCurrencyField(_ => _.Currency_FK!)
+			.AsCurrencyField<IIssuedInvoice>(_ => _.Currency_FK!)
 			.Description("Currency of the document");
 		
 		descriptor.Field(x => x.Shipping)
-			.AsShippingField(_ => _.Shipping_FK!)
+			.AsShippingField<IIssuedInvoice>(_ => _.Shipping_FK!)
 			.Description("Shipping");
 		
 		descriptor.Field(x => x.ShippingType)
-			.AsShippingTypeField(_ => _.ShippingType_FK!)
+			.AsShippingTypeField<IIssuedInvoice>(_ => _.ShippingType_FK!)
 			.Description("Shipping type");
 		
 		descriptor.Field(x => x.IssuedUser)
@@ -241,19 +241,19 @@ public class IssuedInvoiceType :
 		// The four SK shipping fields are all resolved from Shipping_FK, the same key the Shipping
 		// field uses, so they describe the same shipping record.
 		descriptor.Field(x => x.ShippingPayroll)
-			.AsShippingPayrollField(_ => _.Shipping_FK!)
+			.AsShippingPayrollField<IIssuedInvoice>(_ => _.Shipping_FK!)
 			.Description("Shipping payroll (SK version only)");
 		
 		descriptor.Field(x => x.ShippingPayment)
-			.AsShippingPaymentField(_ => _.Shipping_FK!)
+			.AsShippingPaymentField<IIssuedInvoice>(_ => _.Shipping_FK!)
 			.Description("Shipping payment (SK version only)");
 		
 		descriptor.Field(x => x.ShippingClass)
-			.AsShippingClassField(_ => _.Shipping_FK!)
+			.AsShippingClassField<IIssuedInvoice>(_ => _.Shipping_FK!)
 			.Description("Shipping class (SK version only)");
 		
 		descriptor.Field(x => x.ShippingListServices)
-			.AsShippingListServicesField(_ => _.Shipping_FK!)
+			.AsShippingListServicesField<IIssuedInvoice>(_ => _.Shipping_FK!)
 			.Description("List of shipping services (SK version only)");
 		
 		descriptor.Field(x => x.AmountOfAdvancesHc)
@@ -369,7 +369,7 @@ public class IssuedInvoiceType :
 			.Description("Account assignment");
 		
 		descriptor.Field(x => x.DestinationCountry)
-			.AsStateField(x => x.DestinationCountry_FK!)
+			.AsStateField<IIssuedInvoice>(x => x.DestinationCountry_FK!)
 			.Description("Country of destination for Intrastat purposes");
 		
 		descriptor.Field(x => x.MaxReminderCount)
@@ -385,11 +385,11 @@ public class IssuedInvoiceType :
 		// Payment means are looked up by invoice id alone, with no year filter, unlike items and
 		// user fields.
 		descriptor.Field(x => x.PaymentMeans)
-			.AsPaymentMeansField(ii => ii.Id)
+			.AsPaymentMeansField<IIssuedInvoice>(ii => ii.Id)
 			.Description("Payment means");
 		
 		descriptor.Field(x => x.FlagLinks)
-			.AsFlagLinksField(
+			.AsFlagLinksField<IIssuedInvoice>(
 				ii => ii.Id.ToString(),
 				RelatedDocumentDocumentType.IssuedInvoice)
 			.Description("Flag links");
@@ -411,7 +411,7 @@ public class IssuedInvoiceType :
 		// Related documents are limited to issued invoices, order documents and received invoices.
 		// Other document types linked to this invoice are not returned.
 		descriptor.Field(x => x.RelatedDocuments)
-			.AsRelatedDocuments(ii => ii.Id, _ => new RelatedDocumentDocumentType?[] { RelatedDocumentDocumentType.IssuedInvoice, RelatedDocumentDocumentType.OrderDocument, RelatedDocumentDocumentType.ReceivedInvoice })
+			.AsRelatedDocuments<IIssuedInvoice>(ii => ii.Id, _ => new RelatedDocumentDocumentType?[] { RelatedDocumentDocumentType.IssuedInvoice, RelatedDocumentDocumentType.OrderDocument, RelatedDocumentDocumentType.ReceivedInvoice })
 			.Description("Related documents");
 		
 		descriptor.Field(x => x.Items)
@@ -463,11 +463,11 @@ public class IssuedInvoiceType :
 		// Payments are matched by paid document type plus invoice id, so the type value has to
 		// stay IssuedInvoice.
 		descriptor.Field(x => x.Payments)
-			.AsPaymentsField(PaidDocumentType.IssuedInvoice, ii => ii.Id)
+			.AsPaymentsField<IIssuedInvoice>(PaidDocumentType.IssuedInvoice, ii => ii.Id)
 			.Description("Payments");
 		
 		descriptor.Field(x => x.AttachedDocuments)
-			.AsAttachedDocumentsField(ii => ii.Id, _ => AttachedDocumentEntityType.IssuedInvoice)
+			.AsAttachedDocumentsField<IIssuedInvoice>(ii => ii.Id, _ => AttachedDocumentEntityType.IssuedInvoice)
 			.Description("Attached documents");
 	}
 }

@@ -75,18 +75,18 @@ internal class ProformaItemType : BaseS3ObjectType<IProformaItem>
         descriptor.Field(x => x.Year).Description("Year");
         // Each linked entity is resolved through its foreign key selector rather than the
         // navigation property. The selected key decides which record is returned.
-        descriptor.Field(x => x.Article).AsArticleField(pi => pi.Article_FK).Description("Article");
-        descriptor.Field(x => x.Warehouse).AsWarehouseField(pi => pi.Warehouse_FK).Description("Warehouse");
-        descriptor.Field(x => x.Operation).AsOperationField(pi => pi.Operation_FK).Description("Operation");
-        descriptor.Field(x => x.JobOrder).AsJobOrderField(pi => pi.JobOrder_FK).Description("Job order");
-        descriptor.Field(x => x.Centre).AsCentreField(pi => pi.Centre_FK).Description("Centre");
-        descriptor.Field(x => x.PriceLevel).AsPriceLevelField(pi => pi.PriceLevel_FK).Description("Price level");
-        descriptor.Field(x => x.PriceList).AsWarehouseField(pi => pi.PriceList_FK).Description("Price list");
-        descriptor.Field(x => x.CountryOfOrigin).AsStateField(pi => pi.CountryOfOrigin_FK).Description("Country of origin");
-        descriptor.Field(x => x.Supplier).AsCompanyField(pi => pi.Supplier_FK).Description("Address of the supplier");
+        descriptor.Field(x => x.Article).AsArticleField<IProformaItem>(pi => pi.Article_FK).Description("Article");
+        descriptor.Field(x => x.Warehouse).AsWarehouseField<IProformaItem>(pi => pi.Warehouse_FK).Description("Warehouse");
+        descriptor.Field(x => x.Operation).AsOperationField<IProformaItem>(pi => pi.Operation_FK).Description("Operation");
+        descriptor.Field(x => x.JobOrder).AsJobOrderField<IProformaItem>(pi => pi.JobOrder_FK).Description("Job order");
+        descriptor.Field(x => x.Centre).AsCentreField<IProformaItem>(pi => pi.Centre_FK).Description("Centre");
+        descriptor.Field(x => x.PriceLevel).AsPriceLevelField<IProformaItem>(pi => pi.PriceLevel_FK).Description("Price level");
+        descriptor.Field(x => x.PriceList).AsWarehouseField<IProformaItem>(pi => pi.PriceList_FK).Description("Price list");
+        descriptor.Field(x => x.CountryOfOrigin).AsStateField<IProformaItem>(pi => pi.CountryOfOrigin_FK).Description("Country of origin");
+        descriptor.Field(x => x.Supplier).AsCompanyField<IProformaItem>(pi => pi.Supplier_FK).Description("Address of the supplier");
         // Serial numbers are matched on this item's Number together with its Document_FK. Number
         // alone is only unique within one document.
-        descriptor.Field(_ => _.ItemSerialNumbers).AsOrderDocumentItemSerialNumbersField(od => od.Number, od => od.Document_FK).Description("Serial numbers on the item");
+        descriptor.Field(_ => _.ItemSerialNumbers).AsOrderDocumentItemSerialNumbersField<IProformaItem>(od => od.Number, od => od.Document_FK).Description("Serial numbers on the item");
         // The field returns the same item type, so clients can nest sub-items to any depth. Each
         // nested level runs its own database query per parent item.
         descriptor.Field(x => x.SubItems)

@@ -165,34 +165,34 @@ internal class ReceivedInvoiceItemType : BaseS3ObjectType<IReceivedInvoiceItem>
         // linked record, so the field resolves to null.
         descriptor
             .Field(x => x.VatClassification)
-            .AsVatClassificationField(iri => iri.VatClassification_FK)
+            .AsVatClassificationField<IReceivedInvoiceItem>(iri => iri.VatClassification_FK)
             .Description("VAT classification");
 
         descriptor
             .Field(x => x.Centre)
-            .AsCentreField(iri => iri.Centre_FK)
+            .AsCentreField<IReceivedInvoiceItem>(iri => iri.Centre_FK)
             .Description("Centre");
 
         descriptor
             .Field(x => x.JobOrder)
-            .AsJobOrderField(iri => iri.JobOrder_FK)
+            .AsJobOrderField<IReceivedInvoiceItem>(iri => iri.JobOrder_FK)
             .Description("Job order");
 
         descriptor
             .Field(x => x.Operation)
-            .AsOperationField(iri => iri.Operation_FK)
+            .AsOperationField<IReceivedInvoiceItem>(iri => iri.Operation_FK)
             .Description("Operation");
 
         descriptor
             .Field(x => x.CountryOfOrigin)
-            .AsStateField(iri => iri.CountryOfOrigin_FK)
+            .AsStateField<IReceivedInvoiceItem>(iri => iri.CountryOfOrigin_FK)
             .Description("Country of origin code");
 
         // Unlike the other linked fields, this one is keyed by ReverseChargePossibleCode rather
         // than an _FK column.
         descriptor
             .Field(x => x.ReverseChargeCode)
-            .AsReverseChargeCodeField(iri => iri.ReverseChargePossibleCode)
+            .AsReverseChargeCodeField<IReceivedInvoiceItem>(iri => iri.ReverseChargePossibleCode)
             .Description("Reverse charge code");
 
         // The stock item is looked up only among admission note documents tied to this received

@@ -341,37 +341,37 @@ public class ReceivedInvoiceType : BaseS3ObjectType<IReceivedInvoice>
         // each extension receives, here NumericalSerie_FK.
         descriptor
             .Field(x => x.NumericalSerie)
-            .AsNumericalSerieField(ir => ir.NumericalSerie_FK)
+            .AsNumericalSerieField<IReceivedInvoice>(ir => ir.NumericalSerie_FK)
             .Description("Identification of the number series of the document");
 
         descriptor
             .Field(x => x.PayFrom)
-            .AsBankAccountCashBoxField(ir => ir.PayFrom_FK)
+            .AsBankAccountCashBoxField<IReceivedInvoice>(ir => ir.PayFrom_FK)
             .Description("Bank Account / Cashier (Pay from)");
 
         descriptor
             .Field(x => x.VatClassification)
-            .AsVatClassificationField(ir => ir.VatClassification_FK)
+            .AsVatClassificationField<IReceivedInvoice>(ir => ir.VatClassification_FK)
             .Description("VAT classification");
 
         descriptor
             .Field(x => x.Centre)
-            .AsCentreField(ir => ir.Centre_FK)
+            .AsCentreField<IReceivedInvoice>(ir => ir.Centre_FK)
             .Description("Centre");
 
         descriptor
             .Field(x => x.JobOrder)
-            .AsJobOrderField(ir => ir.JobOrder_FK)
+            .AsJobOrderField<IReceivedInvoice>(ir => ir.JobOrder_FK)
             .Description("Job order");
 
         descriptor
             .Field(x => x.Operation)
-            .AsOperationField(ir => ir.Operation_FK)
+            .AsOperationField<IReceivedInvoice>(ir => ir.Operation_FK)
             .Description("Operation");
 
         descriptor
             .Field(x => x.Currency)
-            .AsCurrencyField(ir => ir.Currency_FK)
+            .AsCurrencyField<IReceivedInvoice>(ir => ir.Currency_FK)
             .Description("Currency of the document");
 
         descriptor
@@ -411,21 +411,21 @@ public class ReceivedInvoiceType : BaseS3ObjectType<IReceivedInvoice>
 
         descriptor
             .Field(x => x.DispatchCountry)
-            .AsStateField(ir => ir.DispatchCountry_FK)
+            .AsStateField<IReceivedInvoice>(ir => ir.DispatchCountry_FK)
             .Description("Country of dispatch for Intrastat purposes");
 
         // The invoice Id is converted to a string for the flag-link lookup, and links are scoped
         // to the ReceivedInvoice document type.
         descriptor
             .Field(x => x.FlagLinks)
-            .AsFlagLinksField(ri => ri.Id.ToString(), RelatedDocumentDocumentType.ReceivedInvoice)
+            .AsFlagLinksField<IReceivedInvoice>(ri => ri.Id.ToString(), RelatedDocumentDocumentType.ReceivedInvoice)
             .Description("");
 
         // The callback ignores the invoice and always supplies the same three related document
         // types.
         descriptor
             .Field(x => x.RelatedDocuments)
-            .AsRelatedDocuments(
+            .AsRelatedDocuments<IReceivedInvoice>(
                 ri => ri.Id,
                 _ =>
                 [
@@ -459,14 +459,14 @@ public class ReceivedInvoiceType : BaseS3ObjectType<IReceivedInvoice>
         // documents attached to other entity types are not returned.
         descriptor
             .Field(x => x.AttachedDocuments)
-            .AsAttachedDocumentsField(ri => ri.Id,
+            .AsAttachedDocumentsField<IReceivedInvoice>(ri => ri.Id,
                 _ => DA::CodeList.AttachedDocumentEntityType.ReceivedInvoice)
             .Description("Attached documents");
 
         // Payments are looked up by the paid-document type ReceivedInvoice and the invoice Id.
         descriptor
             .Field(x => x.Payments)
-            .AsPaymentsField(DA::PaymentInstruments.PaidDocumentType.ReceivedInvoice, ri => ri.Id)
+            .AsPaymentsField<IReceivedInvoice>(DA::PaymentInstruments.PaidDocumentType.ReceivedInvoice, ri => ri.Id)
             .Description("Payments");
 
         // Returns an empty list, not null, when the invoice has no items.

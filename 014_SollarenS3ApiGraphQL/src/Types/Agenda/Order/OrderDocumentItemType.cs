@@ -113,36 +113,36 @@ internal class OrderDocumentItemType : BaseS3ObjectType<IOrderDocumentItem>
         // Each As*Field helper resolves the related record from the given foreign key. The schema
         // therefore shows the linked entity rather than the raw key value.
         descriptor.Field(_ => _.Article)
-            .AsArticleField(odi => odi.Article_FK)
+            .AsArticleField<IOrderDocumentItem>(odi => odi.Article_FK)
             .Description("Article");
         descriptor.Field(_ => _.Warehouse)
-            .AsWarehouseField(odi => odi.Warehouse_FK)
+            .AsWarehouseField<IOrderDocumentItem>(odi => odi.Warehouse_FK)
             .Description("Warehouse");
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(odi => odi.Centre_FK)
+            .AsCentreField<IOrderDocumentItem>(odi => odi.Centre_FK)
             .Description("Centre");
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(odi => odi.JobOrder_FK)
+            .AsJobOrderField<IOrderDocumentItem>(odi => odi.JobOrder_FK)
             .Description("Job order");
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(odi => odi.Operation_FK)
+            .AsOperationField<IOrderDocumentItem>(odi => odi.Operation_FK)
             .Description("Operation");
         descriptor.Field(_ => _.PriceLevel)
-            .AsPriceLevelField(odi => odi.PriceLevel_FK)
+            .AsPriceLevelField<IOrderDocumentItem>(odi => odi.PriceLevel_FK)
             .Description("Price level");
         descriptor.Field(_ => _.PriceList)
-            .AsWarehouseField(odi => odi.PriceList_FK)
+            .AsWarehouseField<IOrderDocumentItem>(odi => odi.PriceList_FK)
             .Description("Price list");
         descriptor.Field(_ => _.CountryOfOrigin)
-            .AsStateField(odi => odi.CountryOfOrigin_FK)
+            .AsStateField<IOrderDocumentItem>(odi => odi.CountryOfOrigin_FK)
             .Description("Country of origin");
         descriptor.Field(_ => _.Supplier)
-            .AsCompanyField(odi => odi.Supplier_FK)
+            .AsCompanyField<IOrderDocumentItem>(odi => odi.Supplier_FK)
             .Description("Address of the supplier");
         // Serial numbers are matched by the item's Number together with the owning document key.
         // Year is not part of this lookup.
         descriptor.Field(_ => _.ItemSerialNumbers)
-            .AsOrderDocumentItemSerialNumbersField(odi => odi.Number, odi => odi.OrderDocument_FK)
+            .AsOrderDocumentItemSerialNumbersField<IOrderDocumentItem>(odi => odi.Number, odi => odi.OrderDocument_FK)
             .Description("Serial numbers on the item");
         // This field is a list of this same type, so sub-items can be queried recursively to any
         // depth the client asks for.

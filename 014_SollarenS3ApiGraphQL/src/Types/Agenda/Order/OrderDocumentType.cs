@@ -104,29 +104,29 @@ public class OrderDocumentType
 		descriptor.Field(x => x.Eshop).Type<Parts.EshopType>().Description("E-shop");
 		// Code-list links resolve through their _FK columns via the As...Field helpers, not
 		// through the navigation property on the wrapper.
-		descriptor.Field(_ => _.NumericalSerie).AsNumericalSerieField(od => od.NumericalSerie_FK).Description("Identification of the number series of the document");
-		descriptor.Field(_ => _.Centre).AsCentreField(od => od.Centre_FK).Description("Centre");
-		descriptor.Field(_ => _.JobOrder).AsJobOrderField(od => od.JobOrder_FK).Description("Job order");
-		descriptor.Field(_ => _.Operation).AsOperationField(od => od.Operation_FK).Description("Operation");
-		descriptor.Field(_ => _.Currency).AsCurrencyField(od => od.Currency_FK).Description("Currency of the document");
+		descriptor.Field(_ => _.NumericalSerie).AsNumericalSerieField<IOrderDocument>(od => od.NumericalSerie_FK).Description("Identification of the number series of the document");
+		descriptor.Field(_ => _.Centre).AsCentreField<IOrderDocument>(od => od.Centre_FK).Description("Centre");
+		descriptor.Field(_ => _.JobOrder).AsJobOrderField<IOrderDocument>(od => od.JobOrder_FK).Description("Job order");
+		descriptor.Field(_ => _.Operation).AsOperationField<IOrderDocument>(od => od.Operation_FK).Description("Operation");
+		descriptor.Field(_ => _.Currency).AsCurrencyField<IOrderDocument>(od => od.Currency_FK).Description("Currency of the document");
 		// DestinationDispatchCountry and OssCountry both resolve through the state code list, each
 		// from its own foreign key.
-		descriptor.Field(_ => _.DestinationDispatchCountry).AsStateField(od => od.DestinationDispatchCountry_FK).Description("Country of dispatch or country of destination for Intrastat purposes");
-		descriptor.Field(_ => _.Shipping).AsShippingField(od => od.Shipping_FK).Description("Shipping");
-		descriptor.Field(_ => _.ShippingType).AsShippingTypeField(od => od.ShippingType_FK).Description("Shipping type");
+		descriptor.Field(_ => _.DestinationDispatchCountry).AsStateField<IOrderDocument>(od => od.DestinationDispatchCountry_FK).Description("Country of dispatch or country of destination for Intrastat purposes");
+		descriptor.Field(_ => _.Shipping).AsShippingField<IOrderDocument>(od => od.Shipping_FK).Description("Shipping");
+		descriptor.Field(_ => _.ShippingType).AsShippingTypeField<IOrderDocument>(od => od.ShippingType_FK).Description("Shipping type");
 		// Payroll, payment, class and list of services all resolve from Shipping_FK, the same key
 		// as Shipping. They are facets of the chosen shipping and have no foreign keys of their
 		// own.
-		descriptor.Field(_ => _.ShippingPayroll).AsShippingPayrollField(od => od.Shipping_FK).Description("Shipping payroll (SK version only)");
-		descriptor.Field(_ => _.ShippingPayment).AsShippingPaymentField(od => od.Shipping_FK).Description("Shipping payment (SK version only)");
-		descriptor.Field(_ => _.ShippingClass).AsShippingClassField(od => od.Shipping_FK).Description("Shipping class (SK version only)");
-		descriptor.Field(_ => _.ShippingListServices).AsShippingListServicesField(od => od.Shipping_FK).Description("List of shipping services (SK version only)");
-		descriptor.Field(_ => _.OssCountry).AsStateField(od => od.OssCountry_FK).Description("OSS country code");
-		descriptor.Field(_ => _.RepairSupplier).AsCompanyField(od => od.RepairSupplier_FK).Description("Repair supplier");
+		descriptor.Field(_ => _.ShippingPayroll).AsShippingPayrollField<IOrderDocument>(od => od.Shipping_FK).Description("Shipping payroll (SK version only)");
+		descriptor.Field(_ => _.ShippingPayment).AsShippingPaymentField<IOrderDocument>(od => od.Shipping_FK).Description("Shipping payment (SK version only)");
+		descriptor.Field(_ => _.ShippingClass).AsShippingClassField<IOrderDocument>(od => od.Shipping_FK).Description("Shipping class (SK version only)");
+		descriptor.Field(_ => _.ShippingListServices).AsShippingListServicesField<IOrderDocument>(od => od.Shipping_FK).Description("List of shipping services (SK version only)");
+		descriptor.Field(_ => _.OssCountry).AsStateField<IOrderDocument>(od => od.OssCountry_FK).Description("OSS country code");
+		descriptor.Field(_ => _.RepairSupplier).AsCompanyField<IOrderDocument>(od => od.RepairSupplier_FK).Description("Repair supplier");
 		// Each document type is mapped to the entity type under which its attachments are stored.
 		// Any type not listed here maps to null, so a new enum member needs an arm here to get its
 		// attachments.
-		descriptor.Field(_ => _.AttachedDocuments).AsAttachedDocumentsField(od => od.Id, od => od.Type switch
+		descriptor.Field(_ => _.AttachedDocuments).AsAttachedDocumentsField<IOrderDocument>(od => od.Id, od => od.Type switch
 			{
 				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Issuance => AttachedDocumentEntityType.OrderDocument,
 				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractAsDelivery => AttachedDocumentEntityType.ContractAsDelivery,
@@ -141,10 +141,10 @@ public class OrderDocumentType
 		// Flag links take the document id as a string, while attached and related documents take
 		// it as an int. The type conversion is shared with RelatedDocuments so both resolve
 		// against the same document kind.
-		descriptor.Field(_ => _.FlagLinks).AsFlagLinksField(od => od.Id.ToString(), od => ConvertToRelatedDocumentDocumentType(od.Type)).Description("Flag links");
+		descriptor.Field(_ => _.FlagLinks).AsFlagLinksField<IOrderDocument>(od => od.Id.ToString(), od => ConvertToRelatedDocumentDocumentType(od.Type)).Description("Flag links");
 		// The single converted type is wrapped in a one-element array. When the type does not map,
 		// that element is null and the array is not empty.
-		descriptor.Field(x => x.RelatedDocuments).AsRelatedDocuments(od => od.Id, od => new[] { ConvertToRelatedDocumentDocumentType(od.Type) }).Description("Related documents");
+		descriptor.Field(x => x.RelatedDocuments).AsRelatedDocuments<IOrderDocument>(od => od.Id, od => new[] { ConvertToRelatedDocumentDocumentType(od.Type) }).Description("Related documents");
 
 		// User field rows are keyed by document id and year together. Filtering on id alone would
 		// also pull in rows from another year's document that has the same id.

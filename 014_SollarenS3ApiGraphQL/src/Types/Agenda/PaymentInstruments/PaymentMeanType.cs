@@ -22,7 +22,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.PaymentInstruments
             // The extension gets a foreign key selector, so the linked non-monetary payment is
             // identified by NonMonetaryPayment_FK.
             descriptor.Field(x => x.NonMonetaryPayment)
-                .AsNonMonetaryPaymentField(pm => pm.NonMonetaryPayment_FK)
+                .AsNonMonetaryPaymentField<IPaymentMean>(pm => pm.NonMonetaryPayment_FK)
                       .Description("Non-monetary payment code");
 
             descriptor.Field(x => x.Year)

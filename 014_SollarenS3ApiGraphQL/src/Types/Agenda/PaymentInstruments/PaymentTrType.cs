@@ -65,21 +65,21 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.PaymentInstruments
             // The linked account assignment is identified by AccountAssignmentTr_FK; the second
             // argument is passed as null here.
             descriptor.Field(x => x.AccountAssignmentTr)
-                      .AsAccountAssignmentTrField(ptr => ptr.AccountAssignmentTr_FK, null)
+                      .AsAccountAssignmentTrField<IPaymentTr>(ptr => ptr.AccountAssignmentTr_FK, null)
                       .Description("Account assignment");
 
             // Centre, job order and operation each use their own extension with the matching
             // foreign key selector, so renaming a key property means changing its selector.
             descriptor.Field(x => x.Centre)
-                      .AsCentreField(ptr => ptr.Centre_FK)
+                      .AsCentreField<IPaymentTr>(ptr => ptr.Centre_FK)
                       .Description("Centre");
 
             descriptor.Field(x => x.JobOrder)
-                      .AsJobOrderField(ptr => ptr.JobOrder_FK)
+                      .AsJobOrderField<IPaymentTr>(ptr => ptr.JobOrder_FK)
                       .Description("Job order");
 
             descriptor.Field(x => x.Operation)
-                      .AsOperationField(ptr => ptr.Operation_FK)
+                      .AsOperationField<IPaymentTr>(ptr => ptr.Operation_FK)
                       .Description("Operation");
         }
     }

@@ -38,21 +38,21 @@ public class PaymentType : BaseS3ObjectType<IPayment>
         // currencies are separate, so a payment can be made in a different currency than the
         // document it settles.
         descriptor.Field(x => x.PaidDocumentCurrency)
-            .AsCurrencyField(p => p.PaidDocumentCurrency_FK)
+            .AsCurrencyField<IPayment>(p => p.PaidDocumentCurrency_FK)
             .Description("Currency of issue of the paid document");
 
         descriptor.Field(x => x.PaymentDocumentCurrency)
-            .AsCurrencyField(p => p.PaymentDocumentCurrency_FK)
+            .AsCurrencyField<IPayment>(p => p.PaymentDocumentCurrency_FK)
             .Description("Currency of payment (currency of issue of the payment document)");
 
         // Resolved from NonMonetaryPayment_FK in the same way as the currency fields.
         descriptor.Field(x => x.NonMonetaryPayment)
-            .AsNonMonetaryPaymentField(p => p.NonMonetaryPayment_FK)
+            .AsNonMonetaryPaymentField<IPayment>(p => p.NonMonetaryPayment_FK)
             .Description("Non-monetary payment code");
 
         descriptor.Field(x => x.PaymentsTr)
             .Type<ListType<PaymentTrType>>()
-            .ResolveWithParent((parent, s3context) =>
+            .ResolveWithParent<IPayment, object>((parent, s3context) =>
             {
                 // The id is copied into a local so the filter compares against a plain value
                 // rather than the parent object, which keeps the predicate translatable when

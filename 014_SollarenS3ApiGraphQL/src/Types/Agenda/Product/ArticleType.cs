@@ -187,43 +187,43 @@ public class ArticleType : BaseS3ObjectType<IArticle>
         // Operations are resolved from the stored list of foreign keys rather than by a query on
         // the article id.
         descriptor.Field(a => a.Operations)
-            .AsOperationsField(a => a.Operations_FKs)
+            .AsOperationsField<IArticle>(a => a.Operations_FKs)
             .Description("Operations");
         // Price levels follow the same pattern as operations, resolved from their own list of
         // foreign keys.
         descriptor.Field(a => a.PriceLevels)
-            .AsPriceLevelsField(a => a.PriceLevels_FKs)
+            .AsPriceLevelsField<IArticle>(a => a.PriceLevels_FKs)
             .Description("Price levels");
         // The tax-record assignments use the Tr variant of the helper and the accounting
         // assignments the Acc variant; swapping the helper would resolve the key against the wrong
         // code list.
         descriptor.Field(a => a.AccountAssignmentPurchaseTr)
-            .AsAccountAssignmentTrField(a => a.AccountAssignmentPurchaseTrFk)
+            .AsAccountAssignmentTrField<IArticle>(a => a.AccountAssignmentPurchaseTrFk)
             .Description("Shortcut of account assignment for purchase documents (tax records only)");
         descriptor.Field(a => a.AccountAssignmentSaleTr)
-            .AsAccountAssignmentTrField(a => a.AccountAssignmentSaleTrFk)
+            .AsAccountAssignmentTrField<IArticle>(a => a.AccountAssignmentSaleTrFk)
             .Description("Shortcut of account assignment for purchase documents (accounting only)");
         descriptor.Field(a => a.AccountAssignmentPurchaseAcc)
-            .AsAccountAssignmentAccField(a => a.AccountAssignmentPurchaseAccFk)
+            .AsAccountAssignmentAccField<IArticle>(a => a.AccountAssignmentPurchaseAccFk)
             .Description("Shortcut of account assignment for purchase documents (accounting only)");
         // This is the only assignment field that sets its type explicitly before the helper; the
         // other three rely on the helper alone.
         descriptor.Field(a => a.AccountAssignmentSaleAcc)
             .Type<AccountAssignmentAccType>()
-            .AsAccountAssignmentAccField(a => a.AccountAssignmentSaleAccFk)
+            .AsAccountAssignmentAccField<IArticle>(a => a.AccountAssignmentSaleAccFk)
             .Description("Shortcut of account assignment for sales documents (accounting only)");
         // Combined nomenclature is resolved with the same reverse charge code helper as
         // ReverseChargeCode, each through its own foreign key.
         descriptor.Field(a => a.CombinedNomenclature)
-            .AsReverseChargeCodeField(a => a.CombinedNomenclatureFk)
+            .AsReverseChargeCodeField<IArticle>(a => a.CombinedNomenclatureFk)
             .Description("Combined nomenclature");
         // The country of origin is stored as a foreign key and turned into a state record by the
         // helper.
         descriptor.Field(a => a.CountryOfOrigin)
-            .AsStateField(a => a.CountryOfOriginFk)
+            .AsStateField<IArticle>(a => a.CountryOfOriginFk)
             .Description("Country of origin (country code)");
         descriptor.Field(a => a.ReverseChargeCode)
-            .AsReverseChargeCodeField(a => a.ReverseChargeCodeFk)
+            .AsReverseChargeCodeField<IArticle>(a => a.ReverseChargeCodeFk)
             .Description("Reverse charge code");
         descriptor.Field(_ => _.SmallPicture)
             .Type<AttachedDocumentType>()
@@ -249,7 +249,7 @@ public class ArticleType : BaseS3ObjectType<IArticle>
         // Attachments are matched by the article Id together with the Article entity type, so
         // documents with the same id under other entity types are not returned.
         descriptor.Field(a => a.AttachedDocuments)
-            .AsAttachedDocumentsField(a => a.Id, AttachedDocumentEntityType.Article)
+            .AsAttachedDocumentsField<IArticle>(a => a.Id, AttachedDocumentEntityType.Article)
             .Description("Attached documents");
     }
 }

@@ -31,11 +31,11 @@ public class ChargeType : BaseS3ObjectType<ICharge>
         // The article is looked up through the component article key rather than read from the
         // wrapper directly.
         descriptor.Field(_ => _.Article)
-                  .AsArticleField(c => c.ComponentArticleFK)
+                  .AsArticleField<ICharge>(c => c.ComponentArticleFK)
                   .Description("Article of charge");
 
         descriptor.Field(_ => _.Warehouse)
-                  .AsWarehouseField(c => c.ComponentWarehouseFK)
+                  .AsWarehouseField<ICharge>(c => c.ComponentWarehouseFK)
                   .Description("Warehouse of charge");
     }
 }

@@ -28,10 +28,10 @@ public class ComponentType : BaseS3ObjectType<IComponent>
         descriptor.Field(@_ => @_.ComponentAmount);
 
         descriptor.Field(_ => _.Article)
-                  .AsArticleField(c => c.ComponentArticleFK);
+                  .AsArticleField<IComponent>(c => c.ComponentArticleFK);
 
         descriptor.Field(_ => _.Warehouse)
-                  .AsWarehouseField(c => c.ComponentWarehouseFK);
+                  .AsWarehouseField<IComponent>(c => c.ComponentWarehouseFK);
 
     }
 }

@@ -128,13 +128,13 @@ public class WarehouseGroupType : BaseS3ObjectType<IWarehouseGroup>
       // Operations are resolved from the stored foreign keys instead of the navigation property,
       // so they load on demand.
       descriptor.Field(_ => _.Operations)
-        .AsOperationsField(wg => wg.Operations_FKs)
+        .AsOperationsField<IWarehouseGroup>(wg => wg.Operations_FKs)
         .Description("Operations");
 
       // Price levels follow the same rule as operations: they are resolved from their foreign
       // keys.
       descriptor.Field(_ => _.PriceLevels)
-        .AsPriceLevelsField(wg => wg.PriceLevels_FKs)
+        .AsPriceLevelsField<IWarehouseGroup>(wg => wg.PriceLevels_FKs)
         .Description("Price levels");
 
       descriptor.Field(_ => _.UserFields)
@@ -249,18 +249,18 @@ public class WarehouseGroupType : BaseS3ObjectType<IWarehouseGroup>
     /// key that memberRef reads from the parent group; a null key is passed on as null.
     /// </summary>
     private void RegisterAccountAssignmentTrField(IObjectTypeDescriptor<IWarehouseGroup> d, Expression<Func<IWarehouseGroup, IAccountAssignmentTr?>> member, Func<IWarehouseGroup, string?> memberRef)
-      => d.Field(member).AsAccountAssignmentTrField(wg => memberRef(wg));
+      => d.Field(member).AsAccountAssignmentTrField<IWarehouseGroup>(wg => memberRef(wg));
 
     /// <summary>
     /// Same pattern as the transaction assignment helper, but for the account side assignment.
     /// </summary>
     private void RegisterAccountAssignmentAccField(IObjectTypeDescriptor<IWarehouseGroup> d, Expression<Func<IWarehouseGroup, IAccountAssignmentAcc?>> member, Func<IWarehouseGroup, string?> memberRef)
-      => d.Field(member).AsAccountAssignmentAccField(wg => memberRef(wg));
+      => d.Field(member).AsAccountAssignmentAccField<IWarehouseGroup>(wg => memberRef(wg));
 
     /// <summary>
     /// Shared by all chart of accounts fields. The member expression names the GraphQL field, and
     /// memberRef supplies the key used to look up the account.
     /// </summary>
     private void RegisterAccountChartField(IObjectTypeDescriptor<IWarehouseGroup> d, Expression<Func<IWarehouseGroup, IAccountChart?>> member, Func<IWarehouseGroup, string?> memberRef)
-      => d.Field(member).AsAccountChartField(wg => memberRef(wg));
+      => d.Field(member).AsAccountChartField<IWarehouseGroup>(wg => memberRef(wg));
 }

@@ -146,18 +146,18 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
         // from the navigation member, so the keys must be loaded on the warehouse for this field
         // to resolve.
         descriptor.Field(_ => _.Operations)
-            .AsOperationsField(w => w.Operations_FKs)
+            .AsOperationsField<IWarehouse>(w => w.Operations_FKs)
             .Description("Operations");
 
         // Price levels are resolved through their key list PriceLevels_FKs, in the same way as
         // operations.
         descriptor.Field(_ => _.PriceLevels)
-            .AsPriceLevelsField(w => w.PriceLevels_FKs)
+            .AsPriceLevelsField<IWarehouse>(w => w.PriceLevels_FKs)
             .Description("Price levels");
 
         // The centre is resolved from the single key Centre_FK.
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(w => w.Centre_FK)
+            .AsCentreField<IWarehouse>(w => w.Centre_FK)
             .Description("Shortcut of the centre (intended for patterns of components in production)");
 
         // Groups are queried straight from the S3 database context and not through a key member on
@@ -308,7 +308,7 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
     )
     {
         var c = d.Field(member)
-            .AsAccountAssignmentTrField(w => memberRef(w));
+            .AsAccountAssignmentTrField<IWarehouse>(w => memberRef(w));
         // Skipping an empty description keeps the call from setting a blank text.
         if (!string.IsNullOrEmpty(description)) c.Description(description);
     }
@@ -325,7 +325,7 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
     )
     {
         var c = d.Field(member)
-            .AsAccountAssignmentAccField(w => memberRef(w));
+            .AsAccountAssignmentAccField<IWarehouse>(w => memberRef(w));
         if (!string.IsNullOrEmpty(description)) c.Description(description);
     }
 
@@ -343,7 +343,7 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
         // memberRef is wrapped in a lambda so the resolver receives a delegate that reads the key
         // from the warehouse the field is being resolved for.
         var c = d.Field(member)
-            .AsAccountChartField(w => memberRef(w));
+            .AsAccountChartField<IWarehouse>(w => memberRef(w));
         if (!string.IsNullOrEmpty(description)) c.Description(description);
     }
 }

@@ -36,13 +36,13 @@ public abstract class AlternativeAccessoryType : BaseS3ObjectType<IAlternativeAc
         // Resolves the component's article from ArticleComponent_FK rather than the main item's
         // article.
         descriptor.Field(_ => _.Article)
-          .AsArticleField(aa => aa.ArticleComponent_FK)
+          .AsArticleField<IAlternativeAccessory>(aa => aa.ArticleComponent_FK)
           .Description("Article of component");
 
         // Likewise uses WarehouseComponent_FK, so the warehouse is the component's, not the owning
         // item's.
         descriptor.Field(_ => _.Warehouse)
-          .AsWarehouseField(aa => aa.WarehouseComponent_FK)
+          .AsWarehouseField<IAlternativeAccessory>(aa => aa.WarehouseComponent_FK)
           .Description("Warehouse of component");
     }
 }

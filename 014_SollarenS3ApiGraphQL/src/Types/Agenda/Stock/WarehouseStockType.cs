@@ -357,29 +357,29 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 		// filter on.
 		descriptor
 			.Field(_ => _.Article)
-			.AsArticleField(ws => ws.ArticleId)
+			.AsArticleField<IWarehouseStock>(ws => ws.ArticleId)
 			.Description("Article");
 
 		descriptor
 			.Field(_ => _.Warehouse)
-			.AsWarehouseField(ws => ws.Warehouse_FK)
+			.AsWarehouseField<IWarehouseStock>(ws => ws.Warehouse_FK)
 			.Description("Warehouse");
 		
 		descriptor
 			.Field(_ => _.WarehouseGroup)
-			.AsWarehouseGroupField(ws => ws.WarehouseGroup_FK)
+			.AsWarehouseGroupField<IWarehouseStock>(ws => ws.WarehouseGroup_FK)
 			.Description("Warehouse group");
 
 		#region Operations
 
 		descriptor
 			.Field(_ => _.Operations)
-			.AsOperationsField(ws => ws.Operation_FKs)
+			.AsOperationsField<IWarehouseStock>(ws => ws.Operation_FKs)
 			.Description("Operations");
 		
 		descriptor
 			.Field(_ => _.LastSupplier)
-			.AsCompanyField(ws => ws.LastSupplier_FK)
+			.AsCompanyField<IWarehouseStock>(ws => ws.LastSupplier_FK)
 			.Description("Address of the last or permanent supplier");
 		
 		descriptor
@@ -452,7 +452,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 
 		descriptor
 			.Field(_ => _.FlagLinks)
-			.AsFlagLinksField(ws => ws.ArticleId.ToString(), RelatedDocumentDocumentType.Article)
+			.AsFlagLinksField<IWarehouseStock>(ws => ws.ArticleId.ToString(), RelatedDocumentDocumentType.Article)
 			.Description("Flag links");
 
 		descriptor
@@ -471,7 +471,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 
 		descriptor
 			.Field(_ => _.AttachedDocuments)
-			.AsAttachedDocumentsField(ws => ws.Id, AttachedDocumentEntityType.WarehouseStock)
+			.AsAttachedDocumentsField<IWarehouseStock>(ws => ws.Id, AttachedDocumentEntityType.WarehouseStock)
 			.Description("Attached documents");
 
 		RegisterAccountAssignmentTrField(descriptor, _ => _.AccountAssignmentPurchaseTr, a => a.AccountAssignmentPurchaseTr_FK, "Account assignment for purchase documents (tax records only)");
@@ -506,14 +506,14 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 		// The field expression is wrapped in a lambda so the foreign key selector passed in by the
 		// caller is what the account assignment resolver uses.
 		var field = d.Field(member)
-			.AsAccountAssignmentTrField(ws => memberRef(ws));
+			.AsAccountAssignmentTrField<IWarehouseStock>(ws => memberRef(ws));
 		if (!string.IsNullOrEmpty(description))
 			field.Description(description);
 	}
 	private void RegisterAccountAssignmentAccField(IObjectTypeDescriptor<IWarehouseStock> d, System.Linq.Expressions.Expression<Func<IWarehouseStock, IAccountAssignmentAcc>> member, Func<IWarehouseStock, string> memberRef, string description = null)
 	{
 		var field = d.Field(member)
-			.AsAccountAssignmentAccField(ws => memberRef(ws));
+			.AsAccountAssignmentAccField<IWarehouseStock>(ws => memberRef(ws));
 		if (!string.IsNullOrEmpty(description))
 			field.Description(description);
 	}

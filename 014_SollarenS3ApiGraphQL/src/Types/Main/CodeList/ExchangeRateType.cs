@@ -30,6 +30,6 @@ public class ExchangeRateType : BaseS3ObjectType<IExchangeRate>
 
         // Currency is resolved from Currency_FK through the shared currency field helper, rather
         // than read directly from the model.
-        descriptor.Field(_ => _.Currency).AsCurrencyField(dsp => dsp.Currency_FK).Description("ISO currency code");
+        descriptor.Field(_ => _.Currency).AsCurrencyField<IExchangeRate>(dsp => dsp.Currency_FK).Description("ISO currency code");
     }
 }

@@ -45,29 +45,29 @@ public class BankStatementAccountingItemAccType : BaseS3ObjectType<IAccountingIt
         // Debit and credit are resolved separately from their own keys. Either one can be set
         // without the other.
         descriptor.Field(_ => _.AccountDebits)
-            .AsAccountChartField(a => a.AccountDebits_Fk)
+            .AsAccountChartField<IAccountingItemAcc>(a => a.AccountDebits_Fk)
             .Description("Account debit");
         
         descriptor.Field(_ => _.AccountCredits)
-            .AsAccountChartField(a => a.AccountCredits_Fk)
+            .AsAccountChartField<IAccountingItemAcc>(a => a.AccountCredits_Fk)
             .Description("Account credit");
         
         // Centre, job order, operation and company are all looked up by their _Fk keys. Keep each
         // key paired with its own field.
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(a => a.Centre_Fk)
+            .AsCentreField<IAccountingItemAcc>(a => a.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(a => a.JobOrder_Fk)
+            .AsJobOrderField<IAccountingItemAcc>(a => a.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(a => a.Operation_Fk)
+            .AsOperationField<IAccountingItemAcc>(a => a.Operation_Fk)
             .Description("Operation");
         
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(a => a.Company_Fk)
+            .AsCompanyField<IAccountingItemAcc>(a => a.Company_Fk)
             .Description("Company");
     }
 }

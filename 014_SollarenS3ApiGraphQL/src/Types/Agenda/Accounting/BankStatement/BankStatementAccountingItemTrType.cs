@@ -43,24 +43,24 @@ public class BankStatementAccountingItemTrType : BaseS3ObjectType<IAccountingIte
         
         // The account movement is resolved from AccountMovement_Fk rather than read directly.
         descriptor.Field(_ => _.AccountMovement)
-            .AsAccountMovementField(a => a.AccountMovement_Fk)
+            .AsAccountMovementField<IAccountingItemTr>(a => a.AccountMovement_Fk)
             .Description("Account movement");
         
         // Linked records are resolved from their _Fk keys. Each key must match the field it feeds.
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(a => a.Centre_Fk)
+            .AsCentreField<IAccountingItemTr>(a => a.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(a => a.JobOrder_Fk)
+            .AsJobOrderField<IAccountingItemTr>(a => a.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(a => a.Operation_Fk)
+            .AsOperationField<IAccountingItemTr>(a => a.Operation_Fk)
             .Description("Operation");
         
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(a => a.Company_Fk)
+            .AsCompanyField<IAccountingItemTr>(a => a.Company_Fk)
             .Description("Company");
     }
 }

@@ -61,29 +61,29 @@ public class BankStatementNormalItemType : BaseS3ObjectType<INormalItem>
         // key.
         descriptor.Field(_ => _.VatClassification)
             .Type<VatClassificationType>()
-            .AsVatClassificationField(a => a.VatClassification_FK)
+            .AsVatClassificationField<INormalItem>(a => a.VatClassification_FK)
             .Description("VAT classification");
         
         descriptor.Field(_ => _.Centre)
             .Type<CentreType>()
-            .AsCentreField(a => a.Centre_FK)
+            .AsCentreField<INormalItem>(a => a.Centre_FK)
             .Description("Centre");
         
         descriptor.Field(_ => _.JobOrder)
             .Type<JobOrderType>()
-            .AsJobOrderField(a => a.JobOrder_FK)
+            .AsJobOrderField<INormalItem>(a => a.JobOrder_FK)
             .Description("Job order");
         
         descriptor.Field(_ => _.Operation)
             .Type<OperationType>()
-            .AsOperationField(a => a.Operation_FK)
+            .AsOperationField<INormalItem>(a => a.Operation_FK)
             .Description("Operation");
         
         // The reverse charge code is exposed as a CombinedNomenclatureType record resolved from
         // ReverseChargeCode_FK.
         descriptor.Field(_ => _.ReverseChargeCode)
             .Type<CombinedNomenclatureType>()
-            .AsReverseChargeCodeField(a => a.ReverseChargeCode_FK)
+            .AsReverseChargeCodeField<INormalItem>(a => a.ReverseChargeCode_FK)
             .Description("Reverse charge code");
     }
 }

@@ -210,7 +210,7 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
         descriptor
             .Field(x => x.BankAccount)
             .Type<BankAccountCashBoxType>()
-            .AsBankAccountCashBoxField(a => a.BankAccount_FK)
+            .AsBankAccountCashBoxField<IBankStatement>(a => a.BankAccount_FK)
             .Description("Bank account");
 
         descriptor
@@ -221,31 +221,31 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
         descriptor
             .Field(x => x.VatClassification)
             .Type<VatClassificationType>()
-            .AsVatClassificationField(a => a.VatClassification_FK)
+            .AsVatClassificationField<IBankStatement>(a => a.VatClassification_FK)
             .Description("VAT classification");
 
         descriptor
             .Field(x => x.Centre)
             .Type<CentreType>()
-            .AsCentreField(a => a.Centre_FK)
+            .AsCentreField<IBankStatement>(a => a.Centre_FK)
             .Description("Centre");
 
         descriptor
             .Field(x => x.JobOrder)
             .Type<JobOrderType>()
-            .AsJobOrderField(a => a.JobOrder_FK)
+            .AsJobOrderField<IBankStatement>(a => a.JobOrder_FK)
             .Description("Job order");
 
         descriptor
             .Field(x => x.Operation)
             .Type<OperationType>()
-            .AsOperationField(a => a.Operation_FK)
+            .AsOperationField<IBankStatement>(a => a.Operation_FK)
             .Description("Operation");
 
         descriptor
             .Field(x => x.NumericalSerie)
             .Type<NumericalSerieType>()
-            .AsNumericalSerieField(a => a.NumericalSerie_FK)
+            .AsNumericalSerieField<IBankStatement>(a => a.NumericalSerie_FK)
             .Description("Identification of the number series of the document");
 
         // This field uses the with-default currency helper, unlike the other code-list fields
@@ -253,21 +253,21 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
         descriptor
             .Field(x => x.Currency)
             .Type<CurrencyType>()
-            .AsCurrencyWithDefaultField(a => a.Currency_FK)
+            .AsCurrencyWithDefaultField<IBankStatement>(a => a.Currency_FK)
             .Description("Currency of the document");
 
         // Exposed under Slovak legislation only, as the description states.
         descriptor
             .Field(x => x.VatPurpose)
             .Type<VatPurposeType>()
-            .AsVatPurposeField(a => a.VatPurpose_FK)
+            .AsVatPurposeField<IBankStatement>(a => a.VatPurpose_FK)
             .RestrictForSkLegislation()
             .Description("VAT purpose (SK version only)");
 
         descriptor
             .Field(x => x.OssCountry)
             .Type<VatPurposeType>()
-            .AsStateField(a => a.OssCountry_FK)
+            .AsStateField<IBankStatement>(a => a.OssCountry_FK)
             .Description("OSS country code");
 
         descriptor
@@ -319,7 +319,7 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
         descriptor
             .Field(x => x.RelatedDocuments)
             .Type<ListType<RelatedDocumentType>>()
-            .AsRelatedDocuments(a => a.Id, a => [RelatedDocumentDocumentType.BankReceipt])
+            .AsRelatedDocuments<IBankStatement>(a => a.Id, a => [RelatedDocumentDocumentType.BankReceipt])
             .Description("RelatedDocuments");
 
         descriptor
@@ -332,7 +332,7 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
         descriptor
             .Field(x => x.AttachedDocuments)
             .Type<ListType<AttachedDocumentType>>()
-            .AsAttachedDocumentsField(
+            .AsAttachedDocumentsField<IBankStatement>(
                 a => a.Id,
                 AttachedDocumentEntityType.BankStatement
             )

@@ -33,7 +33,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.BankStatement
 			// wrapper directly.
 			descriptor
 				.Field(_ => _.Company)
-				.AsCompanyField(pa => pa.Company_FK)
+				.AsCompanyField<IPartnerAddress>(pa => pa.Company_FK)
 				.Description("Company");
 		}
 	}

@@ -40,27 +40,27 @@ public class CashVoucherAccountingItemAccType : BaseS3ObjectType<IAccountingItem
         // Debit and credit each resolve their chart account from their own foreign key; swapping
         // the key selectors would swap the accounts returned.
         descriptor.Field(_ => _.AccountDebits)
-            .AsAccountChartField(a => a.AccountDebits_Fk)
+            .AsAccountChartField<IAccountingItemAcc>(a => a.AccountDebits_Fk)
             .Description("Account debit");
 
         descriptor.Field(_ => _.AccountCredits)
-            .AsAccountChartField(a => a.AccountCredits_Fk)
+            .AsAccountChartField<IAccountingItemAcc>(a => a.AccountCredits_Fk)
             .Description("Account credit");
 
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(a => a.Centre_Fk)
+            .AsCentreField<IAccountingItemAcc>(a => a.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(a => a.JobOrder_Fk)
+            .AsJobOrderField<IAccountingItemAcc>(a => a.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(a => a.Operation_Fk)
+            .AsOperationField<IAccountingItemAcc>(a => a.Operation_Fk)
             .Description("Operation");
 
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(a => a.Company_Fk)
+            .AsCompanyField<IAccountingItemAcc>(a => a.Company_Fk)
             .Description("Company");
     }
 }

@@ -39,23 +39,23 @@ public class CashVoucherAccountingItemTrType : BaseS3ObjectType<IAccountingItemT
         // The account movement is resolved through its foreign key rather than read directly from
         // the item.
         descriptor.Field(_ => _.AccountMovement)
-            .AsAccountMovementField(a => a.AccountMovement_Fk)
+            .AsAccountMovementField<IAccountingItemTr>(a => a.AccountMovement_Fk)
             .Description("Account movement");
 
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(a => a.Centre_Fk)
+            .AsCentreField<IAccountingItemTr>(a => a.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(a => a.JobOrder_Fk)
+            .AsJobOrderField<IAccountingItemTr>(a => a.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(a => a.Operation_Fk)
+            .AsOperationField<IAccountingItemTr>(a => a.Operation_Fk)
             .Description("Operation");
 
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(a => a.Company_Fk)
+            .AsCompanyField<IAccountingItemTr>(a => a.Company_Fk)
             .Description("Company");
     }
 }

@@ -53,19 +53,19 @@ internal class CashVoucherNormalItemType : BaseS3ObjectType<INormalItem>
         // VAT classification is resolved from its foreign key; this item type exposes no company
         // link.
         descriptor.Field(_ => _.VatClassification)
-            .AsVatClassificationField(a => a.VatClassification_Fk)
+            .AsVatClassificationField<INormalItem>(a => a.VatClassification_Fk)
             .Description("VAT classification");
 
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(a => a.Centre_Fk)
+            .AsCentreField<INormalItem>(a => a.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(a => a.JobOrder_Fk)
+            .AsJobOrderField<INormalItem>(a => a.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(a => a.Operation_Fk)
+            .AsOperationField<INormalItem>(a => a.Operation_Fk)
             .Description("Operation");
     }
 }

@@ -110,7 +110,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // SK-only fields.
         descriptor.Field(_ => _.VatPurpose)
             .Type<VatPurposeType>()
-            .AsVatPurposeField(p => p.VatPurpose_FK)
+            .AsVatPurposeField<ICashVoucher>(p => p.VatPurpose_FK)
             .RestrictForSkLegislation()
             .Description("VAT purpose (SK version only)");
         descriptor.Field(_ => _.DocumentType)
@@ -153,37 +153,37 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // here, rather than from the navigation property. This keeps the link usable when the
         // referenced record is loaded separately.
         descriptor.Field(_ => _.CashBox)
-            .AsBankAccountCashBoxField(c => c.CashBox_Fk)
+            .AsBankAccountCashBoxField<ICashVoucher>(c => c.CashBox_Fk)
             .Description("Cash box");
 
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(c => c.Centre_Fk)
+            .AsCentreField<ICashVoucher>(c => c.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.VatClassification)
-            .AsVatClassificationField(c => c.VatClassification_Fk)
+            .AsVatClassificationField<ICashVoucher>(c => c.VatClassification_Fk)
             .Description("VAT classification");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(c => c.JobOrder_Fk)
+            .AsJobOrderField<ICashVoucher>(c => c.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(c => c.Operation_Fk)
+            .AsOperationField<ICashVoucher>(c => c.Operation_Fk)
             .Description("Operation");
 
         descriptor.Field(_ => _.NumericalSerie)
-            .AsNumericalSerieField(c => c.NumericalSerie_Fk)
+            .AsNumericalSerieField<ICashVoucher>(c => c.NumericalSerie_Fk)
             .Description("Identification of the number series of the document");
 
         descriptor.Field(_ => _.IssuedUser);
 
         descriptor.Field(_ => _.Currency)
-            .AsCurrencyField(c => c.Currency_Fk)
+            .AsCurrencyField<ICashVoucher>(c => c.Currency_Fk)
             .Description("Currency of the document");
 
         descriptor.Field(_ => _.OssCountry)
-            .AsStateField(c => c.OssCountry_Fk)
+            .AsStateField<ICashVoucher>(c => c.OssCountry_Fk)
             .Description("OSS country code");
 
         // Payments are looked up by voucher Id under the cash document payment type. Changing that
@@ -196,7 +196,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // type. The array may hold several types, and its element type is nullable to match the
         // enum parameter of AsRelatedDocuments.
         descriptor.Field(x => x.RelatedDocuments)
-            .AsRelatedDocuments(
+            .AsRelatedDocuments<ICashVoucher>(
                 cv => cv.Id,
                 _ => new RelatedDocumentDocumentType?[] { RelatedDocumentDocumentType.CashVoucher }
             )
@@ -205,7 +205,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // Flag links take the key as a string, so the numeric Id is converted here. The document
         // type tells the flag storage which kind of document the string belongs to.
         descriptor.Field(_ => _.FlagLinks)
-            .AsFlagLinksField(
+            .AsFlagLinksField<ICashVoucher>(
                 cv => cv.Id.ToString(),
                 RelatedDocumentDocumentType.CashVoucher
             )
@@ -215,7 +215,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // cash-voucher-specific one, so the Id alone identifies the attachment owner within that
         // group.
         descriptor.Field(_ => _.AttachedDocuments)
-            .AsAttachedDocumentsField(
+            .AsAttachedDocumentsField<ICashVoucher>(
                 cv => cv.Id,
                 _ => AttachedDocumentEntityType.AccDocuments
             )

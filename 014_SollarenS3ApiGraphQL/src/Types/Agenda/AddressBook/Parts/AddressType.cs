@@ -23,10 +23,10 @@ public class AddressType : BaseS3ObjectType<IAddress>
         descriptor.Field(x => x.Municipality).Description("Municipality");
         descriptor.Field(x => x.CountryName).Description("Country name");
         descriptor.Field(x => x.MunicipalityPostalCode)
-            .AsMunicipalityPostalCodeField(address => address.PostalCode_FK!)
+            .AsMunicipalityPostalCodeField<IAddress>(address => address.PostalCode_FK!)
             .Description("Postal code of the municipality");
         descriptor.Field(x => x.Country)
-            .AsStateField(address => address.CountryCode_FK!)
+            .AsStateField<IAddress>(address => address.CountryCode_FK!)
             .Description("Country name");
     }
 }

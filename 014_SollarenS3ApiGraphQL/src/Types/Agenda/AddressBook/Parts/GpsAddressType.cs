@@ -24,10 +24,10 @@ public class GpsAddressType : BaseS3ObjectType<IGpsAddress>
         descriptor.Field(x => x.GpsLatitude).Description("GPS latitude");
         descriptor.Field(x => x.GpsLongitude).Description("GPS longitude");
         descriptor.Field(x => x.MunicipalityPostalCode)
-            .AsMunicipalityPostalCodeField(address => address.PostalCode_FK!)
+            .AsMunicipalityPostalCodeField<IGpsAddress>(address => address.PostalCode_FK!)
             .Description("Municipality postal code");
         descriptor.Field(x => x.Country)
-            .AsStateField(address => address.CountryCode_FK!)
+            .AsStateField<IGpsAddress>(address => address.CountryCode_FK!)
             .Description("Country name");
     }
 }

@@ -38,7 +38,7 @@ public class OrderDocumentItemPartnerAddressType : BaseS3ObjectType<IOrderDocume
             .Description("VAT identification number in SK version");
 
         descriptor.Field(x => x.Company)
-            .AsCompanyField(pa => pa.Company_FK)
+            .AsCompanyField<IOrderDocumentItemPartnerAddress>(pa => pa.Company_FK)
             .Description("Company");
     }
 }

@@ -120,66 +120,66 @@ public class InStoreDocumentType : BaseS3ObjectType<IInStoreDocument>
         // only as the field name.
         descriptor
             .Field(isd => isd.NumericalSerie)
-            .AsNumericalSerieField(isd => isd.NumericalSerie_FK)
+            .AsNumericalSerieField<IInStoreDocument>(isd => isd.NumericalSerie_FK)
             .Description("Identification of the number series of the document");
         // Only transfer notes have a target warehouse, so for other kinds this field is expected
         // to resolve to nothing.
         descriptor
             .Field(isd => isd.TransferWarehouse)
-            .AsWarehouseField(isd => isd.TransferWarehouse_FK)
+            .AsWarehouseField<IInStoreDocument>(isd => isd.TransferWarehouse_FK)
             .Description("Target warehouse of the transfer note");
         descriptor
             .Field(isd => isd.Centre)
-            .AsCentreField(isd => isd.Centre_FK)
+            .AsCentreField<IInStoreDocument>(isd => isd.Centre_FK)
             .Description("Centre");
         descriptor
             .Field(isd => isd.JobOrder)
-            .AsJobOrderField(isd => isd.JobOrder_FK)
+            .AsJobOrderField<IInStoreDocument>(isd => isd.JobOrder_FK)
             .Description("Job order");
         descriptor
             .Field(isd => isd.Operation)
-            .AsOperationField(isd => isd.Operation_FK)
+            .AsOperationField<IInStoreDocument>(isd => isd.Operation_FK)
             .Description("Operation");
         descriptor
             .Field(isd => isd.OssCountry)
-            .AsStateField(isd => isd.OssCountry_FK)
+            .AsStateField<IInStoreDocument>(isd => isd.OssCountry_FK)
             .Description("OSS country code");
         descriptor
             .Field(isd => isd.Currency)
-            .AsCurrencyField(isd => isd.Currency_FK)
+            .AsCurrencyField<IInStoreDocument>(isd => isd.Currency_FK)
             .Description("Currency of the document");
         descriptor
             .Field(isd => isd.Shipping)
-            .AsShippingField(isd => isd.Shipping_FK)
+            .AsShippingField<IInStoreDocument>(isd => isd.Shipping_FK)
             .Description("Shipping");
         descriptor
             .Field(isd => isd.ShippingType)
-            .AsShippingTypeField(isd => isd.ShippingType_FK)
+            .AsShippingTypeField<IInStoreDocument>(isd => isd.ShippingType_FK)
             .Description("Shipping type");
         // Shipping payroll, payment, class and services all resolve through Shipping_FK, the same
         // key as Shipping. They have no foreign keys of their own, so changing Shipping_FK changes
         // all five.
         descriptor
             .Field(isd => isd.ShippingPayroll)
-            .AsShippingPayrollField(isd => isd.Shipping_FK)
+            .AsShippingPayrollField<IInStoreDocument>(isd => isd.Shipping_FK)
             .Description("Shipping payroll (SK version only)");
         descriptor
             .Field(isd => isd.ShippingPayment)
-            .AsShippingPaymentField(isd => isd.Shipping_FK)
+            .AsShippingPaymentField<IInStoreDocument>(isd => isd.Shipping_FK)
             .Description("Shipping payment (SK version only)");
         descriptor
             .Field(isd => isd.ShippingClass)
-            .AsShippingClassField(isd => isd.Shipping_FK)
+            .AsShippingClassField<IInStoreDocument>(isd => isd.Shipping_FK)
             .Description("Shipping class (SK version only)");
         descriptor
             .Field(isd => isd.ShippingListServices)
-            .AsShippingListServicesField(isd => isd.Shipping_FK)
+            .AsShippingListServicesField<IInStoreDocument>(isd => isd.Shipping_FK)
             .Description("List of shipping services (SK version only)");
         // This uses the same state lookup as OssCountry but a different key, so the two countries
         // can differ on one document.
         descriptor
             .Field(isd => isd.DestinationDispatchCountry)
-            .AsStateField(isd => isd.DestinationDispatchCountry_FK)
+            .AsStateField<IInStoreDocument>(isd => isd.DestinationDispatchCountry_FK)
             .Description("Country of dispatch or country of destination for Intrastat purposes");
         descriptor
             .Field(isd => isd.StockItems)
@@ -214,12 +214,12 @@ public class InStoreDocumentType : BaseS3ObjectType<IInStoreDocument>
             .Description("Stock items");
         // Payment means are looked up by the document Id, not by a separate foreign key.
         descriptor.Field(isd => isd.PaymentMeans)
-            .AsPaymentMeansField(isd => isd.Id)
+            .AsPaymentMeansField<IInStoreDocument>(isd => isd.Id)
             .Description("Payment means");
         // Each document kind maps to one related-document code. Any kind not listed here, for
         // example a newly added one, gives a single null entry in the array instead of throwing.
         descriptor.Field(x => x.RelatedDocuments)
-            .AsRelatedDocuments(isd => isd.Id, isd => new RelatedDocumentDocumentType?[]
+            .AsRelatedDocuments<IInStoreDocument>(isd => isd.Id, isd => new RelatedDocumentDocumentType?[]
             {
                 isd.Type switch
                 {
@@ -258,7 +258,7 @@ public class InStoreDocumentType : BaseS3ObjectType<IInStoreDocument>
         // every in-store document kind shares one attachment space keyed by Id.
         descriptor
             .Field(ii => ii.AttachedDocuments)
-            .AsAttachedDocumentsField(ii => ii.Id, a => AttachedDocumentEntityType.ISD)
+            .AsAttachedDocumentsField<IInStoreDocument>(ii => ii.Id, a => AttachedDocumentEntityType.ISD)
             .Description("Attached documents");
     }
 }

@@ -70,16 +70,16 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Stock.Document
 
             // Each related record is resolved from its foreign key on the item rather than from
             // the navigation property.
-            descriptor.Field(x => x.Article).AsArticleField(si => si.Article_FK).Description("Article");
-            descriptor.Field(x => x.Warehouse).AsWarehouseField(si => si.Warehouse_FK).Description("Warehouse");
-            descriptor.Field(x => x.Centre).AsCentreField(si => si.Centre_FK).Description("Centre");
-            descriptor.Field(x => x.PriceLevel).AsPriceLevelField(si => si.PriceLevel_FK).Description("Price level");
-            descriptor.Field(x => x.JobOrder).AsJobOrderField(si => si.JobOrder_FK).Description("Job order");
-            descriptor.Field(x => x.Operation).AsOperationField(si => si.Operation_FK).Description("Operation");
-            descriptor.Field(x => x.PriceList).AsWarehouseField(si => si.PriceList_FK).Description("Price list");
-            descriptor.Field(x => x.AccountDebits).AsAccountChartField(si => si.AccountDebits_FK).Description("Account debit");
-            descriptor.Field(x => x.AccountCredits).AsAccountChartField(si => si.AccountCredits_FK).Description("Account credit");
-            descriptor.Field(x => x.CountryOfOrigin).AsStateField(si => si.CountryOfOrigin_FK).Description("Country of origin");
+            descriptor.Field(x => x.Article).AsArticleField<IStockItem>(si => si.Article_FK).Description("Article");
+            descriptor.Field(x => x.Warehouse).AsWarehouseField<IStockItem>(si => si.Warehouse_FK).Description("Warehouse");
+            descriptor.Field(x => x.Centre).AsCentreField<IStockItem>(si => si.Centre_FK).Description("Centre");
+            descriptor.Field(x => x.PriceLevel).AsPriceLevelField<IStockItem>(si => si.PriceLevel_FK).Description("Price level");
+            descriptor.Field(x => x.JobOrder).AsJobOrderField<IStockItem>(si => si.JobOrder_FK).Description("Job order");
+            descriptor.Field(x => x.Operation).AsOperationField<IStockItem>(si => si.Operation_FK).Description("Operation");
+            descriptor.Field(x => x.PriceList).AsWarehouseField<IStockItem>(si => si.PriceList_FK).Description("Price list");
+            descriptor.Field(x => x.AccountDebits).AsAccountChartField<IStockItem>(si => si.AccountDebits_FK).Description("Account debit");
+            descriptor.Field(x => x.AccountCredits).AsAccountChartField<IStockItem>(si => si.AccountCredits_FK).Description("Account credit");
+            descriptor.Field(x => x.CountryOfOrigin).AsStateField<IStockItem>(si => si.CountryOfOrigin_FK).Description("Country of origin");
             
             // Serial numbers are not stored on the item. They are traced from the item to its
             // stock movements, then to serial-number movements, then to serial numbers.

@@ -30,8 +30,8 @@ public class DefinitionSalePriceType : BaseS3ObjectType<IDefinitionSalePrice>
         descriptor.Field(_ => _.SalePrices).Type<ListType<SalePriceType>>().Description("Sales prices in the price level");
         // Resolves the price level through the PriceLevel_FK key instead of exposing the raw
         // wrapper value.
-        descriptor.Field(_ => _.PriceLevel).AsPriceLevelField(c => c.PriceLevel_FK).Description("Price level");
+        descriptor.Field(_ => _.PriceLevel).AsPriceLevelField<IDefinitionSalePrice>(c => c.PriceLevel_FK).Description("Price level");
         // Resolves the currency through the Currency_FK key.
-        descriptor.Field(_ => _.Currency).AsCurrencyField(dsp => dsp.Currency_FK).Description("Currency of the price level");
+        descriptor.Field(_ => _.Currency).AsCurrencyField<IDefinitionSalePrice>(dsp => dsp.Currency_FK).Description("Currency of the price level");
     }
 }

@@ -37,7 +37,7 @@ public class PartnerAddressType : BaseS3ObjectType<IPartnerAddress>
 
         // The company is resolved from Company_Fk, not taken from the Company property.
         descriptor.Field(_ => _.Company)
-            .AsCompanyField(a => a.Company_Fk)
+            .AsCompanyField<IPartnerAddress>(a => a.Company_Fk)
             .Description("Company");
     }
 }
