@@ -81,7 +81,7 @@ public class JobOrderType : BaseS3ObjectType<Models.IJobOrder>
             .Description("Order number");
 
         descriptor.Field(f => f.AttachedDocuments)
-                .AsAttachedDocumentsField<Models.IJobOrder>(a => a.Id, a => Abstraction.AttachedDocumentEntityType.JobOrder)
+                .AsAttachedDocumentsField<Models.IJobOrder>(a => a.Id, a => Abstraction::AttachedDocumentEntityType.JobOrder)
                 .Description("Attached documents");
         descriptor.Field(f => f.NumericalSerie)
             .AsNumericalSerieField<Models.IJobOrder>(jo => jo.NumericalSerie_FK);
