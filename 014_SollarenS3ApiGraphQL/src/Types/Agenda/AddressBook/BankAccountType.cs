@@ -1,6 +1,6 @@
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Main.CodeList;
 using IAgendaBankAccount = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook.IBankAccount;
@@ -43,7 +43,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook
 
       // Currency is resolved from its foreign key through the shared currency field helper.
       descriptor.Field(_ => _.Currency)
-                .AsCurrencyField(ba => ba.Currency_FK)
+                .AsCurrencyField<IAgendaBankAccount>(ba => ba.Currency_FK)
                 .Description("Currency");
     }
   }

@@ -2,7 +2,7 @@ using HotChocolate.Authorization;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Product;
@@ -31,7 +31,7 @@ public class SerialNumberPreparedType : BaseS3ObjectType<ISerialNumberPrepared>
         // The job order is resolved from JobOrderFK, so the field is null when that key matches no
         // job order.
         descriptor.Field(_ => _.JobOrder)
-                  .AsJobOrderField(snp => snp.JobOrderFK)
+                  .AsJobOrderField<ISerialNumberPrepared>(snp => snp.JobOrderFK)
                   .Description("Shortcut of the job order");
     }
 }

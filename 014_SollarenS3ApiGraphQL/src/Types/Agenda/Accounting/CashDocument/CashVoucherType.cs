@@ -12,10 +12,8 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocumen
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.Extensions.Abstraction.Constants;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Filters.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Accounting.CashDocument.Parts;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
@@ -112,7 +110,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // SK-only fields.
         descriptor.Field(_ => _.VatPurpose)
             .Type<VatPurposeType>()
-            .AsVatPurposeField(p => p.VatPurpose_FK)
+            .AsVatPurposeField<ICashVoucher>(p => p.VatPurpose_FK)
             .RestrictForSkLegislation()
             .Description("VAT purpose (SK version only)");
         descriptor.Field(_ => _.DocumentType)
@@ -136,7 +134,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
             .Description("The payroll pays a liability or an internal document generated when posting wages");
 
         descriptor.Field(_ => _.PartnerAddress)
-            .Type<PartnerAddressType>()
+            .Type<Parts.PartnerAddressType>()
             .Description("Partner address");
         // VatRateSummary gives the VAT breakdown in document currency, and VatRateSummaryHc gives
         // the same breakdown in domestic currency, matching the two total fields above.
@@ -155,37 +153,37 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // here, rather than from the navigation property. This keeps the link usable when the
         // referenced record is loaded separately.
         descriptor.Field(_ => _.CashBox)
-            .AsBankAccountCashBoxField(c => c.CashBox_Fk)
+            .AsBankAccountCashBoxField<ICashVoucher>(c => c.CashBox_Fk)
             .Description("Cash box");
 
         descriptor.Field(_ => _.Centre)
-            .AsCentreField(c => c.Centre_Fk)
+            .AsCentreField<ICashVoucher>(c => c.Centre_Fk)
             .Description("Centre");
 
         descriptor.Field(_ => _.VatClassification)
-            .AsVatClassificationField(c => c.VatClassification_Fk)
+            .AsVatClassificationField<ICashVoucher>(c => c.VatClassification_Fk)
             .Description("VAT classification");
 
         descriptor.Field(_ => _.JobOrder)
-            .AsJobOrderField(c => c.JobOrder_Fk)
+            .AsJobOrderField<ICashVoucher>(c => c.JobOrder_Fk)
             .Description("Job order");
 
         descriptor.Field(_ => _.Operation)
-            .AsOperationField(c => c.Operation_Fk)
+            .AsOperationField<ICashVoucher>(c => c.Operation_Fk)
             .Description("Operation");
 
         descriptor.Field(_ => _.NumericalSerie)
-            .AsNumericalSerieField(c => c.NumericalSerie_Fk)
+            .AsNumericalSerieField<ICashVoucher>(c => c.NumericalSerie_Fk)
             .Description("Identification of the number series of the document");
 
         descriptor.Field(_ => _.IssuedUser);
 
         descriptor.Field(_ => _.Currency)
-            .AsCurrencyField(c => c.Currency_Fk)
+            .AsCurrencyField<ICashVoucher>(c => c.Currency_Fk)
             .Description("Currency of the document");
 
         descriptor.Field(_ => _.OssCountry)
-            .AsStateField(c => c.OssCountry_Fk)
+            .AsStateField<ICashVoucher>(c => c.OssCountry_Fk)
             .Description("OSS country code");
 
         // Payments are looked up by voucher Id under the cash document payment type. Changing that
@@ -198,7 +196,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // type. The array may hold several types, and its element type is nullable to match the
         // enum parameter of AsRelatedDocuments.
         descriptor.Field(x => x.RelatedDocuments)
-            .AsRelatedDocuments(
+            .AsRelatedDocuments<ICashVoucher>(
                 cv => cv.Id,
                 _ => new RelatedDocumentDocumentType?[] { RelatedDocumentDocumentType.CashVoucher }
             )
@@ -207,7 +205,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // Flag links take the key as a string, so the numeric Id is converted here. The document
         // type tells the flag storage which kind of document the string belongs to.
         descriptor.Field(_ => _.FlagLinks)
-            .AsFlagLinksField(
+            .AsFlagLinksField<ICashVoucher>(
                 cv => cv.Id.ToString(),
                 RelatedDocumentDocumentType.CashVoucher
             )
@@ -217,7 +215,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // cash-voucher-specific one, so the Id alone identifies the attachment owner within that
         // group.
         descriptor.Field(_ => _.AttachedDocuments)
-            .AsAttachedDocumentsField(
+            .AsAttachedDocumentsField<ICashVoucher>(
                 cv => cv.Id,
                 _ => AttachedDocumentEntityType.AccDocuments
             )
