@@ -601,9 +601,9 @@ namespace MonS3DLL
             // NoResult and AllOk pass without an exception. Any partial or total failure throws.
             if (batchResult.Status != BatchResultType.NoResult && batchResult.Status != BatchResultType.AllOk)
             {
-                // The first base result supplies the status code. If there are no results, 400 Bad
+                // The first failed result supplies the status code. If there is none, 400 Bad
                 // Request is reported, and the message text is then empty.
-                var code = batchResult.GetBaseResults()?.FirstOrDefault().StatusCode;
+                var code = batchResult.GetBaseResults()?.FirstOrDefault(r => !r.IsSuccess)?.StatusCode;
                 throw new IdoklS3Exception((int)(code != null ? code : HttpStatusCode.BadRequest), $"{code}");
             }
         };
