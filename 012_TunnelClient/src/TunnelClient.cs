@@ -413,8 +413,7 @@ namespace TunnelClient
 
             // send
             var httpRequest = new HttpRequestMessage();
-            // Every method other than GET is sent as POST.
-            httpRequest.Method = request.Method.ToLower() == "get" ? HttpMethod.Get : HttpMethod.Post;
+            httpRequest.Method = new HttpMethod(request.Method);
             httpRequest.RequestUri = CombineWithTargetBase(_targetServerBaseUrl, request.Url);
 
             // The stream lives until the method returns, which covers the SendAsync that reads it.
