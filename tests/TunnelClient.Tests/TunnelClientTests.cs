@@ -7,6 +7,7 @@ using System.Net.WebSockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Microsoft.Extensions.Options;
 using Xunit;
 
 namespace TunnelClient.Tests;
@@ -74,6 +75,30 @@ public class TunnelClientTests : IClassFixture<TunnelFixture>
 
         Assert.Equal("graphql-transport-ws", socket.SubProtocol);
         Assert.Equal("echo: hi", Encoding.UTF8.GetString(buffer, 0, result.Count));
+    }
+
+    [Fact]
+    public async Task TurningTheTunnelOffDisconnectsTheClient()
+    {
+        var monitor = new ConfigMonitor();
+        var client = _fixture.CreateClient(_fixture.Config("shop2"), monitor);
+        await client.StartAsync(CancellationToken.None);
+        await TunnelFixture.WaitUntilAsync(() => _fixture.Hub.IsConnected("shop2"));
+        Assert.True(_fixture.Hub.IsConnected("shop2"));
+
+        monitor.Change(_fixture.Config("shop2") with { Enabled = false });
+        await TunnelFixture.WaitUntilAsync(() => !_fixture.Hub.IsConnected("shop2"));
+
+        Assert.False(_fixture.Hub.IsConnected("shop2"));
+    }
+
+    private class ConfigMonitor : IOptionsMonitor<TunnelClientConfig>
+    {
+        private Action<TunnelClientConfig, string> _listener;
+        public TunnelClientConfig CurrentValue { get; private set; }
+        public TunnelClientConfig Get(string name) => CurrentValue;
+        public IDisposable OnChange(Action<TunnelClientConfig, string> listener) { _listener = listener; return null; }
+        public void Change(TunnelClientConfig config) => _listener(CurrentValue = config, null);
     }
 
     [Fact]

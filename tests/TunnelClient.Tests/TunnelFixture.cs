@@ -11,6 +11,7 @@ using Microsoft.AspNetCore.Http.Extensions;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Extensions.Options;
 using Tunnel.Definition;
 using TunnelServer;
 using Xunit;
@@ -29,6 +30,7 @@ public class TunnelFixture : IAsyncLifetime
     public Uri ServerUrl { get; private set; }
     public TunnelHub Hub => Server.Services.GetRequiredService<TunnelHub>();
     private WebApplication _target;
+    private Uri _targetUrl;
     private TunnelClient _client;
 
     public async Task InitializeAsync()
@@ -45,25 +47,35 @@ public class TunnelFixture : IAsyncLifetime
         _target.Map("/ws", EchoWebSocketAsync);
         _target.Map("/{**path}", EchoAsync);
         await _target.StartAsync();
-        var targetUrl = new Uri(_target.Urls.First());
 
-        _client = new TunnelClient(new TunnelClientConfig
-            {
-                ClientId = ClientId,
-                Enabled = true,
-                TunnelServerUrl = ServerUrl.ToString(),
-                TargetServerUrl = targetUrl.ToString(),
-                TargetServerWsUrl = $"ws://{targetUrl.Authority}"
-            },
-            null,
-            new WebSocketClientFactory(),
-            NullLogger<TunnelClient>.Instance,
-            NullLogger<ClientManager>.Instance,
-            NullLogger<Sollaren.Tunnel.Definition.WebSocketManager>.Instance,
-            NullLogger<Sollaren.Tunnel.Definition.SimpleWebSocketManager>.Instance);
+        _targetUrl = new Uri(_target.Urls.First());
+        _client = CreateClient(Config(ClientId), null);
         await _client.StartAsync(CancellationToken.None);
 
-        for (var i = 0; i < 100 && !Hub.IsConnected(ClientId); i++)
+        await WaitUntilAsync(() => Hub.IsConnected(ClientId));
+    }
+
+    public TunnelClientConfig Config(string clientId) => new()
+    {
+        ClientId = clientId,
+        Enabled = true,
+        TunnelServerUrl = ServerUrl.ToString(),
+        TargetServerUrl = _targetUrl.ToString(),
+        TargetServerWsUrl = $"ws://{_targetUrl.Authority}"
+    };
+
+    public TunnelClient CreateClient(TunnelClientConfig config, IOptionsMonitor<TunnelClientConfig> configMonitor) => new(
+        config,
+        configMonitor,
+        new WebSocketClientFactory(),
+        NullLogger<TunnelClient>.Instance,
+        NullLogger<ClientManager>.Instance,
+        NullLogger<Sollaren.Tunnel.Definition.WebSocketManager>.Instance,
+        NullLogger<Sollaren.Tunnel.Definition.SimpleWebSocketManager>.Instance);
+
+    public static async Task WaitUntilAsync(Func<bool> condition)
+    {
+        for (var i = 0; i < 100 && !condition(); i++)
         {
             await Task.Delay(100);
         }
