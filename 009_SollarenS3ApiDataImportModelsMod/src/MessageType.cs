@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+
+namespace Sollaren.S3Api.Data.ImportModels.Models {
+    [Serializable]
+    [GeneratedCode("XmlSchemaClassGenerator", "2.1.1094.0")]
+    [XmlType("messageType", Namespace="")]
+    [DesignerCategory("code")]
+    public class MessageType {
+        [XmlElement("Status")]
+        public MessageTypeStatus Status { get; set; }
+
+        [XmlElement("ErrorInfo")]
+        public ErrorInfoTypeErrorTypeCoded ErrorInfo { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+
+namespace Sollaren.S3Api.Data.ImportModels.Models {
+    [GeneratedCode("XmlSchemaClassGenerator", "2.1.1094.0")]
+    [Serializable]
+    [XmlType("PolFakturyTypeCenaTyp", Namespace="", AnonymousType=true)]
+    public enum PolFakturyTypeCenaTyp {
+        [XmlEnum("0")]
+        Item0,
+
+        [XmlEnum("1")]
+        Item1,
+
+        [XmlEnum("2")]
+        Item2,
+
+        [XmlEnum("3")]
+        Item3,
+    }
+}
