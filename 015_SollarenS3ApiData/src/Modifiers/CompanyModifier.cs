@@ -5,7 +5,6 @@ using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
 
 using Sollaren.S3Api.Data.Validators;
 using FluentValidation;
-using MoneyS3ApiClient.Exceptions;
 
 namespace Sollaren.S3Api.Data.Modifiers;
 

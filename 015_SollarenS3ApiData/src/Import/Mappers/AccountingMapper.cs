@@ -1,12 +1,10 @@
 using System.Security.Claims;
-using MoneyS3ApiClient;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.ImportModels.Models;
 using Sollaren.S3Api.Data.InputModels.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.InputModels.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.InputModels.Agenda.AddressBook;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
-using Sollaren.S3Api.Data.Services;
 using XmlImportResolverSourceGenerator.Attributes;
 
 namespace Sollaren.S3Api.Data.Import.Mappers;

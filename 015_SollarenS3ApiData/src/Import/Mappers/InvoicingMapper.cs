@@ -1,5 +1,4 @@
 using XmlImportResolverSourceGenerator.Attributes;
-using XmlImportResolverSourceGenerator.Interfaces;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.ImportModels.Models;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;

@@ -3,7 +3,7 @@ namespace Sollaren.S3Api.Data.Queryable.QueryContext;
 using System;
 using System.Collections.Generic;
 
-using Interfaces.Queryable.QueryContext;
+using Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext;
 
 /// <summary>
 /// Maps each entity type to the one mapper that handles it. The table is filled once in the

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using Extensions;
-using Interfaces.ModelWrappers.Bases;
-using Interfaces.Queryable.QueryContext;
+using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
+using Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext;
 using Wrappers;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
 using Sollaren.S3Api.Data.InputModels.Agenda.Invoicing;
-using Sollaren.S3Api.Data.Interfaces.InputModels.Agenda.PaymentInstruments;
 
 namespace Sollaren.S3Api.Data.InputModels.Agenda.PaymentInstruments;
 

@@ -1,5 +1,4 @@
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Accounting;
-using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.Settings;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;

@@ -1,4 +1,3 @@
-using Sollaren.S3Api.Abstraction.Helpers.CodeList;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;

@@ -2,7 +2,6 @@ using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Models.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Extensions;
-using Sollaren.S3Api.Abstraction.Converters;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts;

@@ -9,7 +9,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Pricing;
-using Sollaren.S3Api.Data.ModelWrappers.Agenda.Product.Additionals;
 using Sollaren.S3Api.Data.ModelWrappers.Main.CodeList;
 using ArticleEntity = Sollaren.S3Api.Data.Models.Agenda.Product.Article;
 

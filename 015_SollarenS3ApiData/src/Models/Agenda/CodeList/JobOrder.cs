@@ -1,5 +1,4 @@
 using Sollaren.S3Api.Data.Models.Agenda.AddressBook;
-using Sollaren.S3Api.Data.Models.Agenda.Store;
 using Sollaren.S3Api.Data.Models.Main;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

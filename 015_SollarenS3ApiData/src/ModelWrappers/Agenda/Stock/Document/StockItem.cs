@@ -1,4 +1,3 @@
-using MoneyS3ApiClient.Item;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock.Document;
 using Sollaren.S3Api.Data.Extensions;

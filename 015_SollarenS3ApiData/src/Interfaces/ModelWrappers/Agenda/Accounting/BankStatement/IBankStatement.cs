@@ -1,5 +1,4 @@
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Accounting;
-using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Banking;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Attributes;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement.Parts;
@@ -12,7 +11,6 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Models.Agenda.Accounting;
 using Sollaren.S3Api.Data.Models.Agenda.Accounting.BankStatement;
-using Sollaren.S3Api.Data.Models.Agenda.Banking;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Invoicing;
 using System;

@@ -3,7 +3,6 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Pricing;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Attributes;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.Data.Models.Agenda.Stock.Parts;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 

@@ -1,5 +1,4 @@
 using Sollaren.S3Api.Data.Attributes;
-using Sollaren.S3Api.Data.Models.Agenda.Stock.Parts;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MonS3API;
 using Sollaren.S3Api.Data.Extensions;
-using Sollaren.S3Api.Data.Helpers;
 using Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext;
 using Sollaren.S3Api.Data.Models.Agenda.CodeList;
 

@@ -1,9 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using MonS3API;
-using Sollaren.S3Api.Data.Exceptions;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext;
-using Sollaren.S3Api.Definition.Constants;
 using Sollaren.S3Api.Data.Models.Agenda.Accounting.CashDocument;
 
 namespace Sollaren.S3Api.Data.Queryable.QueryContext.Mappers.Agenda.Accounting.CashDocument

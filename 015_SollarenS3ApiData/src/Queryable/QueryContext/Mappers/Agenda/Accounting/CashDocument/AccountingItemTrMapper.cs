@@ -1,5 +1,4 @@
 using Sollaren.S3Api.Data.Models.Agenda.Accounting.CashDocument;
-using Sollaren.S3Api.Data.Models.Agenda.Accounting.VatReturn;
 using Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext;
 using Sollaren.S3Api.Data.Extensions;
 using MonS3API;

@@ -1,0 +1,8 @@
+namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
+
+/// <summary>
+/// Wrapper whose identity is a string
+/// </summary>
+public interface IIdentityStringWrapper<out TEntity> : IBaseIdentityWrapper<TEntity, string>
+{
+}
