@@ -16,10 +16,10 @@ using Wrappers;
 public class QueryContext<TEntity, TEntityWrapper> : QueryContextBase<TEntity, TEntityWrapper>
     where TEntityWrapper : IWrapper<TEntity>
 {
-    private readonly Interfaces.IMonS3ApiContext _monS3ApiContext;
+    private readonly Sollaren.S3Api.Data.Interfaces.IMonS3ApiContext _monS3ApiContext;
 
-    public QueryContext(Interfaces.IMonS3ApiContext monS3ApiContext,
-        Interfaces.ModelWrappers.IWrapperFactory mapper,
+    public QueryContext(Sollaren.S3Api.Data.Interfaces.IMonS3ApiContext monS3ApiContext,
+        Sollaren.S3Api.Data.Interfaces.ModelWrappers.IWrapperFactory mapper,
         IMS3QueryModelMapperFactory modelMapperFactory)
         : base(mapper, modelMapperFactory)
     {

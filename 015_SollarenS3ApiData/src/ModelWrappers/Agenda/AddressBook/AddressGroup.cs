@@ -55,8 +55,8 @@ public class AddressGroup : IdentityWrapper<Models.Agenda.AddressBook.AddressGro
     public string ShippingPayment => OriginalEntity.ShippingPayment;
     public string ShippingClass => OriginalEntity.ShippingClass;
     public string ShippingListServices => OriginalEntity.ShippingListServices;
-    public Main.CodeList.IShipping? Shipping { get; }
-    public Main.CodeList.IShippingType? ShippingType { get; }
+    public Interfaces.ModelWrappers.Main.CodeList.IShipping? Shipping { get; }
+    public Interfaces.ModelWrappers.Main.CodeList.IShippingType? ShippingType { get; }
     public IEnumerable<IAddressGroupUserField> UserFields { get; }
     
     private AddressGroup(Models.Agenda.AddressBook.AddressGroup AddressGroup) : base(AddressGroup)

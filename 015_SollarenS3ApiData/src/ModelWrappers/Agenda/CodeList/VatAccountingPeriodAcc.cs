@@ -7,7 +7,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 /// Read-only view of one year and VAT period row holding up to six debit and six credit account
 /// references, each exposed as a raw id and as a wrapped chart record.
 /// </summary>
-public class VatAccountingPeriodAcc : Bases.IdentityWrapper<Models.VatAccountingPeriodAcc>, IVatAccountingPeriodAcc
+public class VatAccountingPeriodAcc : Bases.IdentityWrapper<Models.Agenda.CodeList.VatAccountingPeriodAcc>, IVatAccountingPeriodAcc
 {
     public override int Id => OriginalEntity.Id;
     public int Year => OriginalEntity.Year;
@@ -41,7 +41,7 @@ public class VatAccountingPeriodAcc : Bases.IdentityWrapper<Models.VatAccounting
     public IAccountChart? AccountCredits_5 { get; }
     public IAccountChart? AccountCredits_6 { get; }
 
-    private VatAccountingPeriodAcc(Models.VatAccountingPeriodAcc VatAccountingPeriodAcc) : base(VatAccountingPeriodAcc)
+    private VatAccountingPeriodAcc(Models.Agenda.CodeList.VatAccountingPeriodAcc VatAccountingPeriodAcc) : base(VatAccountingPeriodAcc)
     {
         // When the related period row was not loaded, VatPeriod is set to null despite its
         // non-nullable type, so callers must not assume it is present.
@@ -65,5 +65,5 @@ public class VatAccountingPeriodAcc : Bases.IdentityWrapper<Models.VatAccounting
     /// <summary>
     /// The constructor is private, so this factory is the only way to build the wrapper.
     /// </summary>
-    public static IVatAccountingPeriodAcc Create(Models.VatAccountingPeriodAcc VatAccountingPeriodAcc) => new VatAccountingPeriodAcc(VatAccountingPeriodAcc);
+    public static IVatAccountingPeriodAcc Create(Models.Agenda.CodeList.VatAccountingPeriodAcc VatAccountingPeriodAcc) => new VatAccountingPeriodAcc(VatAccountingPeriodAcc);
 }

@@ -7,7 +7,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 /// Read-only view of one year and VAT period row holding up to six optional account movement
 /// references.
 /// </summary>
-public class VatAccountingPeriodTr : Bases.IdentityWrapper<Models.VatAccountingPeriodTr>, IVatAccountingPeriodTr
+public class VatAccountingPeriodTr : Bases.IdentityWrapper<Models.Agenda.CodeList.VatAccountingPeriodTr>, IVatAccountingPeriodTr
 {
     public override int Id => OriginalEntity.Id;
     public int Year => OriginalEntity.Year;
@@ -26,7 +26,7 @@ public class VatAccountingPeriodTr : Bases.IdentityWrapper<Models.VatAccountingP
     public IAccountMovement? AccountMovement_5 { get; }
     public IAccountMovement? AccountMovement_6 { get; }
 
-    private VatAccountingPeriodTr(Models.VatAccountingPeriodTr VatAccountingPeriodTr) : base(VatAccountingPeriodTr)
+    private VatAccountingPeriodTr(Models.Agenda.CodeList.VatAccountingPeriodTr VatAccountingPeriodTr) : base(VatAccountingPeriodTr)
     {
         // A missing period navigation yields null here even though VatPeriod is declared
         // non-nullable.
@@ -40,5 +40,5 @@ public class VatAccountingPeriodTr : Bases.IdentityWrapper<Models.VatAccountingP
         AccountMovement_5 = OriginalEntity.AccountMovement_5 != null ? AccountMovement.Create(OriginalEntity.AccountMovement_5) : null;
         AccountMovement_6 = OriginalEntity.AccountMovement_6 != null ? AccountMovement.Create(OriginalEntity.AccountMovement_6) : null;
     }
-    public static IVatAccountingPeriodTr Create(Models.VatAccountingPeriodTr VatAccountingPeriodTr) => new VatAccountingPeriodTr(VatAccountingPeriodTr);
+    public static IVatAccountingPeriodTr Create(Models.Agenda.CodeList.VatAccountingPeriodTr VatAccountingPeriodTr) => new VatAccountingPeriodTr(VatAccountingPeriodTr);
 }

@@ -9,7 +9,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 /// Read-only view of a VAT accounting rule with reduced and basic account movements and its
 /// per-period rows.
 /// </summary>
-public class VatAccountingTr : Bases.IdentityWrapper<Models.VatAccountingTr>, IVatAccountingTr
+public class VatAccountingTr : Bases.IdentityWrapper<Models.Agenda.CodeList.VatAccountingTr>, IVatAccountingTr
 {
     public override int Id => OriginalEntity.Id;
     public int Year => OriginalEntity.Year;
@@ -32,7 +32,7 @@ public class VatAccountingTr : Bases.IdentityWrapper<Models.VatAccountingTr>, IV
     public IAccountMovement? AccountMovementBasic { get; }
     public IEnumerable<IVatAccountingPeriodTr>? VatPeriods { get; }
 
-    private VatAccountingTr(Models.VatAccountingTr VatAccountingTr) : base(VatAccountingTr)
+    private VatAccountingTr(Models.Agenda.CodeList.VatAccountingTr VatAccountingTr) : base(VatAccountingTr)
     {
         AccountMovementReduced = OriginalEntity.AccountMovementReduced != null ?
             AccountMovement.Create(OriginalEntity.AccountMovementReduced) : null;
@@ -45,5 +45,5 @@ public class VatAccountingTr : Bases.IdentityWrapper<Models.VatAccountingTr>, IV
         VatPeriods = OriginalEntity.Periods?.Select(b => VatAccountingPeriodTr.Create(b));
     }
 
-    public static IVatAccountingTr Create(Models.VatAccountingTr VatAccountingTr) => new VatAccountingTr(VatAccountingTr);
+    public static IVatAccountingTr Create(Models.Agenda.CodeList.VatAccountingTr VatAccountingTr) => new VatAccountingTr(VatAccountingTr);
 }

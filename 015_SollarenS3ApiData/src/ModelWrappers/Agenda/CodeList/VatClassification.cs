@@ -9,7 +9,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 /// <summary>
 /// Read-only view of a VAT classification, keyed by its shortcut string rather than a numeric id.
 /// </summary>
-public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassification>, IVatClassification
+public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeList.VatClassification>, IVatClassification
 {
     public override string Id => OriginalEntity.ShortCut;
     public string ShortCut => OriginalEntity.ShortCut;
@@ -63,11 +63,11 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassific
     public VatClassificationControlReportInsolvency ControlReportInsolvency => ParseControlReportInsolvency();
     public string? CreditNoteVatClassification => OriginalEntity.CreditNoteVatClassification;
 
-    private VatClassification(Models.VatClassification vatClassification) : base(vatClassification)
+    private VatClassification(Models.Agenda.CodeList.VatClassification vatClassification) : base(vatClassification)
     {
     }
 
-    public static IVatClassification Create(Models.VatClassification vatClassification) => new VatClassification(vatClassification);
+    public static IVatClassification Create(Models.Agenda.CodeList.VatClassification vatClassification) => new VatClassification(vatClassification);
 
     /// <summary>
     /// Only 0 to 3 are accepted; any other stored number throws on read.

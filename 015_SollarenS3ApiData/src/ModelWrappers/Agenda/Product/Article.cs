@@ -11,6 +11,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Pricing;
 using Sollaren.S3Api.Data.ModelWrappers.Main.CodeList;
 using ArticleEntity = Sollaren.S3Api.Data.Models.Agenda.Product.Article;
+using Sollaren.S3Api.Data.ModelWrappers.Bases;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Product;
 

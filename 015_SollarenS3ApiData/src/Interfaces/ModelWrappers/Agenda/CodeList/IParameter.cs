@@ -1,5 +1,6 @@
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Models.Agenda.CodeList;
+using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 

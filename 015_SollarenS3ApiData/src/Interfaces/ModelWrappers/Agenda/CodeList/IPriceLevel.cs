@@ -2,6 +2,7 @@ using Sollaren.S3Api.Data.Attributes;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Pricing;
 using Sollaren.S3Api.Data.Models.Agenda.CodeList;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.CodeList;
+using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 

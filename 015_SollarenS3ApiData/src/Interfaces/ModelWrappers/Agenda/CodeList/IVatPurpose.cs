@@ -1,4 +1,5 @@
 using Sollaren.S3Api.Data.Models.Agenda.CodeList;
+using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 

@@ -17,7 +17,7 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Order
     /// Order document view; queries against it are translated by OrderDocumentQueryMapper, so a
     /// property added here must also be mapped there to be filterable.
     /// </summary>
-    [WrapperMapper(MapperType = typeof(Queryable.Mappers.Agenda.Order.OrderDocumentQueryMapper))]
+    [WrapperMapper(MapperType = typeof(Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Order.OrderDocumentQueryMapper))]
     public interface IOrderDocument
     : IIdentityWrapper<OrderDocument>, IYearReferenceModel
     {

@@ -11,7 +11,7 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.PaymentInstruments
     /// Links a paid document to the document that pays it; queries are translated by
     /// PaymentQueryMapper.
     /// </summary>
-    [WrapperMapper(MapperType = typeof(Queryable.Mappers.Agenda.PaymentInstruments.PaymentQueryMapper))]
+    [WrapperMapper(MapperType = typeof(Sollaren.S3Api.Data.Queryable.Mappers.Agenda.PaymentInstruments.PaymentQueryMapper))]
     public interface IPayment
     : IIdentityWrapper<Payment>
     {

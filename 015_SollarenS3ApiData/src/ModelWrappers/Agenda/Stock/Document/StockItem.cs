@@ -15,6 +15,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Bases.Exceptions;
 using Sollaren.S3Api.Data.ModelWrappers.Main.CodeList;
 using IStockItem = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Document.IStockItem;
 using StockItemEntity = Sollaren.S3Api.Data.Models.Agenda.Stock.Document.StockItem;
+using Sollaren.S3Api.Data.ModelWrappers.Bases;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document;
 

@@ -13,7 +13,7 @@ namespace Sollaren.S3Api.Data.Queryable.QueryContext.Mappers.Agenda.AddressBook
     /// name used when reading also appears when writing, so a row read here can be written back
     /// without losing any of these fields.
     /// </summary>
-    public class CompanyMapper : Interfaces.Queryable.QueryContext.IModelMapper<Company>
+    public class CompanyMapper : Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext.IModelMapper<Company>
     {
         /// <summary>
         /// Builds a fresh Company for each call from the current row of the select result; the

@@ -11,7 +11,7 @@ namespace Sollaren.S3Api.Data.Queryable.QueryContext.Mappers.Agenda.AddressBook
     /// Maps the custom user fields attached to an address book record: five free text values plus
     /// the record they belong to.
     /// </summary>
-    public class CompanyUserFieldMapper : Interfaces.Queryable.QueryContext.IModelMapper<CompanyUserField>
+    public class CompanyUserFieldMapper : Sollaren.S3Api.Data.Interfaces.Queryable.QueryContext.IModelMapper<CompanyUserField>
     {
         /// <summary>
         /// The column names are checked for null but not used; all seven columns are always read.
