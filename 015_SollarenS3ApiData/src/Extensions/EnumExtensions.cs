@@ -14,6 +14,7 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.Base;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.Parts;
+using Sollaren.S3Api.Data.EnumMapping;
 
 namespace Sollaren.S3Api.Data.Extensions;
 
@@ -28,12 +29,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="StockItemDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, StockItemDocumentType> StockItemDocumentTypeMap
+    internal static readonly EnumMap<string, StockItemDocumentType> StockItemDocumentTypeMap
         = CreateEnumMap<string, StockItemDocumentType>(
         [
-            ("S", StockItemDocumentType.S),
-            ("P", StockItemDocumentType.P),
-            ("V", StockItemDocumentType.V)
+            ("S", StockItemDocumentType.InStoreDocument),
+            ("P", StockItemDocumentType.ReceivedInvoice),
+            ("V", StockItemDocumentType.IssuedInvoice)
         ]);
 
 
@@ -41,74 +42,74 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="RelatedDocumentDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, RelatedDocumentDocumentType> RelatedDocumentDocumentTypeMap
+    internal static readonly EnumMap<string, RelatedDocumentDocumentType> RelatedDocumentDocumentTypeMap
         = CreateEnumMap<string, RelatedDocumentDocumentType>(
         [
-            ("AC", RelatedDocumentDocumentType.AC),
-            ("AF", RelatedDocumentDocumentType.AF),
-            ("AL", RelatedDocumentDocumentType.AL),
-            ("BK", RelatedDocumentDocumentType.BK),
-            ("CD", RelatedDocumentDocumentType.CD),
-            ("CI", RelatedDocumentDocumentType.CI),
-            ("CP", RelatedDocumentDocumentType.CP),
-            ("DP", RelatedDocumentDocumentType.DP),
-            ("DR", RelatedDocumentDocumentType.DR),
-            ("DV", RelatedDocumentDocumentType.DV),
-            ("DY", RelatedDocumentDocumentType.DY),
-            ("FP", RelatedDocumentDocumentType.FP),
-            ("FV", RelatedDocumentDocumentType.FV),
-            ("LP", RelatedDocumentDocumentType.LP),
-            ("LV", RelatedDocumentDocumentType.LV),
-            ("IB", RelatedDocumentDocumentType.IB),
-            ("ID", RelatedDocumentDocumentType.ID),
-            ("JK", RelatedDocumentDocumentType.JK),
-            ("JV", RelatedDocumentDocumentType.JV),
-            ("KE", RelatedDocumentDocumentType.KE),
-            ("KL", RelatedDocumentDocumentType.KL),
-            ("MA", RelatedDocumentDocumentType.MA),
-            ("MC", RelatedDocumentDocumentType.MC),
-            ("ML", RelatedDocumentDocumentType.ML),
-            ("MN", RelatedDocumentDocumentType.MN),
-            ("MZ", RelatedDocumentDocumentType.MZ),
-            ("NP", RelatedDocumentDocumentType.NP),
-            ("NV", RelatedDocumentDocumentType.NV),
-            ("OP", RelatedDocumentDocumentType.OP),
-            ("OV", RelatedDocumentDocumentType.OV),
-            ("PA", RelatedDocumentDocumentType.PA),
-            ("PD", RelatedDocumentDocumentType.PD),
-            ("PE", RelatedDocumentDocumentType.PE),
-            ("PH", RelatedDocumentDocumentType.PH),
-            ("PI", RelatedDocumentDocumentType.PI),
-            ("PK", RelatedDocumentDocumentType.PK),
-            ("PN", RelatedDocumentDocumentType.PN),
-            ("PO", RelatedDocumentDocumentType.PO),
-            ("PP", RelatedDocumentDocumentType.PP),
-            ("PR", RelatedDocumentDocumentType.PR),
-            ("PU", RelatedDocumentDocumentType.PU),
-            ("PV", RelatedDocumentDocumentType.PV),
-            ("PZ", RelatedDocumentDocumentType.PZ),
-            ("SD", RelatedDocumentDocumentType.SD),
-            ("SI", RelatedDocumentDocumentType.SI),
-            ("SK", RelatedDocumentDocumentType.SK),
-            ("SR", RelatedDocumentDocumentType.SR),
-            ("SS", RelatedDocumentDocumentType.SS),
-            ("ST", RelatedDocumentDocumentType.ST),
-            ("SU", RelatedDocumentDocumentType.SU),
-            ("SV", RelatedDocumentDocumentType.SV),
-            ("SZ", RelatedDocumentDocumentType.SZ),
-            ("UA", RelatedDocumentDocumentType.UA),
-            ("UD", RelatedDocumentDocumentType.UD),
-            ("UH", RelatedDocumentDocumentType.UH),
-            ("UO", RelatedDocumentDocumentType.UO),
-            ("UP", RelatedDocumentDocumentType.UP),
-            ("VD", RelatedDocumentDocumentType.VD),
-            ("VY", RelatedDocumentDocumentType.VY),
-            ("XX", RelatedDocumentDocumentType.XX),
-            ("ZC", RelatedDocumentDocumentType.ZC),
-            ("ZD", RelatedDocumentDocumentType.ZD),
-            ("ZK", RelatedDocumentDocumentType.ZK),
-            ("ZA", RelatedDocumentDocumentType.ZA),
-            ("ZV", RelatedDocumentDocumentType.ZV),
+            ("AC", RelatedDocumentDocumentType.Activity),
+            ("AF", RelatedDocumentDocumentType.Company),
+            ("AL", RelatedDocumentDocumentType.ContactPerson),
+            ("BK", RelatedDocumentDocumentType.BankStatement),
+            ("CD", RelatedDocumentDocumentType.VatClassification),
+            ("CI", RelatedDocumentDocumentType.Operation),
+            ("CP", RelatedDocumentDocumentType.TravelingOrder),
+            ("DP", RelatedDocumentDocumentType.ReceivedDeliveryNote),
+            ("DR", RelatedDocumentDocumentType.TaxDocumentReceived),
+            ("DV", RelatedDocumentDocumentType.IssuedDeliveryNote),
+            ("DY", RelatedDocumentDocumentType.TaxDocumentIssued),
+            ("FP", RelatedDocumentDocumentType.ReceivedInvoice),
+            ("FV", RelatedDocumentDocumentType.IssuedInvoice),
+            ("LP", RelatedDocumentDocumentType.ProformaReceivedInvoice),
+            ("LV", RelatedDocumentDocumentType.ProformaIssuedInvoice),
+            ("IB", RelatedDocumentDocumentType.InBox),
+            ("ID", RelatedDocumentDocumentType.InternalDocument),
+            ("JK", RelatedDocumentDocumentType.LogBook),
+            ("JV", RelatedDocumentDocumentType.Vehicle),
+            ("KE", RelatedDocumentDocumentType.Category),
+            ("KL", RelatedDocumentDocumentType.ExchangeList),
+            ("MA", RelatedDocumentDocumentType.InvestmentProperty),
+            ("MC", RelatedDocumentDocumentType.WageNew),
+            ("ML", RelatedDocumentDocumentType.LeasedProperty),
+            ("MN", RelatedDocumentDocumentType.Absence),
+            ("MZ", RelatedDocumentDocumentType.WageFormer),
+            ("NP", RelatedDocumentDocumentType.ReceivedOffer),
+            ("NV", RelatedDocumentDocumentType.IssuedOffer),
+            ("OP", RelatedDocumentDocumentType.ReceivedOrder),
+            ("OV", RelatedDocumentDocumentType.IssuedOrder),
+            ("PA", RelatedDocumentDocumentType.Parameter),
+            ("PD", RelatedDocumentDocumentType.MoneyDiary),
+            ("PE", RelatedDocumentDocumentType.TransferNote),
+            ("PH", RelatedDocumentDocumentType.Receivable),
+            ("PI", RelatedDocumentDocumentType.ReceivedSlip),
+            ("PK", RelatedDocumentDocumentType.CashVoucher),
+            ("PN", RelatedDocumentDocumentType.SickNote),
+            ("PO", RelatedDocumentDocumentType.SaleSlip),
+            ("PP", RelatedDocumentDocumentType.ReceivedInquiry),
+            ("PR", RelatedDocumentDocumentType.AccountAssignment),
+            ("PU", RelatedDocumentDocumentType.PaymentOrder),
+            ("PV", RelatedDocumentDocumentType.IssuedInquiry),
+            ("PZ", RelatedDocumentDocumentType.EmailPostClient),
+            ("SD", RelatedDocumentDocumentType.InStoreDocument),
+            ("SI", RelatedDocumentDocumentType.StockTaking),
+            ("SK", RelatedDocumentDocumentType.Article),
+            ("SR", RelatedDocumentDocumentType.Service),
+            ("SS", RelatedDocumentDocumentType.Warehouse),
+            ("ST", RelatedDocumentDocumentType.Centre),
+            ("SU", RelatedDocumentDocumentType.StockClose),
+            ("SV", RelatedDocumentDocumentType.Repair),
+            ("SZ", RelatedDocumentDocumentType.WarehouseStock),
+            ("UA", RelatedDocumentDocumentType.ClosingRepair),
+            ("UD", RelatedDocumentDocumentType.FinancalDiary),
+            ("UH", RelatedDocumentDocumentType.Payment),
+            ("UO", RelatedDocumentDocumentType.AccountChart),
+            ("UP", RelatedDocumentDocumentType.AccountMovement),
+            ("VD", RelatedDocumentDocumentType.IssuedSlip),
+            ("VY", RelatedDocumentDocumentType.ProductionNote),
+            ("XX", RelatedDocumentDocumentType.All),
+            ("ZC", RelatedDocumentDocumentType.EmployeeNew),
+            ("ZD", RelatedDocumentDocumentType.VatAccounting),
+            ("ZK", RelatedDocumentDocumentType.JobOrder),
+            ("ZA", RelatedDocumentDocumentType.EmployeeFormer),
+            ("ZV", RelatedDocumentDocumentType.Liability),
         ]);
 
 
@@ -116,11 +117,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DefinitionXMLTransferType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DefinitionXMLTransferType> DefinitionXMLTransferTypeMap
+    internal static readonly EnumMap<string, DefinitionXMLTransferType> DefinitionXMLTransferTypeMap
         = CreateEnumMap<string, DefinitionXMLTransferType>(
         [
-            ("E", DefinitionXMLTransferType.E),
-            ("I", DefinitionXMLTransferType.I)
+            ("E", DefinitionXMLTransferType.Export),
+            ("I", DefinitionXMLTransferType.Import)
         ]);
 
 
@@ -128,11 +129,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AlternativeAccessoryType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AlternativeAccessoryType> AlternativeAccessoryTypeMap
+    internal static readonly EnumMap<string, AlternativeAccessoryType> AlternativeAccessoryTypeMap
         = CreateEnumMap<string, AlternativeAccessoryType>(
         [
-            ("A", AlternativeAccessoryType.A),
-            ("P", AlternativeAccessoryType.P)
+            ("A", AlternativeAccessoryType.Alternative),
+            ("P", AlternativeAccessoryType.Accessory)
         ]);
 
 
@@ -140,11 +141,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AlternativeAccessoryAlternativeType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AlternativeAccessoryAlternativeType> AlternativeAccessoryAlternativeTypeMap
+    internal static readonly EnumMap<string, AlternativeAccessoryAlternativeType> AlternativeAccessoryAlternativeTypeMap
         = CreateEnumMap<string, AlternativeAccessoryAlternativeType>(
         [
-            ("A", AlternativeAccessoryAlternativeType.A),
-            ("N", AlternativeAccessoryAlternativeType.N)
+            ("A", AlternativeAccessoryAlternativeType.Normal),
+            ("N", AlternativeAccessoryAlternativeType.Substitute)
         ]);
 
 
@@ -152,12 +153,12 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="ArticleMeasureUnit"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, ArticleMeasureUnit> ArticleMeasureUnitMap
+    internal static readonly EnumMap<int, ArticleMeasureUnit> ArticleMeasureUnitMap
         = CreateEnumMap<int, ArticleMeasureUnit>(
         [
-            (0, ArticleMeasureUnit.M),
-            (1, ArticleMeasureUnit.P),
-            (2, ArticleMeasureUnit.J)
+            (0, ArticleMeasureUnit.MainUnit),
+            (1, ArticleMeasureUnit.FirstMinorUnit),
+            (2, ArticleMeasureUnit.SecondMinorUnit)
         ]);
 
 
@@ -165,14 +166,14 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="VatSpecialRegime"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, VatSpecialRegime> VatSpecialRegimeMap
+    internal static readonly EnumMap<int, VatSpecialRegime> VatSpecialRegimeMap
         = CreateEnumMap<int, VatSpecialRegime>(
         [
-            (0, VatSpecialRegime.N),
-            (1, VatSpecialRegime.S),
-            (2, VatSpecialRegime.Z),
-            (3, VatSpecialRegime.K),
-            (4, VatSpecialRegime.M)
+            (0, VatSpecialRegime.Undefined),
+            (1, VatSpecialRegime.UsedGoods),
+            (2, VatSpecialRegime.Art),
+            (3, VatSpecialRegime.Antique),
+            (4, VatSpecialRegime.TravelService)
         ]);
 
 
@@ -180,12 +181,12 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="EetRegime"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, EetRegime> EetRegimeMap
+    internal static readonly EnumMap<int, EetRegime> EetRegimeMap
         = CreateEnumMap<int, EetRegime>(
         [
-            (0, EetRegime.B),
-            (1, EetRegime.P),
-            (2, EetRegime.Z)
+            (0, EetRegime.Undefined),
+            (1, EetRegime.Voucher),
+            (2, EetRegime.ReturnPackaging)
         ]);
 
 
@@ -193,12 +194,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="PriceCalculation"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, PriceCalculation?> PriceCalculationMap
+    internal static readonly NullableEnumMap<string, PriceCalculation> PriceCalculationMap
         = CreateNullableEnumMap<string, PriceCalculation>(
         [
-            ("N", PriceCalculation.N),
-            ("S", PriceCalculation.S),
-            ("Z", PriceCalculation.Z)
+            ("N", PriceCalculation.PurchasePrice),
+            ("S", PriceCalculation.AvarageStockPrice),
+            ("Z", PriceCalculation.BasicSellingPrice)
         ]);
 
 
@@ -206,13 +207,13 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="PriceCalculation2_5"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, PriceCalculation2_5?> PriceCalculation2_5Map
+    internal static readonly NullableEnumMap<string, PriceCalculation2_5> PriceCalculation2_5Map
         = CreateNullableEnumMap<string, PriceCalculation2_5>(
         [
-            ("Z", PriceCalculation2_5.Z),
-            ("N", PriceCalculation2_5.N),
-            ("S", PriceCalculation2_5.S),
-            ("1", PriceCalculation2_5.Jedna)
+            ("Z", PriceCalculation2_5.BasicSellingPrice),
+            ("N", PriceCalculation2_5.PurchasePrice),
+            ("S", PriceCalculation2_5.AvarageStockPrice),
+            ("1", PriceCalculation2_5.FirstSellingPrice)
         ]);
 
 
@@ -220,12 +221,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="PriceCalculationMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, PriceCalculationMode?> PriceCalculationModeMap
+    internal static readonly NullableEnumMap<string, PriceCalculationMode> PriceCalculationModeMap
         = CreateNullableEnumMap<string, PriceCalculationMode>(
         [
-            ("M", PriceCalculationMode.M),
-            ("R", PriceCalculationMode.R),
-            ("S", PriceCalculationMode.S)
+            ("M", PriceCalculationMode.Margin),
+            ("R", PriceCalculationMode.Rebate),
+            ("S", PriceCalculationMode.Discount)
         ]);
 
 
@@ -233,12 +234,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="PriceCalculationMode2_5"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, PriceCalculationMode2_5?> PriceCalculationMode2_5Map
+    internal static readonly NullableEnumMap<string, PriceCalculationMode2_5> PriceCalculationMode2_5Map
         = CreateNullableEnumMap<string, PriceCalculationMode2_5>(
         [
-            ("M", PriceCalculationMode2_5.M),
-            ("R", PriceCalculationMode2_5.R),
-            ("S", PriceCalculationMode2_5.S)
+            ("M", PriceCalculationMode2_5.Margin),
+            ("R", PriceCalculationMode2_5.Rebate),
+            ("S", PriceCalculationMode2_5.Discount)
         ]);
 
 
@@ -246,17 +247,17 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="RoundingSystem"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, RoundingSystem?> RoundingSystemMap
+    internal static readonly NullableEnumMap<string, RoundingSystem> RoundingSystemMap
         = CreateNullableEnumMap<string, RoundingSystem>(
         [
-            ("N", RoundingSystem.N),
-            ("H", RoundingSystem.H),
-            ("D", RoundingSystem.D),
-            ("K", RoundingSystem.K),
-            ("P", RoundingSystem.P),
-            ("R", RoundingSystem.R),
-            ("S", RoundingSystem.S),
-            ("T", RoundingSystem.T)
+            ("N", RoundingSystem.Undefined),
+            ("H", RoundingSystem.Hundredths),
+            ("D", RoundingSystem.Tenths),
+            ("K", RoundingSystem.Units),
+            ("P", RoundingSystem.Dozens),
+            ("R", RoundingSystem.Hundreds),
+            ("S", RoundingSystem.Thousands),
+            ("T", RoundingSystem.TensOfThousands)
         ]);
 
 
@@ -264,12 +265,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="RoundingMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, RoundingMode?> RoundingModeMap
+    internal static readonly NullableEnumMap<string, RoundingMode> RoundingModeMap
         = CreateNullableEnumMap<string, RoundingMode>(
         [
-            ("M", RoundingMode.M),
-            ("H", RoundingMode.H),
-            ("D", RoundingMode.D)
+            ("M", RoundingMode.Mathematically),
+            ("H", RoundingMode.Up),
+            ("D", RoundingMode.Down)
         ]);
 
 
@@ -277,11 +278,11 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="ArticlePriceCalculation"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ArticlePriceCalculation?> ArticlePriceCalculationMap
+    internal static readonly NullableEnumMap<string, ArticlePriceCalculation> ArticlePriceCalculationMap
         = CreateNullableEnumMap<string, ArticlePriceCalculation>(
         [
-            ("N", ArticlePriceCalculation.N),
-            ("S", ArticlePriceCalculation.S)
+            ("N", ArticlePriceCalculation.PurchasePrice),
+            ("S", ArticlePriceCalculation.AvarageStockPrice)
         ]);
 
 
@@ -289,12 +290,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="ArticlePriceCalculation2_5"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ArticlePriceCalculation2_5?> ArticlePriceCalculation2_5Map
+    internal static readonly NullableEnumMap<string, ArticlePriceCalculation2_5> ArticlePriceCalculation2_5Map
         = CreateNullableEnumMap<string, ArticlePriceCalculation2_5>(
         [
-            ("Z", ArticlePriceCalculation2_5.Z),
-            ("N", ArticlePriceCalculation2_5.N),
-            ("S", ArticlePriceCalculation2_5.S)
+            ("Z", ArticlePriceCalculation2_5.BasicSellingPrice),
+            ("N", ArticlePriceCalculation2_5.PurchasePrice),
+            ("S", ArticlePriceCalculation2_5.AvarageStockPrice)
         ]);
 
 
@@ -302,11 +303,11 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="ArticlePriceCalculationMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ArticlePriceCalculationMode?> ArticlePriceCalculationModeMap
+    internal static readonly NullableEnumMap<string, ArticlePriceCalculationMode> ArticlePriceCalculationModeMap
         = CreateNullableEnumMap<string, ArticlePriceCalculationMode>(
         [
-            ("M", ArticlePriceCalculationMode.M),
-            ("R", ArticlePriceCalculationMode.R)
+            ("M", ArticlePriceCalculationMode.Margin),
+            ("R", ArticlePriceCalculationMode.Rebate)
         ]);
 
 
@@ -314,12 +315,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="ArticlePriceCalculationMode2_5"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ArticlePriceCalculationMode2_5?> ArticlePriceCalculationMode2_5Map
+    internal static readonly NullableEnumMap<string, ArticlePriceCalculationMode2_5> ArticlePriceCalculationMode2_5Map
         = CreateNullableEnumMap<string, ArticlePriceCalculationMode2_5>(
         [
-            ("M", ArticlePriceCalculationMode2_5.M),
-            ("R", ArticlePriceCalculationMode2_5.R),
-            ("S", ArticlePriceCalculationMode2_5.S)
+            ("M", ArticlePriceCalculationMode2_5.Margin),
+            ("R", ArticlePriceCalculationMode2_5.Rebate),
+            ("S", ArticlePriceCalculationMode2_5.Discount)
         ]);
 
 
@@ -327,17 +328,17 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="ArticleRoundingSystem"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ArticleRoundingSystem?> ArticleRoundingSystemMap
+    internal static readonly NullableEnumMap<string, ArticleRoundingSystem> ArticleRoundingSystemMap
         = CreateNullableEnumMap<string, ArticleRoundingSystem>(
         [
-            ("N", ArticleRoundingSystem.N),
-            ("H", ArticleRoundingSystem.H),
-            ("D", ArticleRoundingSystem.D),
-            ("K", ArticleRoundingSystem.K),
-            ("P", ArticleRoundingSystem.P),
-            ("R", ArticleRoundingSystem.R),
-            ("S", ArticleRoundingSystem.S),
-            ("T", ArticleRoundingSystem.T)
+            ("N", ArticleRoundingSystem.Undefined),
+            ("H", ArticleRoundingSystem.Hundredths),
+            ("D", ArticleRoundingSystem.Tenths),
+            ("K", ArticleRoundingSystem.Units),
+            ("P", ArticleRoundingSystem.Dozens),
+            ("R", ArticleRoundingSystem.Hundreds),
+            ("S", ArticleRoundingSystem.Thousands),
+            ("T", ArticleRoundingSystem.TensOfThousands)
         ]);
 
 
@@ -345,12 +346,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="ArticleRoundingMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ArticleRoundingMode?> ArticleRoundingModeMap
+    internal static readonly NullableEnumMap<string, ArticleRoundingMode> ArticleRoundingModeMap
         = CreateNullableEnumMap<string, ArticleRoundingMode>(
         [
-            ("M", ArticleRoundingMode.M),
-            ("H", ArticleRoundingMode.H),
-            ("D", ArticleRoundingMode.D)
+            ("M", ArticleRoundingMode.Mathematically),
+            ("H", ArticleRoundingMode.Up),
+            ("D", ArticleRoundingMode.Down)
         ]);
 
 
@@ -358,27 +359,27 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="ArticleItemTypeKasaClient"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, ArticleItemTypeKasaClient> ArticleItemTypeKasaClientMap
+    internal static readonly EnumMap<int, ArticleItemTypeKasaClient> ArticleItemTypeKasaClientMap
         = CreateEnumMap<int, ArticleItemTypeKasaClient>(
         [
-            (0, ArticleItemTypeKasaClient.N),
-            (1, ArticleItemTypeKasaClient.V),
-            (2, ArticleItemTypeKasaClient.B),
-            (3, ArticleItemTypeKasaClient.S),
-            (4, ArticleItemTypeKasaClient.K ),
+            (0, ArticleItemTypeKasaClient.Undefined),
+            (1, ArticleItemTypeKasaClient.ReturnPackaging),
+            (2, ArticleItemTypeKasaClient.Voucher),
+            (3, ArticleItemTypeKasaClient.Discount),
+            (4, ArticleItemTypeKasaClient.Deposit ),
         ]);
 
     /// <summary>
     /// Dictionary of string value of <see cref="WarehouseStockType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, WarehouseStockType> WarehouseStockTypeMap
+    internal static readonly EnumMap<string, WarehouseStockType> WarehouseStockTypeMap
         = CreateEnumMap<string, WarehouseStockType>(
         [
-            ("M", WarehouseStockType.M),
-            ("Z", WarehouseStockType.Z),
-            ("V", WarehouseStockType.V),
-            ("O", WarehouseStockType.O)
+            ("M", WarehouseStockType.Material),
+            ("Z", WarehouseStockType.Goods),
+            ("V", WarehouseStockType.Production),
+            ("O", WarehouseStockType.Other)
         ]);
 
 
@@ -386,11 +387,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AccountSaleSlipsOption"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AccountSaleSlipsOption> AccountSaleSlipsOptionMap
+    internal static readonly EnumMap<string, AccountSaleSlipsOption> AccountSaleSlipsOptionMap
         = CreateEnumMap<string, AccountSaleSlipsOption>(
         [
-            ("", AccountSaleSlipsOption.N),
-            ("V", AccountSaleSlipsOption.V),
+            ("", AccountSaleSlipsOption.Custom),
+            ("V", AccountSaleSlipsOption.IssuedSlip),
         ]);
 
 
@@ -398,12 +399,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AccountIssuedDeliveryNotesOption"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AccountIssuedDeliveryNotesOption> AccountIssuedDeliveryNotesOptionMap
+    internal static readonly EnumMap<string, AccountIssuedDeliveryNotesOption> AccountIssuedDeliveryNotesOptionMap
         = CreateEnumMap<string, AccountIssuedDeliveryNotesOption>(
         [
-            ("", AccountIssuedDeliveryNotesOption.N),
-            ("R", AccountIssuedDeliveryNotesOption.R ),
-            ("V", AccountIssuedDeliveryNotesOption.V)
+            ("", AccountIssuedDeliveryNotesOption.Custom),
+            ("R", AccountIssuedDeliveryNotesOption.SaleSlip ),
+            ("V", AccountIssuedDeliveryNotesOption.IssuedSlip)
         ]);
 
 
@@ -411,11 +412,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AccountReceivedDeliveryNotesOption"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AccountReceivedDeliveryNotesOption> AccountReceivedDeliveryNotesOptionMap
+    internal static readonly EnumMap<string, AccountReceivedDeliveryNotesOption> AccountReceivedDeliveryNotesOptionMap
         = CreateEnumMap<string, AccountReceivedDeliveryNotesOption>(
         [
-            ("", AccountReceivedDeliveryNotesOption.N),
-            ("P", AccountReceivedDeliveryNotesOption.P)
+            ("", AccountReceivedDeliveryNotesOption.Custom),
+            ("P", AccountReceivedDeliveryNotesOption.ReceivedSlip)
         ]);
 
 
@@ -423,14 +424,14 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="WarrantyType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, WarrantyType> WarrantyTypeMap
+    internal static readonly EnumMap<string, WarrantyType> WarrantyTypeMap
         = CreateEnumMap<string, WarrantyType>(
         [
-            ("N", WarrantyType.N),
-            ("D", WarrantyType.D ),
-            ("M", WarrantyType.M),
-            ("R", WarrantyType.R),
-            ("S", WarrantyType.S)
+            ("N", WarrantyType.Undefined),
+            ("D", WarrantyType.Days ),
+            ("M", WarrantyType.Months),
+            ("R", WarrantyType.Years),
+            ("S", WarrantyType.Constant)
         ]);
 
 
@@ -438,22 +439,22 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="BarCodeType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, BarCodeType> BarCodeTypeMap
+    internal static readonly EnumMap<string, BarCodeType> BarCodeTypeMap
         = CreateEnumMap<string, BarCodeType>(
         [
-            ("E1", BarCodeType.E1),
-            ("E8", BarCodeType.E8),
-            ("UP", BarCodeType.UP),
-            ("UE", BarCodeType.UE),
-            ("39", BarCodeType.Dvatridevet),
-            ("2S", BarCodeType.Ds),
-            ("2I", BarCodeType.Di),
-            ("2M", BarCodeType.Dm),
-            ("93", BarCodeType.DevatriTri),
-            ("12", BarCodeType.Dvanact),
-            ("CB", BarCodeType.CB),
-            ("O", BarCodeType.O),
-            ("N", BarCodeType.N)
+            ("E1", BarCodeType.NotPrint),
+            ("E8", BarCodeType.Ean13),
+            ("UP", BarCodeType.Ean8),
+            ("UE", BarCodeType.UpcA),
+            ("39", BarCodeType.UpcE),
+            ("2S", BarCodeType.Code39),
+            ("2I", BarCodeType.Standard),
+            ("2M", BarCodeType.InterLeaved),
+            ("93", BarCodeType.Matrix),
+            ("12", BarCodeType.Code93),
+            ("CB", BarCodeType.Code128),
+            ("O", BarCodeType.Codabar),
+            ("N", BarCodeType.Other)
         ]);
 
 
@@ -461,18 +462,18 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="OrderDocumentItemBarCodeType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, OrderDocumentItemBarCodeType> OrderDocumentItemBarCodeTypeMap
+    internal static readonly EnumMap<string, OrderDocumentItemBarCodeType> OrderDocumentItemBarCodeTypeMap
         = CreateEnumMap<string, OrderDocumentItemBarCodeType>(
         [
-            ("E", OrderDocumentItemBarCodeType.E),
-            ("U", OrderDocumentItemBarCodeType.U),
-            ("3", OrderDocumentItemBarCodeType.Tri),
-            ("2", OrderDocumentItemBarCodeType.Dva),
-            ("9", OrderDocumentItemBarCodeType.Devet),
-            ("1", OrderDocumentItemBarCodeType.Jedna),
-            ("C", OrderDocumentItemBarCodeType.C),
-            ("O", OrderDocumentItemBarCodeType.O),
-            ("N", OrderDocumentItemBarCodeType.N)
+            ("E", OrderDocumentItemBarCodeType.NotPrint),
+            ("U", OrderDocumentItemBarCodeType.Ean),
+            ("3", OrderDocumentItemBarCodeType.Upc),
+            ("2", OrderDocumentItemBarCodeType.Code39),
+            ("9", OrderDocumentItemBarCodeType.Standard),
+            ("1", OrderDocumentItemBarCodeType.Code93),
+            ("C", OrderDocumentItemBarCodeType.Code128),
+            ("O", OrderDocumentItemBarCodeType.Codabar),
+            ("N", OrderDocumentItemBarCodeType.Other)
         ]);
 
 
@@ -480,13 +481,13 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="ShippingAddType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, ShippingAddType> ShippingAddTypeMap
+    internal static readonly EnumMap<int, ShippingAddType> ShippingAddTypeMap
         = CreateEnumMap<int, ShippingAddType>(
         [
-            (1, ShippingAddType.O),
-            (2, ShippingAddType.P),
-            (3, ShippingAddType.U),
-            (4, ShippingAddType.V)
+            (1, ShippingAddType.Payroll),
+            (2, ShippingAddType.Payment),
+            (3, ShippingAddType.Class),
+            (4, ShippingAddType.Service)
         ]);
 
 
@@ -494,11 +495,11 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="MunicipalityPostalCodeEnum"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, MunicipalityPostalCodeEnum> MunicipalityPostalCodeEnumMap
+    internal static readonly EnumMap<int, MunicipalityPostalCodeEnum> MunicipalityPostalCodeEnumMap
         = CreateEnumMap<int, MunicipalityPostalCodeEnum>(
         [
-            (0, MunicipalityPostalCodeEnum.D),
-            (1, MunicipalityPostalCodeEnum.OV),
+            (0, MunicipalityPostalCodeEnum.Default),
+            (1, MunicipalityPostalCodeEnum.Other),
         ]);
 
 
@@ -506,12 +507,12 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="WarehouseStockSalePricesMethod"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, WarehouseStockSalePricesMethod?> WarehouseStockSalePricesMethodMap
+    internal static readonly NullableEnumMap<string, WarehouseStockSalePricesMethod> WarehouseStockSalePricesMethodMap
         = CreateNullableEnumMap<string, WarehouseStockSalePricesMethod>(
         [
-            ("V", WarehouseStockSalePricesMethod.V),
-            ("K", WarehouseStockSalePricesMethod.K),
-            ("S", WarehouseStockSalePricesMethod.S)
+            ("V", WarehouseStockSalePricesMethod.Custom),
+            ("K", WarehouseStockSalePricesMethod.FromArticle),
+            ("S", WarehouseStockSalePricesMethod.FromGroup)
         ]);
 
 
@@ -519,11 +520,11 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="StockTakingDocumentItemType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, StockTakingDocumentItemType> StockTakingDocumentItemTypeMap
+    internal static readonly EnumMap<int, StockTakingDocumentItemType> StockTakingDocumentItemTypeMap
         = CreateEnumMap<int, StockTakingDocumentItemType>(
         [
-            (0, StockTakingDocumentItemType.Zdroj),
-            (1, StockTakingDocumentItemType.Sklad)
+            (0, StockTakingDocumentItemType.WithoutSerialNumber),
+            (1, StockTakingDocumentItemType.WithSerialNumber)
         ]);
 
 
@@ -531,21 +532,21 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="OrderDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, OrderDocumentType> OrderDocumentTypeMap
+    internal static readonly EnumMap<string, OrderDocumentType> OrderDocumentTypeMap
         = CreateEnumMap<string, OrderDocumentType>(
         [
-            ("R", OrderDocumentType.R),
-            ("N", OrderDocumentType.N),
-            ("J", OrderDocumentType.J),
-            ("O", OrderDocumentType.O),
-            ("P", OrderDocumentType.P),
-            ("T", OrderDocumentType.T),
-            ("V", OrderDocumentType.V),
-            ("Z", OrderDocumentType.Z),
-            ("S", OrderDocumentType.S),
-            ("U", OrderDocumentType.U),
-            ("X", OrderDocumentType.X),
-            ("Y", OrderDocumentType.Y)
+            ("R", OrderDocumentType.ReceivedOrder),
+            ("N", OrderDocumentType.IssuedOffer),
+            ("J", OrderDocumentType.ReceivedInquiry),
+            ("O", OrderDocumentType.IssuedOrder),
+            ("P", OrderDocumentType.ReceivedOffer),
+            ("T", OrderDocumentType.IssuedInquiry),
+            ("V", OrderDocumentType.ProformaIssued),
+            ("Z", OrderDocumentType.ProformaReceived),
+            ("S", OrderDocumentType.Service),
+            ("U", OrderDocumentType.Repair),
+            ("X", OrderDocumentType.IssuedInvoiceType),
+            ("Y", OrderDocumentType.ReceivedInvoiceType)
         ]);
 
 
@@ -553,16 +554,16 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="DocumentRoundingSystem"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, DocumentRoundingSystem> DocumentRoundingSystemMap
+    internal static readonly EnumMap<int, DocumentRoundingSystem> DocumentRoundingSystemMap
         = CreateEnumMap<int, DocumentRoundingSystem>(
         [
-            (0, DocumentRoundingSystem.N),
-            (1, DocumentRoundingSystem.K),
-            (2, DocumentRoundingSystem.S),
-            (10, DocumentRoundingSystem.D),
-            (20, DocumentRoundingSystem.Dvacet),
-            (30, DocumentRoundingSystem.T),
-            (66, DocumentRoundingSystem.I)
+            (0, DocumentRoundingSystem.Hundredths),
+            (1, DocumentRoundingSystem.Tenths),
+            (2, DocumentRoundingSystem.Units),
+            (10, DocumentRoundingSystem.Dozens),
+            (20, DocumentRoundingSystem.Hundreds),
+            (30, DocumentRoundingSystem.Thousands),
+            (66, DocumentRoundingSystem.Fifties)
         ]);
 
 
@@ -570,12 +571,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DocumentRoundingMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DocumentRoundingMode> DocumentRoundingModeMap
+    internal static readonly EnumMap<string, DocumentRoundingMode> DocumentRoundingModeMap
         = CreateEnumMap<string, DocumentRoundingMode>(
         [
-            ("M", DocumentRoundingMode.M),
-            ("H", DocumentRoundingMode.H),
-            ("D", DocumentRoundingMode.D)
+            ("M", DocumentRoundingMode.Mathematically),
+            ("H", DocumentRoundingMode.Up),
+            ("D", DocumentRoundingMode.Down)
         ]);
 
 
@@ -583,40 +584,40 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="PriceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, PriceType> ImportPriceTypeMap
+    internal static readonly EnumMap<int, PriceType> ImportPriceTypeMap
         = CreateEnumMap<int, PriceType>(
         [
-            (0, PriceType.S),
-            (1, PriceType.RP),
-            (2, PriceType.N),
-            (3, PriceType.R)
+            (0, PriceType.WithoutVat),
+            (1, PriceType.OnlyVat),
+            (2, PriceType.OnlyBase),
+            (3, PriceType.WithVat)
         ]);
 
     /// <summary>
     /// Dictionary of integer value of <see cref="PriceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, PriceType> PriceTypeMap
+    internal static readonly EnumMap<int, PriceType> PriceTypeMap
         = CreateEnumMap<int, PriceType>(
         [
-            (0, PriceType.S),
-            (2, PriceType.N),
-            (3, PriceType.R),
-            (4, PriceType.RP)
+            (0, PriceType.WithoutVat),
+            (2, PriceType.OnlyBase),
+            (3, PriceType.WithVat),
+            (4, PriceType.OnlyVat)
         ]);
 
     /// <summary>
     /// Dictionary of string value of <see cref="PaidDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, PaidDocumentType> PaidDocumentTypeMap
+    internal static readonly EnumMap<string, PaidDocumentType> PaidDocumentTypeMap
         = CreateEnumMap<string, PaidDocumentType>(
         [
-            ("FP", PaidDocumentType.FP),
-            ("FV", PaidDocumentType.FV),
-            ("KP", PaidDocumentType.KP),
-            ("KZ", PaidDocumentType.KZ),
-            ("ID", PaidDocumentType.ID)
+            ("FP", PaidDocumentType.ReceivedInvoice),
+            ("FV", PaidDocumentType.IssuedInvoice),
+            ("KP", PaidDocumentType.Receivable),
+            ("KZ", PaidDocumentType.Liability),
+            ("ID", PaidDocumentType.InternalDocument)
         ]);
 
 
@@ -624,29 +625,29 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="PaymentDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, PaymentDocumentType> PaymentDocumentTypeMap
+    internal static readonly EnumMap<string, PaymentDocumentType> PaymentDocumentTypeMap
         = CreateEnumMap<string, PaymentDocumentType>(
         [
-            ("B", PaymentDocumentType.B),
-            ("P", PaymentDocumentType.P),
-            ("I", PaymentDocumentType.I),
-            ("H", PaymentDocumentType.H),
-            ("A", PaymentDocumentType.A),
-            ("O", PaymentDocumentType.O),
-            ("N", PaymentDocumentType.N),
-            ("D", PaymentDocumentType.D),
-            ("F", PaymentDocumentType.F)
+            ("B", PaymentDocumentType.BankStatement),
+            ("P", PaymentDocumentType.CashVoucher),
+            ("I", PaymentDocumentType.InternalDocument),
+            ("H", PaymentDocumentType.Receivable),
+            ("A", PaymentDocumentType.BlindBankStatement),
+            ("O", PaymentDocumentType.BlindCashVoucher),
+            ("N", PaymentDocumentType.BlindInternalDocument),
+            ("D", PaymentDocumentType.BlindReceivable),
+            ("F", PaymentDocumentType.BlindFullDeposit)
         ]);
 
     /// <summary>
     /// Dictionary of boolean value of <see cref="PaymentMovement"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<bool, PaymentMovement> IsReceiptMap
+    internal static readonly EnumMap<bool, PaymentMovement> IsReceiptMap
         = CreateEnumMap<bool, PaymentMovement>(
         [
-            (false, PaymentMovement.N),
-            (true, PaymentMovement.A)
+            (false, PaymentMovement.Expense),
+            (true, PaymentMovement.Income)
         ]);
 
 
@@ -654,10 +655,10 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="Revaluation"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, Revaluation?> RevaluationMap
+    internal static readonly NullableEnumMap<string, Revaluation> RevaluationMap
         = CreateNullableEnumMap<string, Revaluation>(
         [
-            ("P", Revaluation.P),
+            ("P", Revaluation.Revaluation),
         ]);
 
 
@@ -665,13 +666,13 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="RateDifferenceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, RateDifferenceType?> RateDifferenceTypeMap
+    internal static readonly NullableEnumMap<string, RateDifferenceType> RateDifferenceTypeMap
         = CreateNullableEnumMap<string, RateDifferenceType>(
         [
-            ("T", RateDifferenceType.T),
-            ("I", RateDifferenceType.I),
-            ("K", RateDifferenceType.K),
-            ("U", RateDifferenceType.U)
+            ("T", RateDifferenceType.ExchangeLoss),
+            ("I", RateDifferenceType.ExchangeProfit),
+            ("K", RateDifferenceType.FinalPayment),
+            ("U", RateDifferenceType.IncreasePayment)
         ]);
 
 
@@ -679,14 +680,14 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="PaymentMethod"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, PaymentMethod> PaymentMethodMap
+    internal static readonly EnumMap<int, PaymentMethod> PaymentMethodMap
         = CreateEnumMap<int, PaymentMethod>(
         [
-            (0, PaymentMethod.H),
-            (1, PaymentMethod.B),
-            (2, PaymentMethod.O),
-            (3, PaymentMethod.Y),
-            (4, PaymentMethod.J)
+            (0, PaymentMethod.Undefined),
+            (1, PaymentMethod.NonMonetaryPayment),
+            (2, PaymentMethod.Card),
+            (3, PaymentMethod.CashOnDelivery),
+            (4, PaymentMethod.Restraining)
         ]);
 
 
@@ -694,11 +695,11 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="ItemType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, ItemType> ItemTypeMap
+    internal static readonly EnumMap<int, ItemType> ItemTypeMap
         = CreateEnumMap<int, ItemType>(
         [
-            (0, ItemType.N),
-            (1, ItemType.T),
+            (0, ItemType.Normal),
+            (1, ItemType.Stock),
         ]);
 
 
@@ -706,11 +707,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DepositInvoiceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DepositInvoiceType> DepositInvoiceTypeMap
+    internal static readonly EnumMap<string, DepositInvoiceType> DepositInvoiceTypeMap
         = CreateEnumMap<string, DepositInvoiceType>(
         [
-            ("FP", DepositInvoiceType.FP),
-            ("FV", DepositInvoiceType.FV)
+            ("FP", DepositInvoiceType.ReceivedInvoice),
+            ("FV", DepositInvoiceType.IssuedInvoice)
         ]);
 
 
@@ -718,29 +719,29 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DepositDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DepositDocumentType> DepositDocumentTypeMap
+    internal static readonly EnumMap<string, DepositDocumentType> DepositDocumentTypeMap
         = CreateEnumMap<string, DepositDocumentType>(
         [
-            ("FP", DepositDocumentType.FP),
-            ("FV", DepositDocumentType.FV),
-            ("P", DepositDocumentType.P),
-            ("B", DepositDocumentType.B),
-            ("I", DepositDocumentType.I)
+            ("FP", DepositDocumentType.ReceivedInvoice),
+            ("FV", DepositDocumentType.IssuedInvoice),
+            ("P", DepositDocumentType.CashVoucher),
+            ("B", DepositDocumentType.BankStatement),
+            ("I", DepositDocumentType.InternalDocument)
         ]);
 
     /// <summary>
     /// Dictionary of string value of <see cref="InvoiceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, InvoiceType> InvoiceTypeMap
+    internal static readonly EnumMap<string, InvoiceType> InvoiceTypeMap
         = CreateEnumMap<string, InvoiceType>(
         [
-            ("N", InvoiceType.N),
-            ("L", InvoiceType.L),
-            ("F", InvoiceType.F),
-            ("D", InvoiceType.D),
-            ("Z", InvoiceType.Z),
-            ("P", InvoiceType.P)
+            ("N", InvoiceType.Normal),
+            ("L", InvoiceType.Advance),
+            ("F", InvoiceType.Proforma),
+            ("D", InvoiceType.TaxDocument),
+            ("Z", InvoiceType.OldAdvance),
+            ("P", InvoiceType.OldProforma)
         ]);
 
 
@@ -748,15 +749,15 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="StateReverseCharge"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, StateReverseCharge> StateReverseChargeMap
+    internal static readonly EnumMap<int, StateReverseCharge> StateReverseChargeMap
         = CreateEnumMap<int, StateReverseCharge>(
         [
-            (0, StateReverseCharge.N),
-            (1, StateReverseCharge.A),
-            (2, StateReverseCharge.B),
-            (3, StateReverseCharge.G),
-            (4, StateReverseCharge.C),
-            (5, StateReverseCharge.CB)
+            (0, StateReverseCharge.Undefined),
+            (1, StateReverseCharge.Generated),
+            (2, StateReverseCharge.CanBeGenerated),
+            (3, StateReverseCharge.CannotBeGenerated),
+            (4, StateReverseCharge.OnlyDeclaration),
+            (5, StateReverseCharge.OnlyDeduction)
         ]);
 
 
@@ -764,42 +765,42 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="VatMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, VatMode> VatModeMap
+    internal static readonly EnumMap<int, VatMode> VatModeMap
         = CreateEnumMap<int, VatMode>(
         [
-            (0, VatMode.N),
-            (1, VatMode.O),
-            (2, VatMode.S)
+            (0, VatMode.IssuingDocument),
+            (1, VatMode.AfterPaymentFullVat),
+            (2, VatMode.AfterPayment)
         ]);
 
     /// <summary>
     /// Dictionary of integer value of <see cref="EshopShopType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, EshopShopType> EshopShopTypeMap
+    internal static readonly EnumMap<int, EshopShopType> EshopShopTypeMap
         = CreateEnumMap<int, EshopShopType>(
         [
-            (6, EshopShopType.Six),
-            (7, EshopShopType.Seven)
+            (6, EshopShopType.EshopConnector),
+            (7, EshopShopType.Shoptet)
         ]);
 
     /// <summary>
     /// Dictionary of string value of <see cref="DocumentReferenceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DocumentReferenceType> DocumentReferenceTypeMap
+    internal static readonly EnumMap<string, DocumentReferenceType> DocumentReferenceTypeMap
         = CreateEnumMap<string, DocumentReferenceType>(
         [
-            ("B", DocumentReferenceType.B),
-            ("P", DocumentReferenceType.P),
-            ("I", DocumentReferenceType.I),
-            ("H", DocumentReferenceType.H),
-            ("Z", DocumentReferenceType.Z),
-            ("FV", DocumentReferenceType.FV),
-            ("FP", DocumentReferenceType.FP),
-            ("KP", DocumentReferenceType.KP),
-            ("KZ", DocumentReferenceType.KZ),
-            ("ID", DocumentReferenceType.ID)
+            ("B", DocumentReferenceType.Payment_BankStatement),
+            ("P", DocumentReferenceType.Payment_CashVoucher),
+            ("I", DocumentReferenceType.Payment_InternalDocument),
+            ("H", DocumentReferenceType.Payment_Receivable),
+            ("Z", DocumentReferenceType.Payment_Liability),
+            ("FV", DocumentReferenceType.Paid_IssuedInvoice),
+            ("FP", DocumentReferenceType.Paid_ReceivedInvoice),
+            ("KP", DocumentReferenceType.Paid_Receivable),
+            ("KZ", DocumentReferenceType.Paid_Liability),
+            ("ID", DocumentReferenceType.Paid_InternalDocument)
         ]);
 
 
@@ -807,27 +808,27 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="RelationType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, RelationType> RelationTypeMap
+    internal static readonly EnumMap<string, RelationType> RelationTypeMap
         = CreateEnumMap<string, RelationType>(
         [
-            ("PR", RelationType.PR),
-            ("ZL", RelationType.ZL),
-            ("DD", RelationType.DD),
-            ("ZA", RelationType.ZA),
-            ("HD", RelationType.HD)
+            ("PR", RelationType.ProcessingOrder),
+            ("ZL", RelationType.ProformaInvoiceForDeductionItem),
+            ("DD", RelationType.RelatedDocumentForTaxDocument),
+            ("ZA", RelationType.RetentionInvoices),
+            ("HD", RelationType.PaymentDocumentForProformaInvoice)
         ]);
 
     /// <summary>
     /// Dictionary of string value of <see cref="RelationSubType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, RelationSubType> RelationSubTypeMap
+    internal static readonly EnumMap<string, RelationSubType> RelationSubTypeMap
         = CreateEnumMap<string, RelationSubType>(
         [
-            ("HR", RelationSubType.HR ),
-            ("ZF", RelationSubType.ZF),
-            ("SC", RelationSubType.SC),
-            ("SZ", RelationSubType.SZ)
+            ("HR", RelationSubType.PaymentDocument ),
+            ("ZF", RelationSubType.ProformaInvoice),
+            ("SC", RelationSubType.CancelingCounterDocument),
+            ("SZ", RelationSubType.CanceledDocument)
         ]);
 
         
@@ -835,11 +836,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="VatClassificationType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, VatClassificationType> VatClassificationTypeMap
+    internal static readonly EnumMap<string, VatClassificationType> VatClassificationTypeMap
         = CreateEnumMap<string, VatClassificationType>(
         [
-            ("P", VatClassificationType.P),
-            ("U", VatClassificationType.U)
+            ("P", VatClassificationType.Received),
+            ("U", VatClassificationType.Issued)
         ]);
 
 
@@ -847,65 +848,65 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="VatClassificationVatReturnRow"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, VatClassificationVatReturnRow> VatClassificationVatReturnRowMap
+    internal static readonly EnumMap<string, VatClassificationVatReturnRow> VatClassificationVatReturnRowMap
         = CreateEnumMap<string, VatClassificationVatReturnRow>(
         [
-            ("NN", VatClassificationVatReturnRow.NN),
-            ("PT", VatClassificationVatReturnRow.PT ),
-            ("KT", VatClassificationVatReturnRow.KT),
-            ("P8", VatClassificationVatReturnRow.P8),
-            ("K8", VatClassificationVatReturnRow.K8),
-            ("P1", VatClassificationVatReturnRow.P1),
-            ("K1", VatClassificationVatReturnRow.K1),
-            ("P2", VatClassificationVatReturnRow.P2),
-            ("K2", VatClassificationVatReturnRow.K2),
-            ("P4", VatClassificationVatReturnRow.P4),
-            ("K4", VatClassificationVatReturnRow.K4),
-            ("P5", VatClassificationVatReturnRow.P5),
-            ("K5", VatClassificationVatReturnRow.K5),
-            ("P6", VatClassificationVatReturnRow.P6),
-            ("K6", VatClassificationVatReturnRow.K6),
-            ("P7", VatClassificationVatReturnRow.P7),
-            ("K7", VatClassificationVatReturnRow.K7),
-            ("PX", VatClassificationVatReturnRow.PX),
-            ("VD", VatClassificationVatReturnRow.VD),
-            ("DD", VatClassificationVatReturnRow.DD),
-            ("PD", VatClassificationVatReturnRow.PD),
-            ("NR", VatClassificationVatReturnRow.NR),
-            ("ND", VatClassificationVatReturnRow.ND),
-            ("NT", VatClassificationVatReturnRow.NT),
-            ("KR", VatClassificationVatReturnRow.KR),
-            ("KD", VatClassificationVatReturnRow.KD),
-            ("FD", VatClassificationVatReturnRow.FD),
-            ("FT", VatClassificationVatReturnRow.FT),
-            ("PY", VatClassificationVatReturnRow.PY),
-            ("PZ", VatClassificationVatReturnRow.PZ),
-            ("UT", VatClassificationVatReturnRow.UT),
-            ("R1", VatClassificationVatReturnRow.R1),
-            ("R2", VatClassificationVatReturnRow.R2),
-            ("R3", VatClassificationVatReturnRow.R3),
-            ("R4", VatClassificationVatReturnRow.R4),
-            ("R5", VatClassificationVatReturnRow.R5),
-            ("R6", VatClassificationVatReturnRow.R6),
-            ("R9", VatClassificationVatReturnRow.R9),
-            ("R7", VatClassificationVatReturnRow.R7),
-            ("R8", VatClassificationVatReturnRow.R8),
-            ("U1", VatClassificationVatReturnRow.U1),
-            ("U5", VatClassificationVatReturnRow.U5),
-            ("U2", VatClassificationVatReturnRow.U2),
-            ("U3", VatClassificationVatReturnRow.U3),
-            ("VZ", VatClassificationVatReturnRow.VZ),
-            ("U6", VatClassificationVatReturnRow.U6),
-            ("U4", VatClassificationVatReturnRow.U4),
-            ("UO", VatClassificationVatReturnRow.UO),
-            ("UX", VatClassificationVatReturnRow.UX),
-            ("VS", VatClassificationVatReturnRow.VS),
-            ("VB", VatClassificationVatReturnRow.VB),
-            ("MP", VatClassificationVatReturnRow.MP),
-            ("U7", VatClassificationVatReturnRow.U7),
-            ("UZ", VatClassificationVatReturnRow.UZ),
-            ("ZN", VatClassificationVatReturnRow.ZN),
-            ("ZI", VatClassificationVatReturnRow.ZI)
+            ("NN", VatClassificationVatReturnRow.WithoutVat),
+            ("PT", VatClassificationVatReturnRow.DomesticFull ),
+            ("KT", VatClassificationVatReturnRow.DomesticReduced),
+            ("P8", VatClassificationVatReturnRow.ReceivedFull),
+            ("K8", VatClassificationVatReturnRow.ReceivedReduced),
+            ("P1", VatClassificationVatReturnRow.ReceivedGoodsFull),
+            ("K1", VatClassificationVatReturnRow.ReceivedGoodsReduced),
+            ("P2", VatClassificationVatReturnRow.DeliveryServiceFull),
+            ("K2", VatClassificationVatReturnRow.DeliveryServiceReduced),
+            ("P4", VatClassificationVatReturnRow.TransportRegFull),
+            ("K4", VatClassificationVatReturnRow.TransportRegReduced),
+            ("P5", VatClassificationVatReturnRow.TransportNeregFull),
+            ("K5", VatClassificationVatReturnRow.TransportNeregReduced),
+            ("P6", VatClassificationVatReturnRow.CustomsOfficeFull),
+            ("K6", VatClassificationVatReturnRow.CustomsOfficeReduced),
+            ("P7", VatClassificationVatReturnRow.ServiceForeignFull),
+            ("K7", VatClassificationVatReturnRow.ServiceForeignReduced),
+            ("PX", VatClassificationVatReturnRow.ThreeWayTradePurchase),
+            ("VD", VatClassificationVatReturnRow.RefundedTax),
+            ("DD", VatClassificationVatReturnRow.ReceivedTempDeduction),
+            ("PD", VatClassificationVatReturnRow.ReceivedDeduction),
+            ("NR", VatClassificationVatReturnRow.ReceivedTempNotDeduction),
+            ("ND", VatClassificationVatReturnRow.ReceivedDomesticNotDeduction),
+            ("NT", VatClassificationVatReturnRow.ReceivedForeignNotDeduction),
+            ("KR", VatClassificationVatReturnRow.ReceivedTempReduced),
+            ("KD", VatClassificationVatReturnRow.ReceivedImportReduced),
+            ("FD", VatClassificationVatReturnRow.LeaseForeign),
+            ("FT", VatClassificationVatReturnRow.LeaseDomestic),
+            ("PY", VatClassificationVatReturnRow.ImportExempt),
+            ("PZ", VatClassificationVatReturnRow.InsolvencyDebtor),
+            ("UT", VatClassificationVatReturnRow.DeliveryDomestic),
+            ("R1", VatClassificationVatReturnRow.ReceivedGoodsEu),
+            ("R2", VatClassificationVatReturnRow.ReceivedServiceEu),
+            ("R3", VatClassificationVatReturnRow.ReceivedGoodsFromEu),
+            ("R4", VatClassificationVatReturnRow.TransportRegFullEu),
+            ("R5", VatClassificationVatReturnRow.TransportNeregFullEu),
+            ("R6", VatClassificationVatReturnRow.ImportGoods),
+            ("R9", VatClassificationVatReturnRow.ReverseChargeOutput),
+            ("R7", VatClassificationVatReturnRow.OtherTransactions),
+            ("R8", VatClassificationVatReturnRow.TaxOutput),
+            ("U1", VatClassificationVatReturnRow.DeliveryGoodsEu),
+            ("U5", VatClassificationVatReturnRow.DeliveryServicesEu),
+            ("U2", VatClassificationVatReturnRow.DeliveryTransportRegEu),
+            ("U3", VatClassificationVatReturnRow.DeliveryTransportNeregEu),
+            ("VZ", VatClassificationVatReturnRow.ExportGoods),
+            ("U6", VatClassificationVatReturnRow.DeliveryGoodsLimit),
+            ("U4", VatClassificationVatReturnRow.OtherTransactionsDeduction),
+            ("UO", VatClassificationVatReturnRow.IssuedTaxableExempt),
+            ("UX", VatClassificationVatReturnRow.ThreeWayTradeDelivery),
+            ("VS", VatClassificationVatReturnRow.ExportServices),
+            ("VB", VatClassificationVatReturnRow.ExportServicesWithoutChange),
+            ("MP", VatClassificationVatReturnRow.InternationalShipping),
+            ("U7", VatClassificationVatReturnRow.ReverseChargeInput),
+            ("UZ", VatClassificationVatReturnRow.InsolvencyCreditor),
+            ("ZN", VatClassificationVatReturnRow.ReceivedImportGoodsFull),
+            ("ZI", VatClassificationVatReturnRow.ReceivedImportGoodsReduced)
         ]);
 
 
@@ -913,13 +914,13 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="VatClassificationFulfillmentCode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, VatClassificationFulfillmentCode?> VatClassificationFulfillmentCodeMap
+    internal static readonly NullableEnumMap<string, VatClassificationFulfillmentCode> VatClassificationFulfillmentCodeMap
         = CreateNullableEnumMap<string, VatClassificationFulfillmentCode>(
         [
-            ("0", VatClassificationFulfillmentCode.Nula),
-            ("1", VatClassificationFulfillmentCode.Jedna),
-            ("2", VatClassificationFulfillmentCode.Dva),
-            ("3", VatClassificationFulfillmentCode.Tri)
+            ("0", VatClassificationFulfillmentCode.Goods),
+            ("1", VatClassificationFulfillmentCode.Transfer),
+            ("2", VatClassificationFulfillmentCode.ThreeWayTrades),
+            ("3", VatClassificationFulfillmentCode.Services)
         ]);
 
 
@@ -927,13 +928,13 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="AccountChartType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, AccountChartType> AccountChartTypeMap
+    internal static readonly EnumMap<int, AccountChartType> AccountChartTypeMap
         = CreateEnumMap<int, AccountChartType>(
         [
-            (1, AccountChartType.J),
-            (2, AccountChartType.N),
-            (3, AccountChartType.S),
-            (4, AccountChartType.P)
+            (1, AccountChartType.BalanceSheet),
+            (2, AccountChartType.ProfitLoss),
+            (3, AccountChartType.Final),
+            (4, AccountChartType.OffBalanceSheet)
         ]);
 
 
@@ -941,14 +942,14 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="AccountChartAccountType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, AccountChartAccountType> AccountChartAccountTypeMap
+    internal static readonly EnumMap<int, AccountChartAccountType> AccountChartAccountTypeMap
         = CreateEnumMap<int, AccountChartAccountType>(
         [
-            (0, AccountChartAccountType.N),
-            (1, AccountChartAccountType.B),
-            (2, AccountChartAccountType.V),
-            (3, AccountChartAccountType.Z),
-            (4, AccountChartAccountType.R)
+            (0, AccountChartAccountType.Undefined),
+            (1, AccountChartAccountType.Active),
+            (2, AccountChartAccountType.Passive),
+            (3, AccountChartAccountType.Expense),
+            (4, AccountChartAccountType.Revenue)
         ]);
 
 
@@ -956,15 +957,15 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="AccountChartAccountSubtype"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, AccountChartAccountSubtype> AccountChartAccountSubtypeMap
+    internal static readonly EnumMap<int, AccountChartAccountSubtype> AccountChartAccountSubtypeMap
         = CreateEnumMap<int, AccountChartAccountSubtype>(
         [
-            (1, AccountChartAccountSubtype.N),
-            (2, AccountChartAccountSubtype.S),
-            (3, AccountChartAccountSubtype.A),
-            (4, AccountChartAccountSubtype.P),
-            (5, AccountChartAccountSubtype.Y),
-            (6, AccountChartAccountSubtype.Z)
+            (1, AccountChartAccountSubtype.TrackBalance),
+            (2, AccountChartAccountSubtype.NotTrackBalance),
+            (3, AccountChartAccountSubtype.AffectsTax),
+            (4, AccountChartAccountSubtype.NotAffectsTax),
+            (5, AccountChartAccountSubtype.AccountDebits),
+            (6, AccountChartAccountSubtype.AccountCredits)
         ]);
 
 
@@ -972,14 +973,14 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="AccountChartOperationType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, AccountChartOperationType> AccountChartOperationTypeMap
+    internal static readonly EnumMap<int, AccountChartOperationType> AccountChartOperationTypeMap
         = CreateEnumMap<int, AccountChartOperationType>(
         [
-            (0, AccountChartOperationType.N),
-            (1, AccountChartOperationType.P),
-            (2, AccountChartOperationType.O),
-            (3, AccountChartOperationType.S),
-            (4, AccountChartOperationType.Z)
+            (0, AccountChartOperationType.Undefined),
+            (1, AccountChartOperationType.Main),
+            (2, AccountChartOperationType.Economic),
+            (3, AccountChartOperationType.Administrative),
+            (4, AccountChartOperationType.Other)
         ]);
 
 
@@ -987,35 +988,35 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AccountMovementColumn"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AccountMovementColumn> AccountMovementColumnMap
+    internal static readonly EnumMap<string, AccountMovementColumn> AccountMovementColumnMap
         = CreateEnumMap<string, AccountMovementColumn>(
         [
-            ("PZbo", AccountMovementColumn.CashKitty),
-            ("PSlu", AccountMovementColumn.SociaSecurity ),
-            ("POst", AccountMovementColumn.Other),
-            ("PSra", AccountMovementColumn.Bail),
-            ("PDot", AccountMovementColumn.Subsidy),
-            ("PVkl", AccountMovementColumn.Incomes),
-            ("POsN", AccountMovementColumn.Wage),
-            ("PPrP", AccountMovementColumn.Discounts),
-            ("PDPH", AccountMovementColumn.VAT),
-            ("VMat", AccountMovementColumn.Funds),
-            ("VZbo", AccountMovementColumn.CashKittyOwe),
-            ("VDrM", AccountMovementColumn.OweOther),
-            ("VMzd", AccountMovementColumn.Costs),
-            ("VDMz", AccountMovementColumn.Revenues),
-            ("VSoP", AccountMovementColumn.Receivaebles),
-            ("VZdP", AccountMovementColumn.CashReserved),
-            ("VRez", AccountMovementColumn.ReserveReceivables),
-            ("VHIM", AccountMovementColumn.ShortMoneyForFitPercentage),
-            ("VRzr", AccountMovementColumn.FixedMoneyReserved),
-            ("VDzP", AccountMovementColumn.Payables),
-            ("VOso", AccountMovementColumn.OweResidents),
-            ("VDar", AccountMovementColumn.Taxable),
-            ("VOsN", AccountMovementColumn.Assets),
-            ("VPrP", AccountMovementColumn.Surcharge),
-            ("VDPH", AccountMovementColumn.SalesTax),
-            ("VOzc", AccountMovementColumn.Liabilities)
+            ("PZbo", AccountMovementColumn.IncomeGoods),
+            ("PSlu", AccountMovementColumn.IncomeServices ),
+            ("POst", AccountMovementColumn.IncomeOtherTax),
+            ("PSra", AccountMovementColumn.IncomeDeduction),
+            ("PDot", AccountMovementColumn.IncomeGrant),
+            ("PVkl", AccountMovementColumn.IncomeDeposit),
+            ("POsN", AccountMovementColumn.IncomeOtherNotTax),
+            ("PPrP", AccountMovementColumn.TransferFrom),
+            ("PDPH", AccountMovementColumn.IncomeVat),
+            ("VMat", AccountMovementColumn.ExpenseMaterial),
+            ("VZbo", AccountMovementColumn.ExpenseGoods),
+            ("VDrM", AccountMovementColumn.ExpenseMinorAssets),
+            ("VMzd", AccountMovementColumn.ExpenseWages),
+            ("VDMz", AccountMovementColumn.ExpenseWagesTax),
+            ("VSoP", AccountMovementColumn.ExpenseSocial),
+            ("VZdP", AccountMovementColumn.ExpenseHealth),
+            ("VRez", AccountMovementColumn.ExpenseOverhead),
+            ("VHIM", AccountMovementColumn.ExpenseCapitalAssets),
+            ("VRzr", AccountMovementColumn.ExpenseFund),
+            ("VDzP", AccountMovementColumn.ExpenseTax),
+            ("VOso", AccountMovementColumn.ExpensePrivate),
+            ("VDar", AccountMovementColumn.ExpenseGift),
+            ("VOsN", AccountMovementColumn.ExpenseOtherNotTax),
+            ("VPrP", AccountMovementColumn.TransferTo),
+            ("VDPH", AccountMovementColumn.ExpenseVat),
+            ("VOzc", AccountMovementColumn.ExpenseInsurenceNotTax)
         ]);
 
 
@@ -1023,11 +1024,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="AccountingMovementType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, AccountingMovementType> AccountingMovementTypeMap
+    internal static readonly EnumMap<string, AccountingMovementType> AccountingMovementTypeMap
         = CreateEnumMap<string, AccountingMovementType>(
         [
-            ("P", AccountingMovementType.D ),
-            ("V", AccountingMovementType.C)
+            ("P", AccountingMovementType.Incomes ),
+            ("V", AccountingMovementType.Expenses)
         ]);
 
 
@@ -1035,14 +1036,14 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of integer value of <see cref="CompanyIsdocProductIdentifier"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int?, CompanyIsdocProductIdentifier?> CompanyIsdocProductIdentifierMap
+    internal static readonly NullableEnumMap<int, CompanyIsdocProductIdentifier> CompanyIsdocProductIdentifierMap
         = CreateNullableEnumMap<int, CompanyIsdocProductIdentifier>(
         [
-            (1, CompanyIsdocProductIdentifier.E),
-            (2, CompanyIsdocProductIdentifier.Sc),
-            (3, CompanyIsdocProductIdentifier.I),
-            (4, CompanyIsdocProductIdentifier.B),
-            (5, CompanyIsdocProductIdentifier.A)
+            (1, CompanyIsdocProductIdentifier.Description),
+            (2, CompanyIsdocProductIdentifier.Catalogue),
+            (3, CompanyIsdocProductIdentifier.BarCode),
+            (4, CompanyIsdocProductIdentifier.Plu),
+            (5, CompanyIsdocProductIdentifier.ShortCut)
         ]);
 
 
@@ -1050,13 +1051,13 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of integer value of <see cref="CompanyIsdocCatalogue"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int?, CompanyIsdocCatalogue?> CompanyIsdocCatalogueMap
+    internal static readonly NullableEnumMap<int, CompanyIsdocCatalogue> CompanyIsdocCatalogueMap
         = CreateNullableEnumMap<int, CompanyIsdocCatalogue>(
         [
-            (1, CompanyIsdocCatalogue.O),
-            (2, CompanyIsdocCatalogue.P),
-            (3, CompanyIsdocCatalogue.N),
-            (9, CompanyIsdocCatalogue.E)
+            (1, CompanyIsdocCatalogue.FirstIdentifier),
+            (2, CompanyIsdocCatalogue.SecondIdentifier),
+            (3, CompanyIsdocCatalogue.ThirdIdentifier),
+            (9, CompanyIsdocCatalogue.IdentifierPuchaser)
         ]);
 
 
@@ -1064,13 +1065,13 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of integer value of <see cref="CompanyIsdocPlu"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int?, CompanyIsdocPlu?> CompanyIsdocPluMap
+    internal static readonly NullableEnumMap<int, CompanyIsdocPlu> CompanyIsdocPluMap
         = CreateNullableEnumMap<int, CompanyIsdocPlu>(
         [
-            (1, CompanyIsdocPlu.O),
-            (2, CompanyIsdocPlu.P),
-            (3, CompanyIsdocPlu.N),
-            (9, CompanyIsdocPlu.E)
+            (1, CompanyIsdocPlu.FirstIdentifier),
+            (2, CompanyIsdocPlu.SecondIdentifier),
+            (3, CompanyIsdocPlu.ThirdIdentifier),
+            (9, CompanyIsdocPlu.IdentifierPuchaser)
         ]);
 
 
@@ -1078,11 +1079,11 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="CompanyExport"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, CompanyExport> CompanyExportMap
+    internal static readonly EnumMap<int, CompanyExport> CompanyExportMap
         = CreateEnumMap<int, CompanyExport>(
         [
-            (0, CompanyExport.N),
-            (6, CompanyExport.Six)
+            (0, CompanyExport.Undefined),
+            (6, CompanyExport.EshopConnector)
         ]);
 
 
@@ -1090,15 +1091,15 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="JobOrderState"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, JobOrderState> JobOrderStateMap
+    internal static readonly EnumMap<string, JobOrderState> JobOrderStateMap
         = CreateEnumMap<string, JobOrderState>(
         [
-            ("B", JobOrderState.B ),
-            ("P", JobOrderState.P),
-            ("U", JobOrderState.U),
-            ("S", JobOrderState.S),
-            ("K", JobOrderState.K),
-            ("Z", JobOrderState.Z)
+            ("B", JobOrderState.Preliminary ),
+            ("P", JobOrderState.Planned),
+            ("U", JobOrderState.Launched),
+            ("S", JobOrderState.Started),
+            ("K", JobOrderState.Transmited),
+            ("Z", JobOrderState.Closed)
         ]);
 
 
@@ -1106,14 +1107,14 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="DecimalPlacesMeasureUnit"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, DecimalPlacesMeasureUnit> DecimalPlacesMeasureUnitMap
+    internal static readonly EnumMap<int, DecimalPlacesMeasureUnit> DecimalPlacesMeasureUnitMap
         = CreateEnumMap<int, DecimalPlacesMeasureUnit>(
         [
-            (0, DecimalPlacesMeasureUnit.M),
-            (1, DecimalPlacesMeasureUnit.P),
-            (2, DecimalPlacesMeasureUnit.J),
-            (3, DecimalPlacesMeasureUnit.V),
-            (4, DecimalPlacesMeasureUnit.H)
+            (0, DecimalPlacesMeasureUnit.Undefined),
+            (1, DecimalPlacesMeasureUnit.Tenths),
+            (2, DecimalPlacesMeasureUnit.Hundreths),
+            (3, DecimalPlacesMeasureUnit.Thousandths),
+            (4, DecimalPlacesMeasureUnit.TenThousandths)
         ]);
 
 
@@ -1121,12 +1122,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DefinitionSalePricePriceCalculation"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DefinitionSalePricePriceCalculation> DefinitionSalePricePriceCalculationMap
+    internal static readonly EnumMap<string, DefinitionSalePricePriceCalculation> DefinitionSalePricePriceCalculationMap
         = CreateEnumMap<string, DefinitionSalePricePriceCalculation>(
         [
-            ("Z", DefinitionSalePricePriceCalculation.Z),
-            ("N", DefinitionSalePricePriceCalculation.N),
-            ("S", DefinitionSalePricePriceCalculation.S)
+            ("Z", DefinitionSalePricePriceCalculation.BasicSellingPrice),
+            ("N", DefinitionSalePricePriceCalculation.PurchasePrice),
+            ("S", DefinitionSalePricePriceCalculation.AvarageStockPrice)
         ]);
 
 
@@ -1134,13 +1135,13 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DefinitionSalePricePriceCalculation2_5"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DefinitionSalePricePriceCalculation2_5> DefinitionSalePricePriceCalculation2_5Map
+    internal static readonly EnumMap<string, DefinitionSalePricePriceCalculation2_5> DefinitionSalePricePriceCalculation2_5Map
         = CreateEnumMap<string, DefinitionSalePricePriceCalculation2_5>(
         [
-            ("Z", DefinitionSalePricePriceCalculation2_5.Z),
-            ("1", DefinitionSalePricePriceCalculation2_5.Jedna),
-            ("N", DefinitionSalePricePriceCalculation2_5.N),
-            ("S", DefinitionSalePricePriceCalculation2_5.S)
+            ("Z", DefinitionSalePricePriceCalculation2_5.BasicSellingPrice),
+            ("1", DefinitionSalePricePriceCalculation2_5.FirstSellingPrice),
+            ("N", DefinitionSalePricePriceCalculation2_5.PurchasePrice),
+            ("S", DefinitionSalePricePriceCalculation2_5.AvarageStockPrice)
         ]);
 
 
@@ -1148,12 +1149,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DefinitionSalePricePriceCalculationMode"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DefinitionSalePricePriceCalculationMode> DefinitionSalePricePriceCalculationModeMap
+    internal static readonly EnumMap<string, DefinitionSalePricePriceCalculationMode> DefinitionSalePricePriceCalculationModeMap
         = CreateEnumMap<string, DefinitionSalePricePriceCalculationMode>(
         [
-            ("M", DefinitionSalePricePriceCalculationMode.M),
-            ("R", DefinitionSalePricePriceCalculationMode.R),
-            ("S", DefinitionSalePricePriceCalculationMode.S)
+            ("M", DefinitionSalePricePriceCalculationMode.Margin),
+            ("R", DefinitionSalePricePriceCalculationMode.Rebate),
+            ("S", DefinitionSalePricePriceCalculationMode.Discount)
         ]);
 
 
@@ -1161,12 +1162,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="DefinitionSalePricePriceCalculationMode2_5"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, DefinitionSalePricePriceCalculationMode2_5> DefinitionSalePricePriceCalculationMode2_5Map
+    internal static readonly EnumMap<string, DefinitionSalePricePriceCalculationMode2_5> DefinitionSalePricePriceCalculationMode2_5Map
         = CreateEnumMap<string, DefinitionSalePricePriceCalculationMode2_5>(
         [
-            ("M", DefinitionSalePricePriceCalculationMode2_5.M),
-            ("R", DefinitionSalePricePriceCalculationMode2_5.R),
-            ("S", DefinitionSalePricePriceCalculationMode2_5.S)
+            ("M", DefinitionSalePricePriceCalculationMode2_5.Margin),
+            ("R", DefinitionSalePricePriceCalculationMode2_5.Rebate),
+            ("S", DefinitionSalePricePriceCalculationMode2_5.Discount)
         ]);
 
 
@@ -1174,37 +1175,37 @@ internal static partial class EnumExtensions
     /// Dictionary of integer value of <see cref="EshopState"/> as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<int, EshopState> EshopStateMap
+    internal static readonly EnumMap<int, EshopState> EshopStateMap
         = CreateEnumMap<int, EshopState>(
         [
-            (0, EshopState.N),
-            (1, EshopState.P),
-            (2, EshopState.Zb),
-            (3, EshopState.I),
-            (4, EshopState.W)
+            (0, EshopState.Received),
+            (1, EshopState.Process),
+            (2, EshopState.PartiallySettled),
+            (3, EshopState.Settled),
+            (4, EshopState.CantBeSettled)
         ]);
 
     /// <summary>
     /// Nullable dictionary of string value of <see cref="ActivityDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, ActivityDocumentType?> ActivityDocumentTypeMap
+    internal static readonly NullableEnumMap<string, ActivityDocumentType> ActivityDocumentTypeMap
         = CreateNullableEnumMap<string, ActivityDocumentType>(
         [
-            ("FV", ActivityDocumentType.FV ),
-            ("FP", ActivityDocumentType.FP),
-            ("PK", ActivityDocumentType.PK),
-            ("BK", ActivityDocumentType.BK),
-            ("ID", ActivityDocumentType.ID),
-            ("KP", ActivityDocumentType.KP),
-            ("KZ", ActivityDocumentType.KZ),
-            ("SK", ActivityDocumentType.SK),
-            ("OP", ActivityDocumentType.OP),
-            ("OV", ActivityDocumentType.OV),
-            ("NP", ActivityDocumentType.NP),
-            ("NV", ActivityDocumentType.NV),
-            ("PP", ActivityDocumentType.PP),
-            ("PV", ActivityDocumentType.PV)
+            ("FV", ActivityDocumentType.IssuedInvoice ),
+            ("FP", ActivityDocumentType.ReceivedInvoice),
+            ("PK", ActivityDocumentType.CashVoucher),
+            ("BK", ActivityDocumentType.BankStatement),
+            ("ID", ActivityDocumentType.InternalDocument),
+            ("KP", ActivityDocumentType.Receivable),
+            ("KZ", ActivityDocumentType.Liability),
+            ("SK", ActivityDocumentType.InStoreDocument),
+            ("OP", ActivityDocumentType.ReceivedOrder),
+            ("OV", ActivityDocumentType.IssuedOrder),
+            ("NP", ActivityDocumentType.ReceivedOffer),
+            ("NV", ActivityDocumentType.IssuedOffer),
+            ("PP", ActivityDocumentType.ReceivedInquiry),
+            ("PV", ActivityDocumentType.IssuedInquiry)
         ]);
 
 
@@ -1212,11 +1213,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="NonMonetaryPaymentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, NonMonetaryPaymentType> NonMonetaryPaymentTypeMap
+    internal static readonly EnumMap<string, NonMonetaryPaymentType> NonMonetaryPaymentTypeMap
         = CreateEnumMap<string, NonMonetaryPaymentType>(
         [
-            ("P", NonMonetaryPaymentType.P),
-            ("C", NonMonetaryPaymentType.C)
+            ("P", NonMonetaryPaymentType.Receivable),
+            ("C", NonMonetaryPaymentType.Value)
         ]);
 
 
@@ -1224,16 +1225,16 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="InStoreDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, InStoreDocumentType> InStoreDocumentTypeMap
+    internal static readonly EnumMap<string, InStoreDocumentType> InStoreDocumentTypeMap
         = CreateEnumMap<string, InStoreDocumentType>(
         [
-            ("S", InStoreDocumentType.S),
-            ("V", InStoreDocumentType.V),
-            ("P", InStoreDocumentType.P),
-            ("R", InStoreDocumentType.R),
-            ("Z", InStoreDocumentType.Z),
-            ("A", InStoreDocumentType.A),
-            ("D", InStoreDocumentType.D)
+            ("S", InStoreDocumentType.ReceivedSlip),
+            ("V", InStoreDocumentType.IssuedSlip),
+            ("P", InStoreDocumentType.SaleSlip),
+            ("R", InStoreDocumentType.TransferNote),
+            ("Z", InStoreDocumentType.ProductionNote),
+            ("A", InStoreDocumentType.ReceivedDeliveryNote),
+            ("D", InStoreDocumentType.IssuedDeliveryNote)
         ]);
 
 
@@ -1241,12 +1242,12 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="VatClassificationAssetsInfluence"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, VatClassificationAssetsInfluence> VatClassificationAssetsInfluenceTypeMap
+    internal static readonly EnumMap<string, VatClassificationAssetsInfluence> VatClassificationAssetsInfluenceTypeMap
         = CreateEnumMap<string, VatClassificationAssetsInfluence>(
         [
-            ("B", VatClassificationAssetsInfluence.B ),
-            ("I", VatClassificationAssetsInfluence.I),
-            ("P", VatClassificationAssetsInfluence.P)
+            ("B", VatClassificationAssetsInfluence.WithoutInfluence ),
+            ("I", VatClassificationAssetsInfluence.ActivationImmediately),
+            ("P", VatClassificationAssetsInfluence.ActivationLater)
         ]);
 
 
@@ -1254,12 +1255,12 @@ internal static partial class EnumExtensions
     /// Dictionary of sbyte value of <see cref="VatClassificationControlReportInsolvency"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<sbyte, VatClassificationControlReportInsolvency> VatClassificationControlReportInsolvencyTypeMap
+    internal static readonly EnumMap<sbyte, VatClassificationControlReportInsolvency> VatClassificationControlReportInsolvencyTypeMap
         = CreateEnumMap<sbyte, VatClassificationControlReportInsolvency>(
         [
-            (0, VatClassificationControlReportInsolvency.N),
-            (1, VatClassificationControlReportInsolvency.P ),
-            (2, VatClassificationControlReportInsolvency.I),
+            (0, VatClassificationControlReportInsolvency.Not),
+            (1, VatClassificationControlReportInsolvency.Yes44 ),
+            (2, VatClassificationControlReportInsolvency.Yes46),
         ]);
 
 
@@ -1267,12 +1268,12 @@ internal static partial class EnumExtensions
     /// Dictionary of sbyte value of <see cref="VatClassificationControlReportRegime"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<sbyte, VatClassificationControlReportRegime> VatClassificationControlReportRegimeTypeMap
+    internal static readonly EnumMap<sbyte, VatClassificationControlReportRegime> VatClassificationControlReportRegimeTypeMap
         = CreateEnumMap<sbyte, VatClassificationControlReportRegime>(
         [
-            (0, VatClassificationControlReportRegime.N),
-            (1, VatClassificationControlReportRegime.S),
-            (2, VatClassificationControlReportRegime.Z)
+            (0, VatClassificationControlReportRegime.Ordinary),
+            (1, VatClassificationControlReportRegime.TravelService),
+            (2, VatClassificationControlReportRegime.UsedGoods)
         ]);
 
 
@@ -1280,13 +1281,13 @@ internal static partial class EnumExtensions
     /// Dictionary of sbyte value of <see cref="VatClassificationMoss"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<sbyte, VatClassificationMoss> VatClassificationMossTypeMap
+    internal static readonly EnumMap<sbyte, VatClassificationMoss> VatClassificationMossTypeMap
         = CreateEnumMap<sbyte, VatClassificationMoss>(
         [
-            (0, VatClassificationMoss.N),
-            (1, VatClassificationMoss.Mo),
-            (2, VatClassificationMoss.Io),
-            (3, VatClassificationMoss.Eo)
+            (0, VatClassificationMoss.Undefined),
+            (1, VatClassificationMoss.Moss),
+            (2, VatClassificationMoss.OssGoods),
+            (3, VatClassificationMoss.OssServices)
         ]);
 
 
@@ -1294,19 +1295,19 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="JournalAccSourceDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, JournalAccSourceDocumentType> JournalAccSourceDocumentTypeMap
+    internal static readonly EnumMap<string, JournalAccSourceDocumentType> JournalAccSourceDocumentTypeMap
         = CreateEnumMap<string, JournalAccSourceDocumentType>(
         [
-            ("PK", JournalAccSourceDocumentType.PK ),
-            ("BK", JournalAccSourceDocumentType.BK),
-            ("ID", JournalAccSourceDocumentType.ID),
-            ("KP", JournalAccSourceDocumentType.KP),
-            ("KZ", JournalAccSourceDocumentType.KZ),
-            ("FV", JournalAccSourceDocumentType.FV),
-            ("FP", JournalAccSourceDocumentType.FP),
-            ("SK", JournalAccSourceDocumentType.SK),
-            ("XP", JournalAccSourceDocumentType.XP),
-            ("XZ", JournalAccSourceDocumentType.XZ)
+            ("PK", JournalAccSourceDocumentType.CashVoucher ),
+            ("BK", JournalAccSourceDocumentType.BankStatement),
+            ("ID", JournalAccSourceDocumentType.InternalDocument),
+            ("KP", JournalAccSourceDocumentType.Receivable),
+            ("KZ", JournalAccSourceDocumentType.Liability),
+            ("FV", JournalAccSourceDocumentType.IssuedInvoice),
+            ("FP", JournalAccSourceDocumentType.ReceivedInvoice),
+            ("SK", JournalAccSourceDocumentType.InStoreDocument),
+            ("XP", JournalAccSourceDocumentType.InitialStatus),
+            ("XZ", JournalAccSourceDocumentType.FinalStatus)
         ]);
 
 
@@ -1314,14 +1315,14 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="JournalTrSourceDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, JournalTrSourceDocumentType?> JournalTrSourceDocumentTypeMap
+    internal static readonly NullableEnumMap<string, JournalTrSourceDocumentType> JournalTrSourceDocumentTypeMap
         = CreateNullableEnumMap<string, JournalTrSourceDocumentType>(
         [
-            ("PK", JournalTrSourceDocumentType.PK ),
-            ("BK", JournalTrSourceDocumentType.BK),
-            ("VF", JournalTrSourceDocumentType.VF),
-            ("VP", JournalTrSourceDocumentType.VP),
-            ("ID", JournalTrSourceDocumentType.ID)
+            ("PK", JournalTrSourceDocumentType.CashVoucher ),
+            ("BK", JournalTrSourceDocumentType.BankStatement),
+            ("VF", JournalTrSourceDocumentType.IssuedInvoice),
+            ("VP", JournalTrSourceDocumentType.ReceivedInvoice),
+            ("ID", JournalTrSourceDocumentType.InternalDocument)
         ]);
 
 
@@ -1329,13 +1330,13 @@ internal static partial class EnumExtensions
     /// Nullable dictionary of string value of <see cref="JournalTrPaidDocumentType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, JournalTrPaidDocumentType?> JournalTrPaidDocumentTypeMap
+    internal static readonly NullableEnumMap<string, JournalTrPaidDocumentType> JournalTrPaidDocumentTypeMap
         = CreateNullableEnumMap<string, JournalTrPaidDocumentType>(
         [
-            ("FV", JournalTrPaidDocumentType.FV ),
-            ("FP", JournalTrPaidDocumentType.FP),
-            ("PZ", JournalTrPaidDocumentType.PZ),
-            ("KZ", JournalTrPaidDocumentType.KZ)
+            ("FV", JournalTrPaidDocumentType.IssuedInvoice ),
+            ("FP", JournalTrPaidDocumentType.ReceivedInvoice),
+            ("PZ", JournalTrPaidDocumentType.Receivable),
+            ("KZ", JournalTrPaidDocumentType.Liability)
         ]);
 
 
@@ -1343,11 +1344,11 @@ internal static partial class EnumExtensions
     /// Dictionary of string value of <see cref="JournalTrType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<string, JournalTrType> JournalTrTypeMap
+    internal static readonly EnumMap<string, JournalTrType> JournalTrTypeMap
         = CreateEnumMap<string, JournalTrType>(
         [
-            ("P", JournalTrType.D),
-            ("V", JournalTrType.C)
+            ("P", JournalTrType.Income),
+            ("V", JournalTrType.Expense)
         ]);
 
 
@@ -1355,11 +1356,11 @@ internal static partial class EnumExtensions
     /// Dictionary of boolean value of <see cref="CashVoucherAccountingItemPriceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<bool, CashVoucherAccountingItemPriceType> CashVoucherAccountingItemPriceTypeMap
+    internal static readonly EnumMap<bool, CashVoucherAccountingItemPriceType> CashVoucherAccountingItemPriceTypeMap
         = CreateEnumMap<bool, CashVoucherAccountingItemPriceType>(
         [
-            (false, CashVoucherAccountingItemPriceType.S),
-            (true, CashVoucherAccountingItemPriceType.Sd)
+            (false, CashVoucherAccountingItemPriceType.Base),
+            (true, CashVoucherAccountingItemPriceType.Vat)
         ]);
 
 
@@ -1367,11 +1368,11 @@ internal static partial class EnumExtensions
     /// Dictionary of boolean value of <see cref="BankStatementAccountingItemPriceType"/>  as key
     /// enum value in dictionary as value.
     /// </summary>
-    internal static readonly Dictionary<bool, BankStatementAccountingItemPriceType> BankStatementAccountingItemPriceTypeMap
+    internal static readonly EnumMap<bool, BankStatementAccountingItemPriceType> BankStatementAccountingItemPriceTypeMap
         = CreateEnumMap<bool, BankStatementAccountingItemPriceType>(
         [
-            (false, BankStatementAccountingItemPriceType.S),
-            (true, BankStatementAccountingItemPriceType.Sd)
+            (false, BankStatementAccountingItemPriceType.Base),
+            (true, BankStatementAccountingItemPriceType.Vat)
         ]);
 
     #endregion Variables

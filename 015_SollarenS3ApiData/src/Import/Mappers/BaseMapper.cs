@@ -896,11 +896,11 @@ public class BaseMapper
 
         return articleSet.Value switch
         {
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Item0 => Models.KmKartaTypeTypKarty.Sklad,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Item1 => Models.KmKartaTypeTypKarty.Karta,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Item2 => Models.KmKartaTypeTypKarty.Display,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Item3 => Models.KmKartaTypeTypKarty.Komponenta,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Item4 => Models.KmKartaTypeTypKarty.Vse,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.SimpleCard => Models.KmKartaTypeTypKarty.Sklad,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Service => Models.KmKartaTypeTypKarty.Karta,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Set => Models.KmKartaTypeTypKarty.Display,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Complete => Models.KmKartaTypeTypKarty.Komponenta,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Product => Models.KmKartaTypeTypKarty.Vse,
             _ => null
         };
     }

@@ -537,117 +537,117 @@ public class CodeListMapper : BaseMapper
         {
             switch (vatClassificationVatReturnRow.GetValueOrDefault())
             {
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item0:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.WithoutVat:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item15;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item1:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DomesticFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item26;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item2:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DomesticReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item12;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item3:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item24;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item4:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item9;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item5:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item18;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item6:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item3;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item7:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryServiceFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item19;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item8:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryServiceReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item4;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item9:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportRegFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item20;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item10:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportRegReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item5;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item11:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportNeregFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item21;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item12:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportNeregReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item6;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item13:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.CustomsOfficeFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item22;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item14:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.CustomsOfficeReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item7;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item15:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ServiceForeignFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item23;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item16:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ServiceForeignReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item8;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item17:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ThreeWayTradePurchase:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item27;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item18:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.RefundedTax:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item51;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item19:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedTempDeduction:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item0;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item20:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedDeduction:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item25;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item21:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedTempNotDeduction:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item16;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item22:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedDomesticNotDeduction:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item14;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item23:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedForeignNotDeduction:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item17;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item24:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedTempReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item11;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item25:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedImportReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item10;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item26:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.LeaseForeign:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item1;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item27:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.LeaseDomestic:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item2;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item28:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ImportExempt:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item28;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item29:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.InsolvencyDebtor:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item29;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item30:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryDomestic:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item47;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item31:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item30;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item32:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedServiceEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item31;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item33:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsFromEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item32;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item34:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportRegFullEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item33;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item35:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportNeregFullEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item34;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item36:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ImportGoods:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item35;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item37:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReverseChargeOutput:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item38;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item38:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.OtherTransactions:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item36;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item39:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TaxOutput:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item37;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item40:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryGoodsEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item39;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item41:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryServicesEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item43;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item42:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryTransportRegEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item40;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item43:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryTransportNeregEu:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item41;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item44:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ExportGoods:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item53;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item45:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryGoodsLimit:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item44;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item46:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.OtherTransactionsDeduction:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item42;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item47:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.IssuedTaxableExempt:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item46;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item48:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ThreeWayTradeDelivery:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item48;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item49:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ExportServices:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item52;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item50:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ExportServicesWithoutChange:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item50;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item51:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.InternationalShipping:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item13;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item52:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReverseChargeInput:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item45;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item53:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.InsolvencyCreditor:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item49;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item54:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedImportGoodsFull:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item55;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.Item55:
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedImportGoodsReduced:
                     return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item54;
             }
         }

@@ -44,8 +44,8 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.Type switch
         {
-            0 => ImportType.Import,
-            1 => ImportType.S3Api,
+            0 => ImportType.StandardRecord,
+            1 => ImportType.ApiRecord,
             _ => throw new MapEnumValueException<ImportType>(OriginalEntity.Type)
         };
     }
@@ -59,8 +59,8 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.State switch
         {
-            0 => ImportState.None,
-            1 => ImportState.ProcessAllDone,
+            0 => ImportState.Unprocessed,
+            1 => ImportState.InProcess,
             >= 200 and < 300 => ImportState.WarningsOccurred,
             >= 300 and < 400 => ImportState.ErrorsOccurred,
             >= 400 => ImportState.FatalErrorOccurred,
@@ -76,7 +76,7 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.StateImport switch
         {
-            0 => ImportStateImport.None,
+            0 => ImportStateImport.Undefined,
             >= 200 and < 300 => ImportStateImport.WarningsOccurred,
             >= 300 and < 400 => ImportStateImport.ErrorsOccurred,
             >= 400 => ImportStateImport.FatalErrorOccurred,
@@ -91,7 +91,7 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.StateS3Api switch
         {
-            0 => ImportStateS3Api.None,
+            0 => ImportStateS3Api.Undefined,
             >= 200 and < 300 => ImportStateS3Api.WarningsOccurred,
             >= 300 and < 400 => ImportStateS3Api.ErrorsOccurred,
             >= 400 => ImportStateS3Api.FatalErrorOccurred,

@@ -197,8 +197,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.AddressBook
         {
             return OriginalEntity.Type switch
             {
-                0 => CompanyType._0,
-                1 => CompanyType._1,
+                0 => CompanyType.Standard,
+                1 => CompanyType.Employee,
                 _ => throw new MapEnumValueException<CompanyType>(OriginalEntity.Type),
             };
         }

@@ -76,9 +76,9 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.AddressBook
         {
             return OriginalEntity.Sex switch
             {
-                0 => ContactPersonSex._0,
-                1 => ContactPersonSex._1,
-                2 => ContactPersonSex._2,
+                0 => ContactPersonSex.Female,
+                1 => ContactPersonSex.Male,
+                2 => ContactPersonSex.Undefined,
                 _ => throw new MapEnumValueException<ContactPersonSex>(OriginalEntity.Sex),
             };
         }

@@ -605,10 +605,10 @@ public class Eshop : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.CodeList.
         // EmailOptions can be read.
         return OriginalEntity.EmailOptions switch
         {
-            0 => EshopEmailOptions.No,
-            1 => EshopEmailOptions.OnlyKOO,
-            2 => EshopEmailOptions.OnlyIP,
-            3 => EshopEmailOptions.KOObyError,
+            0 => EshopEmailOptions.Always,
+            1 => EshopEmailOptions.OnlyOneEntity,
+            2 => EshopEmailOptions.OnlyErrorWarning,
+            3 => EshopEmailOptions.OnlyError,
             _ => throw new MapEnumValueException<EshopEmailOptions>(OriginalEntity.EmailOptions),
         };
     }
@@ -620,7 +620,7 @@ public class Eshop : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.CodeList.
         return OriginalEntity.PictureName switch
         {
             0 => EshopPictureName.Id,
-            1 => EshopPictureName.Code,
+            1 => EshopPictureName.Id,
             _ => throw new MapEnumValueException<EshopPictureName>(OriginalEntity.PictureName),
         };
     }
@@ -631,8 +631,8 @@ public class Eshop : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.CodeList.
         // treated as true.
         return OriginalEntity.Unc switch
         {
-            0 => EshopUnc.No,
-            1 => EshopUnc.Yes,
+            0 => EshopUnc.FtpServer,
+            1 => EshopUnc.LocalNetFolder,
             _ => throw new MapEnumValueException<EshopUnc>(OriginalEntity.Unc),
         };
     }
@@ -643,8 +643,8 @@ public class Eshop : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.CodeList.
         // everything else gives null, including 0. For example, a stored 3 returns null.
         return OriginalEntity.RealStockQuantity switch
         {
-            1 => EshopRealStockQuantity.SetRealQuantity,
-            2 => EshopRealStockQuantity.SetCorrectedQuantity,
+            1 => EshopRealStockQuantity.AssumedState,
+            2 => EshopRealStockQuantity.RealState,
             _ => null,
         };
     }
@@ -655,9 +655,9 @@ public class Eshop : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.CodeList.
         // MapEnumValueException<EshopSendStock> when SendStock is read.
         return OriginalEntity.SendStock switch
         {
-            0 => EshopSendStock.Disable,
-            1 => EshopSendStock.OnlyStockOfItems,
-            2 => EshopSendStock.IncludeIngredientSuppliers,
+            0 => EshopSendStock.All,
+            1 => EshopSendStock.OnlyNewStocks,
+            2 => EshopSendStock.OnlyQuantitiesPrices,
             _ => throw new MapEnumValueException<EshopSendStock>(OriginalEntity.SendStock),
         };
     } 

@@ -168,9 +168,9 @@ public class EshopCategory : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.C
         // MapEnumValueException<EshopCategoryType> when Type is read.
         return OriginalEntity.Type switch
         {
-            0 => EshopCategoryType.Default,
-            1 => EshopCategoryType.System,
-            2 => EshopCategoryType.Root,
+            0 => EshopCategoryType.Normal,
+            1 => EshopCategoryType.All,
+            2 => EshopCategoryType.NoPublic,
             _ => throw new MapEnumValueException<EshopCategoryType>(OriginalEntity.Type),
         };
     }

@@ -74,10 +74,10 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeL
     /// </summary>
     private VatClassificationMoss ParseMoss() => OriginalEntity.Moss switch
     {
-        0 => VatClassificationMoss.None,
-        1 => VatClassificationMoss.Netherlands,
-        2 => VatClassificationMoss.Norway,
-        3 => VatClassificationMoss.Sweden,
+        0 => VatClassificationMoss.Undefined,
+        1 => VatClassificationMoss.Moss,
+        2 => VatClassificationMoss.OssGoods,
+        3 => VatClassificationMoss.OssServices,
         _ => throw new MapEnumValueException<VatClassificationMoss>(OriginalEntity.Moss)
     };
 
@@ -94,9 +94,9 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeL
     /// </summary>
     private VatClassificationControlReportRegime ParseControlReportRegime() => OriginalEntity.ControlReportRegime switch
     {
-        0 => VatClassificationControlReportRegime.None,
-        1 => VatClassificationControlReportRegime.OpenRegime,
-        2 => VatClassificationControlReportRegime.CloseRegime,
+        0 => VatClassificationControlReportRegime.Ordinary,
+        1 => VatClassificationControlReportRegime.TravelService,
+        2 => VatClassificationControlReportRegime.UsedGoods,
         _ => throw new MapEnumValueException<VatClassificationControlReportRegime>(OriginalEntity.ControlReportRegime)
     };
 
@@ -105,9 +105,9 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeL
     /// </summary>
     private VatClassificationControlReportInsolvency ParseControlReportInsolvency() => OriginalEntity.ControlReportInsolvency switch
     {
-        0 => VatClassificationControlReportInsolvency.None,
-        1 => VatClassificationControlReportInsolvency.Yes,
-        2 => VatClassificationControlReportInsolvency.OnRequest,
+        0 => VatClassificationControlReportInsolvency.Not,
+        1 => VatClassificationControlReportInsolvency.Yes44,
+        2 => VatClassificationControlReportInsolvency.Yes46,
         _ => throw new MapEnumValueException<VatClassificationControlReportInsolvency>(OriginalEntity.ControlReportInsolvency)
     };
 }

@@ -269,8 +269,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Order
             if (!IsServiceOrRepairType) return null;
             return OriginalEntity.ServiceRepairType switch
             {
-                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceRepairType.Customer,
-                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceRepairType.OtherFacility,
+                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceRepairType.Warranty,
+                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceRepairType.PostWarranty,
                 _ => throw new MapEnumValueException<ServiceRepairType>(OriginalEntity.ServiceRepairType)
             };
         }
@@ -284,8 +284,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Order
             if (!IsServiceOrRepairType) return null;
             return OriginalEntity.ReceptionMethod switch
             {
-                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.ReceptionMethod.Personal,
-                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.ReceptionMethod.AddDocument,
+                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.ReceptionMethod.Personally,
+                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.ReceptionMethod.ByMail,
                 _ => throw new MapEnumValueException<ReceptionMethod>(OriginalEntity.ReceptionMethod)
             };
         }
@@ -299,8 +299,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Order
             if (!IsServiceOrRepairType) return null;
             return OriginalEntity.DeliveryMethod switch
             {
-                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.DeliveryMethod.Customer,
-                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.DeliveryMethod.OtherFacility,
+                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.DeliveryMethod.Personally,
+                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.DeliveryMethod.ByMail,
                 _ => throw new MapEnumValueException<DeliveryMethod>(OriginalEntity.DeliveryMethod)
             };
         }
@@ -314,8 +314,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Order
             if (!IsService) return null;
             return OriginalEntity.ServiceMode switch
             {
-                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceMode.InRepair,
-                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceMode.DeliveryFromService,
+                0 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceMode.AdvancedService,
+                1 => Abstraction.Enums.ModelWrappers.Agenda.Order.ServiceMode.SimpleService,
                 _ => throw new MapEnumValueException<ServiceMode>(OriginalEntity.ServiceMode)
             };
         }

@@ -225,12 +225,12 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
         {
             return OriginalEntity.FiscalType switch
             {
-                0 => InStoreDocumentFiscalType.Invoice,
-                1 => InStoreDocumentFiscalType.Receipt,
-                2 => InStoreDocumentFiscalType.DeliveryNote,
-                3 => InStoreDocumentFiscalType.OrderDocument,
-                4 => InStoreDocumentFiscalType.OtherFiscalDocument,
-                5 => InStoreDocumentFiscalType.NonTransferableOrder,
+                0 => InStoreDocumentFiscalType.WithoutFiscal,
+                1 => InStoreDocumentFiscalType.NotFiscalized,
+                2 => InStoreDocumentFiscalType.Cash,
+                3 => InStoreDocumentFiscalType.Cheque,
+                4 => InStoreDocumentFiscalType.Card,
+                5 => InStoreDocumentFiscalType.Voucher,
                 _ => throw new MapEnumValueException<InStoreDocumentFiscalType>(OriginalEntity.FiscalType),
             };
         }
@@ -243,7 +243,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
             return OriginalEntity.FiscalDeadline switch
             {
                 -1 => InStoreDocumentFiscalDeadline.YearEnd,
-                0 => InStoreDocumentFiscalDeadline.Always,
+                0 => InStoreDocumentFiscalDeadline.NotIncluded,
                 _ => throw new MapEnumValueException<InStoreDocumentFiscalDeadline>(OriginalEntity.FiscalDeadline),
             };
         }
