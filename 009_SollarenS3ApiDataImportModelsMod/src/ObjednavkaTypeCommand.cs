@@ -8,5 +8,7 @@ namespace Sollaren.S3Api.Data.ImportModels.Models {
     [Serializable]
     [XmlType("ObjednavkaTypeCommand", Namespace="", AnonymousType=true)]
     public enum ObjednavkaTypeCommand {
+        [XmlEnum("default")]
+        @default,
     }
 }

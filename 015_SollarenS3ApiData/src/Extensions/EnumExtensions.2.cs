@@ -460,15 +460,15 @@ internal static partial class EnumExtensions
     {
         if (cancel > 0)
         {
-            return Cancel.Canceled;
+            return Cancel.WithoutCancel;
         }
         else if (cancel < 0)
         {
-            return Cancel.Delete;
+            return Cancel.CanceledDocument;
         }
         else
         {
-            return Cancel.NotCanceled;
+            return Cancel.CancelingDocument;
         }
     }
 

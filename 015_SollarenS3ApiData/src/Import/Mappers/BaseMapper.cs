@@ -528,10 +528,10 @@ public class BaseMapper
         // written rather than a default member.
         var typ = exchangeRateDifference.Type switch
         {
-            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.Loss => Models.UhradaTypeKurzRozdTyp.Ztráta,
-            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.Gain => Models.UhradaTypeKurzRozdTyp.Zisk,
-            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.PayemntLoss => Models.UhradaTypeKurzRozdTyp.ZtrátaÚhrada,
-            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.PayemntGain => Models.UhradaTypeKurzRozdTyp.ZiskÚhrada,
+            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.ExchangeLoss => Models.UhradaTypeKurzRozdTyp.Ztráta,
+            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.ExchangeProfit => Models.UhradaTypeKurzRozdTyp.Zisk,
+            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.FinalPayment => Models.UhradaTypeKurzRozdTyp.ZtrátaÚhrada,
+            Abstraction.Enums.ModelWrappers.Agenda.PaymentInstruments.RateDifferenceType.IncreasePayment => Models.UhradaTypeKurzRozdTyp.ZiskÚhrada,
             _ => (Models.UhradaTypeKurzRozdTyp?)null
         };
 
@@ -856,18 +856,18 @@ public class BaseMapper
 
         return barCodeType.Value switch
         {
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code128 => Models.KmKartaTypeBcTyp.Code128,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Mic => Models.KmKartaTypeBcTyp.Mic,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.UpcA => Models.KmKartaTypeBcTyp.UpcA,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.UpcE => Models.KmKartaTypeBcTyp.UpcE,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Ean8 => Models.KmKartaTypeBcTyp.Ean8,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Ean13 => Models.KmKartaTypeBcTyp.Ean13,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.I2of5 => Models.KmKartaTypeBcTyp.I2of5,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Codabar => Models.KmKartaTypeBcTyp.Codabar,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code39 => Models.KmKartaTypeBcTyp.Code39,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code93 => Models.KmKartaTypeBcTyp.Code93,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code128A => Models.KmKartaTypeBcTyp.Code128A,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Null => Models.KmKartaTypeBcTyp.Null,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code128 => Models.KmKartaTypeBcTyp.Item12,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Matrix => Models.KmKartaTypeBcTyp.Item2M,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.UpcA => Models.KmKartaTypeBcTyp.Up,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.UpcE => Models.KmKartaTypeBcTyp.Ue,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Ean8 => Models.KmKartaTypeBcTyp.E8,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Ean13 => Models.KmKartaTypeBcTyp.E1,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.InterLeaved => Models.KmKartaTypeBcTyp.Item2I,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Codabar => Models.KmKartaTypeBcTyp.Cb,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code39 => Models.KmKartaTypeBcTyp.Item39,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Code93 => Models.KmKartaTypeBcTyp.Item93,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.Standard => Models.KmKartaTypeBcTyp.Item2S,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.BarCodeType.NotPrint => Models.KmKartaTypeBcTyp.N,
             _ => null
         };
     }
@@ -878,11 +878,11 @@ public class BaseMapper
 
         return warrantyType.Value switch
         {
-            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.B => Models.KmKartaTypeTypZarDoby.B,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.E => Models.KmKartaTypeTypZarDoby.E,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.D => Models.KmKartaTypeTypZarDoby.D,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.M => Models.KmKartaTypeTypZarDoby.M,
-            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.Q => Models.KmKartaTypeTypZarDoby.Q,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.Undefined => Models.KmKartaTypeTypZarDoby.N,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.Days => Models.KmKartaTypeTypZarDoby.D,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.Months => Models.KmKartaTypeTypZarDoby.M,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.Years => Models.KmKartaTypeTypZarDoby.R,
+            Abstraction.Enums.ModelWrappers.Agenda.Base.WarrantyType.Constant => Models.KmKartaTypeTypZarDoby.S,
             _ => null
         };
     }
@@ -896,11 +896,11 @@ public class BaseMapper
 
         return articleSet.Value switch
         {
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.SimpleCard => Models.KmKartaTypeTypKarty.Sklad,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Service => Models.KmKartaTypeTypKarty.Karta,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Set => Models.KmKartaTypeTypKarty.Display,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Complete => Models.KmKartaTypeTypKarty.Komponenta,
-            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Product => Models.KmKartaTypeTypKarty.Vse,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.SimpleCard => Models.KmKartaTypeTypKarty.Jednoducha,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Service => Models.KmKartaTypeTypKarty.Sluzba,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Set => Models.KmKartaTypeTypKarty.Sada,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Complete => Models.KmKartaTypeTypKarty.Komplet,
+            Abstraction.Enums.ModelWrappers.Agenda.Product.ArticleItemType.Product => Models.KmKartaTypeTypKarty.Vyrobek,
             _ => null
         };
     }
@@ -937,17 +937,17 @@ public class BaseMapper
         {
             switch (warehouseStockType.Value)
             {
-                case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.CommodityMaterial:
-                    return Models.KonfiguraceDruhZas.Zbozi;
+                case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.Goods:
+                    return Models.KonfiguraceDruhZas.Z;
 
                 case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.Material:
-                    return Models.KonfiguraceDruhZas.Material;
+                    return Models.KonfiguraceDruhZas.M;
 
-                case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.UnfinishedProduction:
-                    return Models.KonfiguraceDruhZas.NedokonceneVyroby;
+                case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.Production:
+                    return Models.KonfiguraceDruhZas.V;
 
-                case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.Product:
-                    return Models.KonfiguraceDruhZas.ZbozoNavyrat;
+                case Abstraction.Enums.ModelWrappers.Agenda.Stock.WarehouseStockType.Other:
+                    return Models.KonfiguraceDruhZas.O;
             }
         }
 
@@ -1414,14 +1414,14 @@ public class BaseMapper
         {
             switch (articleRoundingMode.Value)
             {
-                case Abstraction.Enums.ModelWrappers.Agenda.Pricing.ArticleRoundingMode.Unrounded:
-                    return Models.DefiniceCenyZpusobZao.Nezaokrouhlit;
+                case Abstraction.Enums.ModelWrappers.Agenda.Pricing.ArticleRoundingMode.Mathematically:
+                    return Models.DefiniceCenyZpusobZao.M;
 
-                case Abstraction.Enums.ModelWrappers.Agenda.Pricing.ArticleRoundingMode.Split:
-                    return Models.DefiniceCenyZpusobZao.Rozdelit;
+                case Abstraction.Enums.ModelWrappers.Agenda.Pricing.ArticleRoundingMode.Up:
+                    return Models.DefiniceCenyZpusobZao.H;
 
-                case Abstraction.Enums.ModelWrappers.Agenda.Pricing.ArticleRoundingMode.Round:
-                    return Models.DefiniceCenyZpusobZao.Zaokrouhlit;
+                case Abstraction.Enums.ModelWrappers.Agenda.Pricing.ArticleRoundingMode.Down:
+                    return Models.DefiniceCenyZpusobZao.D;
             }
         }
 
@@ -1525,9 +1525,9 @@ public class BaseMapper
         // true in MapParameter.
         return type switch
         {
-            Abstraction.Enums.ModelWrappers.Agenda.CodeList.ParameterType.Value => Models.ParametrTypeDruh.Hodnota,
-            Abstraction.Enums.ModelWrappers.Agenda.CodeList.ParameterType.Values => Models.ParametrTypeDruh.Hodnoty,
-            Abstraction.Enums.ModelWrappers.Agenda.CodeList.ParameterType.Range => Models.ParametrTypeDruh.Intervaly,
+            Abstraction.Enums.ModelWrappers.Agenda.CodeList.ParameterType.Numerical => Models.ParametrTypeDruh.Hodnota,
+            Abstraction.Enums.ModelWrappers.Agenda.CodeList.ParameterType.Enumerative => Models.ParametrTypeDruh.Hodnoty,
+            Abstraction.Enums.ModelWrappers.Agenda.CodeList.ParameterType.Textual => Models.ParametrTypeDruh.Intervaly,
             _ => Models.ParametrTypeDruh.Hodnota
         };
     }
@@ -1638,8 +1638,8 @@ public class BaseMapper
         // value that has no mapping.
         return vatCalculationMethod switch
         {
-            Abstraction.Enums.InputModels.Agenda.Invoicing.VatCalculationMethod.LowerTax => 1,
-            Abstraction.Enums.InputModels.Agenda.Invoicing.VatCalculationMethod.UpperTax => 2,
+            Abstraction.Enums.InputModels.Agenda.Invoicing.VatCalculationMethod.Mathematically => 1,
+            Abstraction.Enums.InputModels.Agenda.Invoicing.VatCalculationMethod.Coefficient => 2,
             _ => 0
         };
     }

@@ -521,10 +521,10 @@ public class CodeListMapper : BaseMapper
         {
             switch (vatClassificationType.GetValueOrDefault())
             {
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationType.Type0:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeTyp.Item0;
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationType.Type1:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeTyp.Item1;
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationType.Received:
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeTyp.P;
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationType.Issued:
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeTyp.U;
             }
         }
 
@@ -538,117 +538,117 @@ public class CodeListMapper : BaseMapper
             switch (vatClassificationVatReturnRow.GetValueOrDefault())
             {
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.WithoutVat:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item15;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Nn;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DomesticFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item26;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Pt;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DomesticReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item12;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Kt;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item24;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P8;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item9;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K8;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item18;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P1;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item3;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K1;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryServiceFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item19;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P2;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryServiceReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item4;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K2;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportRegFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item20;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P4;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportRegReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item5;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K4;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportNeregFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item21;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P5;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportNeregReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item6;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K5;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.CustomsOfficeFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item22;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P6;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.CustomsOfficeReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item7;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K6;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ServiceForeignFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item23;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.P7;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ServiceForeignReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item8;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.K7;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ThreeWayTradePurchase:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item27;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Px;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.RefundedTax:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item51;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Vd;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedTempDeduction:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item0;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Dd;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedDeduction:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item25;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Pd;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedTempNotDeduction:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item16;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Nr;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedDomesticNotDeduction:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item14;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Nd;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedForeignNotDeduction:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item17;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Nt;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedTempReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item11;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Kr;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedImportReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item10;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Kd;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.LeaseForeign:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item1;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Fd;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.LeaseDomestic:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item2;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Ft;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ImportExempt:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item28;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Py;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.InsolvencyDebtor:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item29;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Pz;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryDomestic:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item47;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Ut;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item30;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R1;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedServiceEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item31;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R2;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedGoodsFromEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item32;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R3;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportRegFullEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item33;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R4;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TransportNeregFullEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item34;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R5;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ImportGoods:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item35;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R6;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReverseChargeOutput:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item38;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R9;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.OtherTransactions:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item36;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R7;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.TaxOutput:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item37;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.R8;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryGoodsEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item39;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U1;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryServicesEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item43;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U5;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryTransportRegEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item40;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U2;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryTransportNeregEu:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item41;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U3;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ExportGoods:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item53;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Vz;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.DeliveryGoodsLimit:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item44;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U6;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.OtherTransactionsDeduction:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item42;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U4;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.IssuedTaxableExempt:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item46;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Uo;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ThreeWayTradeDelivery:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item48;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Ux;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ExportServices:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item52;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Vs;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ExportServicesWithoutChange:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item50;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Vb;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.InternationalShipping:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item13;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Mp;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReverseChargeInput:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item45;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.U7;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.InsolvencyCreditor:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item49;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Uz;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedImportGoodsFull:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item55;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Zn;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.VatClassificationVatReturnRow.ReceivedImportGoodsReduced:
-                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Item54;
+                    return Sollaren.S3Api.Data.ImportModels.Models.ClenDphTypeKolonka.Zi;
             }
         }
 
@@ -757,9 +757,9 @@ public class CodeListMapper : BaseMapper
     {
         switch (type)
         {
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Debit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Incomes:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceDeTypType.Item0;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Credit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Expenses:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceDeTypType.Item1;
             default:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceDeTypType.Item0;
@@ -789,23 +789,23 @@ public class CodeListMapper : BaseMapper
         {
             case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Undefined:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item0;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Normal:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.InvoicesIssued:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item1;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.PurchaseInvoice:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.InvoicesReceived:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item2;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.NotCount:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.CashVoucherReceived:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item3;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Bank:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.CashVoucherIssued:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item4;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Pay:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.BankStatementReceived:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item5;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.SaleInvoice:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.BankStatementIssued:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item6;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Registrate:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Liability:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item7;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Bank_2:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Receivable:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item8;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.Balance:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountAssignmentAccType.InternalDocument:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTyp.Item9;
         }
 
@@ -816,15 +816,15 @@ public class CodeListMapper : BaseMapper
     {
         switch (priceType)
         {
-            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.PriceWithVat:
+            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.TotalPrice:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTypCeny.Item0;
-            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.PriceWithoutVat:
+            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.Base:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTypCeny.Item1;
-            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.ImportPriceWithVat:
+            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.TotalVat:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTypCeny.Item2;
-            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.ImportPriceWithoutVat:
+            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.VatBasicRate:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTypCeny.Item3;
-            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.ExportPriceWithoutVat:
+            case Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.CodeList.AccountAssignment.FurtherPostingPriceType.VatReducedRate:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceTypeTypCeny.Item4;
         }
 
@@ -851,9 +851,9 @@ public class CodeListMapper : BaseMapper
     {
         switch (type)
         {
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Debit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Incomes:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceDeTypeTyp.Item0;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Credit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Expenses:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceDeTypeTyp.Item1;
             default:
                 return Sollaren.S3Api.Data.ImportModels.Models.PredkontaceDeTypeTyp.Item0;
@@ -908,9 +908,9 @@ public class CodeListMapper : BaseMapper
         {
             case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartType.BalanceSheet:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhUctuType.Rozvaha;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartType.Costs:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartType.ProfitLoss:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhUctuType.Naklady;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartType.Revenues:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartType.Final:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhUctuType.Vynosy;
             case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartType.OffBalanceSheet:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhUctuType.Podrozvahove;
@@ -926,15 +926,15 @@ public class CodeListMapper : BaseMapper
         {
             switch (type.GetValueOrDefault())
             {
-                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Assets):
+                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Undefined):
                     return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetTypType.Majetkove;
-                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.OtherAssets):
+                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Active):
                     return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetTypType.OstatniMajetkove;
-                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Liabilities):
+                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Passive):
                     return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetTypType.Zavazkove;
-                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Equity):
+                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Expense):
                     return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetTypType.Kapitalove;
-                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Detailed):
+                case (Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountType.Revenue):
                     return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetTypType.Podrozvahove;
             }
         }
@@ -946,17 +946,17 @@ public class CodeListMapper : BaseMapper
     {
         switch (type)
         {
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.All:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.TrackBalance:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetPodTypType.Vse;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.Debit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.NotTrackBalance:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetPodTypType.ZustatekRomezi;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.InitialStatus:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.AffectsTax:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetPodTypType.PocatecniStav;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.Movements:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.NotAffectsTax:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetPodTypType.Obraty;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.Active:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.AccountDebits:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetPodTypType.Aktivni;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.Passive:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartAccountSubtype.AccountCredits:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaUcetPodTypType.Pasivni;
         }
 
@@ -968,19 +968,19 @@ public class CodeListMapper : BaseMapper
         Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhCinType value;
         switch (type)
         {
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.NoReduce:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.Undefined:
                 value = Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhCinType.NoReduce;
                 break;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.StockOnWay:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.Main:
                 value = Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhCinType.StockOnWay;
                 break;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.HedgeAccounting:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.Economic:
                 value = Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhCinType.Hedging;
             break;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.ExcludeProfitLoss:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.Administrative:
                 value = Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhCinType.ExcludeProfitLoss;
                 break;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.ReduceSettlements:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountChartOperationType.Other:
                 value = Sollaren.S3Api.Data.ImportModels.Models.UcOsnovaDruhCinType.ReduceSettlements;
                 break;
             default:
@@ -1010,9 +1010,9 @@ public class CodeListMapper : BaseMapper
     {
         switch (type)
         {
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Debit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Incomes:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcPohybTypeTyp.MD;
-            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Credit:
+            case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.AccountingMovementType.Expenses:
                 return Sollaren.S3Api.Data.ImportModels.Models.UcPohybTypeTyp.D;
         }
 
@@ -1073,10 +1073,10 @@ public class CodeListMapper : BaseMapper
         {
             switch (type.GetValueOrDefault())
             {
-                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.BankAccountCashBoxType.Bank:
-                    return Sollaren.S3Api.Data.ImportModels.Models.BankUcetPokladnaTypeUcPokl.Item0;
+                case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.BankAccountCashBoxType.BankAccount:
+                    return Sollaren.S3Api.Data.ImportModels.Models.BankUcetPokladnaTypeUcPokl.U;
                 case Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList.BankAccountCashBoxType.CashBox:
-                    return Sollaren.S3Api.Data.ImportModels.Models.BankUcetPokladnaTypeUcPokl.Item1;
+                    return Sollaren.S3Api.Data.ImportModels.Models.BankUcetPokladnaTypeUcPokl.P;
             }
         }
 

@@ -336,13 +336,13 @@ public class InvoicingMapper : BaseMapper
     private FakturaTypeDruh MapInvoiceType(InvoiceType? invoiceType) =>
         invoiceType switch
         {
-            InvoiceType.Standard => FakturaTypeDruh.Item0,
-            InvoiceType.Delivery => FakturaTypeDruh.Item3,
-            InvoiceType.Commodity => FakturaTypeDruh.Item4,
-            InvoiceType.Service => FakturaTypeDruh.Item5,
-            InvoiceType.Proforma => FakturaTypeDruh.Item1,
-            InvoiceType.Prepayment => FakturaTypeDruh.Item2,
-            _ => FakturaTypeDruh.Item0
+            InvoiceType.Normal => FakturaTypeDruh.N,
+            InvoiceType.TaxDocument => FakturaTypeDruh.L,
+            InvoiceType.OldAdvance => FakturaTypeDruh.F,
+            InvoiceType.OldProforma => FakturaTypeDruh.D,
+            InvoiceType.Proforma => FakturaTypeDruh.Z,
+            InvoiceType.Advance => FakturaTypeDruh.P,
+            _ => FakturaTypeDruh.N
         };
 
     /// <summary>
@@ -524,10 +524,10 @@ public class InvoicingMapper : BaseMapper
     private PolFakturyTypeCenaTyp? MapItemPriceType(PriceType? priceType) =>
         priceType switch
         {
-            PriceType.None => PolFakturyTypeCenaTyp.Item0,
-            PriceType.Fixed => PolFakturyTypeCenaTyp.Item1,
-            PriceType.Provisional => PolFakturyTypeCenaTyp.Item2,
-            PriceType.Net => PolFakturyTypeCenaTyp.Item3,
+            PriceType.WithoutVat => PolFakturyTypeCenaTyp.Item0,
+            PriceType.OnlyBase => PolFakturyTypeCenaTyp.Item1,
+            PriceType.WithVat => PolFakturyTypeCenaTyp.Item2,
+            PriceType.OnlyVat => PolFakturyTypeCenaTyp.Item3,
             _ => null
         };
 

@@ -82,7 +82,7 @@ namespace Sollaren.S3Api.Data.Import.Mappers
             // null when the fill step reports failure.
             return stockDocument.Type switch
             {
-                InStoreDocumentType.Receipt => MapCreateStockDocumentReceipt(stockDocument),
+                InStoreDocumentType.ReceivedSlip => MapCreateStockDocumentReceipt(stockDocument),
                 InStoreDocumentType.IssuedSlip => MapCreateStockDocumentIssuedSlip(stockDocument),
                 InStoreDocumentType.SaleSlip => MapCreateStockDocumentSaleSlip(stockDocument),
                 InStoreDocumentType.TransferNote => MapCreateStockDocumentTransferNote(stockDocument),
@@ -109,7 +109,7 @@ namespace Sollaren.S3Api.Data.Import.Mappers
             // one switch but not the other throws on that path only.
             return stockDocument.Type switch
             {
-                InStoreDocumentType.Receipt => MapDeleteStockDocumentReceipt(stockDocument),
+                InStoreDocumentType.ReceivedSlip => MapDeleteStockDocumentReceipt(stockDocument),
                 InStoreDocumentType.IssuedSlip => MapDeleteStockDocumentIssuedSlip(stockDocument),
                 InStoreDocumentType.SaleSlip => MapDeleteStockDocumentSaleSlip(stockDocument),
                 InStoreDocumentType.TransferNote => MapDeleteStockDocumentTransferNote(stockDocument),

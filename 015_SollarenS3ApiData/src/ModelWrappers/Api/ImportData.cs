@@ -52,7 +52,7 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     
     /// <summary>
     /// Codes are grouped by hundreds: 200–299 means warnings, 300–399 errors, and 400 and above
-    /// fatal. For example, 250 maps to WarningsOccurred and 1000 to FatalErrorOccurred. Codes 2–199
+    /// fatal. For example, 250 maps to Ok and 1000 to Error. Codes 2–199
     /// and negative values throw.
     /// </summary>
     private ImportState ParseState()
@@ -61,9 +61,9 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
         {
             0 => ImportState.Unprocessed,
             1 => ImportState.InProcess,
-            >= 200 and < 300 => ImportState.WarningsOccurred,
-            >= 300 and < 400 => ImportState.ErrorsOccurred,
-            >= 400 => ImportState.FatalErrorOccurred,
+            >= 200 and < 300 => ImportState.Ok,
+            >= 300 and < 400 => ImportState.Warning,
+            >= 400 => ImportState.Error,
             _ => throw new MapEnumValueException<ImportState>(OriginalEntity.State)
         };
     }
@@ -77,9 +77,9 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
         return OriginalEntity.StateImport switch
         {
             0 => ImportStateImport.Undefined,
-            >= 200 and < 300 => ImportStateImport.WarningsOccurred,
-            >= 300 and < 400 => ImportStateImport.ErrorsOccurred,
-            >= 400 => ImportStateImport.FatalErrorOccurred,
+            >= 200 and < 300 => ImportStateImport.Ok,
+            >= 300 and < 400 => ImportStateImport.Warning,
+            >= 400 => ImportStateImport.Error,
             _ => throw new MapEnumValueException<ImportStateImport>(OriginalEntity.StateImport)
         };
     }
@@ -92,9 +92,9 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
         return OriginalEntity.StateS3Api switch
         {
             0 => ImportStateS3Api.Undefined,
-            >= 200 and < 300 => ImportStateS3Api.WarningsOccurred,
-            >= 300 and < 400 => ImportStateS3Api.ErrorsOccurred,
-            >= 400 => ImportStateS3Api.FatalErrorOccurred,
+            >= 200 and < 300 => ImportStateS3Api.Ok,
+            >= 300 and < 400 => ImportStateS3Api.Warning,
+            >= 400 => ImportStateS3Api.Error,
             _ => throw new MapEnumValueException<ImportStateS3Api>(OriginalEntity.StateS3Api)
         };
     }

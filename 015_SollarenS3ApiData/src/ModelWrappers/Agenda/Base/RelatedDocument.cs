@@ -55,19 +55,19 @@ public class RelatedDocument : IdentityWrapper<Models.Agenda.Base.RelatedDocumen
     {
         return OriginalEntity.RelType switch
         {
-            "CP" => RelatedDocumentRelType.CP,
-            "DB" => RelatedDocumentRelType.DB,
-            "DD" => RelatedDocumentRelType.DD,
-            "DO" => RelatedDocumentRelType.DO,
-            "IB" => RelatedDocumentRelType.IB,
-            "KJ" => RelatedDocumentRelType.KJ,
-            "PZ" => RelatedDocumentRelType.PZ,
-            "RC" => RelatedDocumentRelType.RC,
-            "SR" => RelatedDocumentRelType.SR,
-            "UD" => RelatedDocumentRelType.UD,
-            "UZ" => RelatedDocumentRelType.UZ,
-            "ZA" => RelatedDocumentRelType.ZA,
-            "ZP" => RelatedDocumentRelType.ZP,
+            "CP" => RelatedDocumentRelType.TravelOrder,
+            "DB" => RelatedDocumentRelType.CreditNote,
+            "DD" => RelatedDocumentRelType.TaxDocument,
+            "DO" => RelatedDocumentRelType.ReceivingDocument,
+            "IB" => RelatedDocumentRelType.InBox,
+            "KJ" => RelatedDocumentRelType.LogBook,
+            "PZ" => RelatedDocumentRelType.EmailPostClient,
+            "RC" => RelatedDocumentRelType.ReverseChange,
+            "SR" => RelatedDocumentRelType.Service,
+            "UD" => RelatedDocumentRelType.VatInvoice,
+            "UZ" => RelatedDocumentRelType.StockClose,
+            "ZA" => RelatedDocumentRelType.Restraining,
+            "ZP" => RelatedDocumentRelType.SaleSlip,
             _ => throw new MapEnumValueException<RelatedDocumentRelType>(OriginalEntity.RelType)
         };
     }
@@ -82,62 +82,62 @@ public class RelatedDocument : IdentityWrapper<Models.Agenda.Base.RelatedDocumen
         // is looked at.
         return RelType switch
         {
-            RelatedDocumentRelType.CP => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.TravelOrder => OriginalEntity.SubRelType switch
             {
-                "PK" => RelatedDocumentSubRelType.CPPK,
-                "BK" => RelatedDocumentSubRelType.CPBK,
-                "ZV" => RelatedDocumentSubRelType.CPZV,
+                "PK" => RelatedDocumentSubRelType.TravelCashVoucherIssued,
+                "BK" => RelatedDocumentSubRelType.TravelPaymentOrder,
+                "ZV" => RelatedDocumentSubRelType.TravelLiability,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
-            RelatedDocumentRelType.DO => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.ReceivingDocument => OriginalEntity.SubRelType switch
             {
-                "VA" => RelatedDocumentSubRelType.DOVA,
-                "VP" => RelatedDocumentSubRelType.DOVP,
-                "N"  => RelatedDocumentSubRelType.DON,
+                "VA" => RelatedDocumentSubRelType.ReceivingDocActiveLink,
+                "VP" => RelatedDocumentSubRelType.ReceivingDocPassiveLink,
+                "N"  => RelatedDocumentSubRelType.ReceivingDocOutstanding,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
-            RelatedDocumentRelType.KJ => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.LogBook => OriginalEntity.SubRelType switch
             {
-                "FV" => RelatedDocumentSubRelType.IBFV,
-                "FP" => RelatedDocumentSubRelType.IBFP,
-                "DV" => RelatedDocumentSubRelType.IBDV,
-                "DP" => RelatedDocumentSubRelType.IBDP,
+                "FV" => RelatedDocumentSubRelType.LogBookIssuedInvoice,
+                "FP" => RelatedDocumentSubRelType.LogBookReceivedInvoice,
+                "DV" => RelatedDocumentSubRelType.LogBookIssuedDeliveryNote,
+                "DP" => RelatedDocumentSubRelType.LogBookReceivedDeliveryNote,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
-            RelatedDocumentRelType.RC => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.ReverseChange => OriginalEntity.SubRelType switch
             {
-                "0" => RelatedDocumentSubRelType.KJ0,
-                "1" => RelatedDocumentSubRelType.KJ1,
-                "2" => RelatedDocumentSubRelType.KJ2,
-                "3" => RelatedDocumentSubRelType.KJ3,
+                "0" => RelatedDocumentSubRelType.RCWithoutTaxDeduction,
+                "1" => RelatedDocumentSubRelType.RCWithTaxDeduction,
+                "2" => RelatedDocumentSubRelType.RCDeclaration,
+                "3" => RelatedDocumentSubRelType.RCDeduction,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
-            RelatedDocumentRelType.SR => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.Service => OriginalEntity.SubRelType switch
             {
-                "OP" => RelatedDocumentSubRelType.PZOP,
-                "S0" => RelatedDocumentSubRelType.PZS0,
-                "S1" => RelatedDocumentSubRelType.PZS1,
-                "S2" => RelatedDocumentSubRelType.PZS2,
-                "U0" => RelatedDocumentSubRelType.PZU0,
-                "U1" => RelatedDocumentSubRelType.PZU1,
-                "U2" => RelatedDocumentSubRelType.PZU2,
-                "U3" => RelatedDocumentSubRelType.PZU3,
+                "OP" => RelatedDocumentSubRelType.ServiceRepairDocument,
+                "S0" => RelatedDocumentSubRelType.ServiceSalePurchase,
+                "S1" => RelatedDocumentSubRelType.ServiceGoodsExchange,
+                "S2" => RelatedDocumentSubRelType.ServiceIssuedMaterial,
+                "U0" => RelatedDocumentSubRelType.ServiceCashDeposit,
+                "U1" => RelatedDocumentSubRelType.ServiceCreditNoteIssued,
+                "U2" => RelatedDocumentSubRelType.ServiceIssuedInvoice,
+                "U3" => RelatedDocumentSubRelType.ServiceCashVoucher,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
-            RelatedDocumentRelType.UZ => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.StockClose => OriginalEntity.SubRelType switch
             {
-                "SD" => RelatedDocumentSubRelType.SRSD,
-                "VP" => RelatedDocumentSubRelType.SRVP,
+                "SD" => RelatedDocumentSubRelType.StockCloseClosingDocument,
+                "VP" => RelatedDocumentSubRelType.StockCloseReceivedIssuedSlip,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
-            RelatedDocumentRelType.ZP => OriginalEntity.SubRelType switch
+            RelatedDocumentRelType.SaleSlip => OriginalEntity.SubRelType switch
             {
-                "PO" => RelatedDocumentSubRelType.ZPPO,
-                "PC" => RelatedDocumentSubRelType.ZPPC,
-                "PV" => RelatedDocumentSubRelType.ZPPV,
-                "PP" => RelatedDocumentSubRelType.ZPPP,
-                "PZ" => RelatedDocumentSubRelType.ZPPZ,
-                "PB" => RelatedDocumentSubRelType.ZPPB,
+                "PO" => RelatedDocumentSubRelType.SaleSlipPaymentDebit,
+                "PC" => RelatedDocumentSubRelType.SaleSlipValue,
+                "PV" => RelatedDocumentSubRelType.SaleSlipReturnValue,
+                "PP" => RelatedDocumentSubRelType.SaleSlipReceivable,
+                "PZ" => RelatedDocumentSubRelType.SaleSlipLiability,
+                "PB" => RelatedDocumentSubRelType.SaleSlipUsedGoods,
                 _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType + "_" + OriginalEntity.SubRelType)
             },
             _ => throw new MapEnumValueException<RelatedDocumentSubRelType>(OriginalEntity.RelType)

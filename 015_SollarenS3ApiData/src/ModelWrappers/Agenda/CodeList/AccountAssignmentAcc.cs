@@ -57,16 +57,16 @@ public class AccountAssignmentAcc : Wrapper<M.AccountAssignmentAcc>, IAccountAss
     /// </summary>
     private AccountAssignmentAccType ParseType() => OriginalEntity.Type switch
     {
-        "NN" => AccountAssignmentAccType.NonSignificant,
-        "VF" => AccountAssignmentAccType.SalesInvoice,
-        "PF" => AccountAssignmentAccType.PurchaseInvoice,
-        "PP" => AccountAssignmentAccType.PaymentRequest,
-        "VP" => AccountAssignmentAccType.ReceiptFromSale,
-        "PU" => AccountAssignmentAccType.PaymentFromAdvancesReceived,
-        "VU" => AccountAssignmentAccType.ReceiptOfBidsReceived,
-        "ZA" => AccountAssignmentAccType.PrimaryFilling,
-        "PO" => AccountAssignmentAccType.OtherExpenses,
-        "ID" => AccountAssignmentAccType.OtherIncome,
+        "NN" => AccountAssignmentAccType.Undefined,
+        "VF" => AccountAssignmentAccType.InvoicesIssued,
+        "PF" => AccountAssignmentAccType.InvoicesReceived,
+        "PP" => AccountAssignmentAccType.CashVoucherReceived,
+        "VP" => AccountAssignmentAccType.CashVoucherIssued,
+        "PU" => AccountAssignmentAccType.BankStatementReceived,
+        "VU" => AccountAssignmentAccType.BankStatementIssued,
+        "ZA" => AccountAssignmentAccType.Liability,
+        "PO" => AccountAssignmentAccType.Receivable,
+        "ID" => AccountAssignmentAccType.InternalDocument,
         _ => throw new MapEnumValueException<AccountAssignmentAccType>(OriginalEntity.Type)
     };
 }

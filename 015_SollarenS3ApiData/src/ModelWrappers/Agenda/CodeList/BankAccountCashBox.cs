@@ -80,7 +80,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList
         {
             return OriginalEntity.Type switch
             {
-                "U" => BankAccountCashBoxType.Cash,
+                "U" => BankAccountCashBoxType.CashBox,
                 "P" => BankAccountCashBoxType.BankAccount,
                 _ => throw new MapEnumValueException<BankAccountCashBoxType>(OriginalEntity.Type)
             };

@@ -50,21 +50,21 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList
             {
                 // Keep zero mapped here. Rows holding the default value depend on it not throwing.
                 case 0:
-                    return DefinitionXMLTransferSystemDefinition.SS_FILE__UDAJE_SKUPINY;                
+                    return DefinitionXMLTransferSystemDefinition.Standard;                
                 case 1:
-                    return DefinitionXMLTransferSystemDefinition.TCS;
+                    return DefinitionXMLTransferSystemDefinition.Eshop;
                 case 2:
-                    return DefinitionXMLTransferSystemDefinition.SPL;
+                    return DefinitionXMLTransferSystemDefinition.HeadOffice;
                 case 3:
-                    return DefinitionXMLTransferSystemDefinition.Mzdoveprizpusobilosti;
+                    return DefinitionXMLTransferSystemDefinition.Client;
                 case 4:
-                    return DefinitionXMLTransferSystemDefinition.HK;
+                    return DefinitionXMLTransferSystemDefinition.Idoklad;
                 case 5:
-                    return DefinitionXMLTransferSystemDefinition.NX;
+                    return DefinitionXMLTransferSystemDefinition.Attendance;
                 case 6:
-                    return DefinitionXMLTransferSystemDefinition.Excel;
+                    return DefinitionXMLTransferSystemDefinition.XmlDocument;
                 case 7:
-                    return DefinitionXMLTransferSystemDefinition.Pohoda;
+                    return DefinitionXMLTransferSystemDefinition.CashSystem;
                 default:
                     throw new MapEnumValueException<DefinitionXMLTransferSystemDefinition>(OriginalEntity.SystemDefinition);
             }

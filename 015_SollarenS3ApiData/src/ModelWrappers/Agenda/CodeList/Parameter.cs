@@ -54,9 +54,9 @@ public class Parameter : IdentityWrapper<Models.Agenda.CodeList.Parameter>, IPar
     {
         return OriginalEntity.Type switch
         {
-            "N" => ParameterType.NumberDataType,
-            "V" => ParameterType.Values,
-            "T" => ParameterType.TextDataType,
+            "N" => ParameterType.Numerical,
+            "V" => ParameterType.Enumerative,
+            "T" => ParameterType.Textual,
             _ => throw new MapEnumValueException<ParameterType>(OriginalEntity.Type)
         };
     }

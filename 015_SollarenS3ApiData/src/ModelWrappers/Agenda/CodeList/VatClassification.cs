@@ -26,8 +26,8 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeL
     public VatClassificationType Type => OriginalEntity.Type.ParseVatClassificationType();
     public VatClassificationVatReturnRow VatReturnRow => OriginalEntity.VatReturnRow.ParseVatClassificationVatReturnRow();
     /// <summary>
-    /// Ico classifications expose a code only when they have no return row and their code is None
-    /// or Services; any other Ico combination yields null. For every other type the parsed code is
+    /// Issued classifications expose a code only when they have no return row and their code is none
+    /// or Services; any other Issued combination yields null. For every other type the parsed code is
     /// returned unchanged.
     /// </summary>
     public VatClassificationFulfillmentCode? FulfillmentCode
@@ -38,8 +38,8 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeL
             // result would be discarded.
             var result = OriginalEntity.FullfilmentCode.ParseVatClassificationFulfillmentCode();
 
-            return Type != VatClassificationType.Ico || (VatReturnRow == VatClassificationVatReturnRow.None &&
-                (result == VatClassificationFulfillmentCode.None || result == VatClassificationFulfillmentCode.Services)) ?
+            return Type != VatClassificationType.Issued || (VatReturnRow == VatClassificationVatReturnRow.WithoutVat &&
+                (result == null || result == VatClassificationFulfillmentCode.Services)) ?
                 result : null;
         }
     }
@@ -83,9 +83,9 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeL
 
     private VatClassificationAssetsInfluence? ParseAssetsInfluence() => OriginalEntity.AssetsInfluence switch
     {
-        "B" => VatClassificationAssetsInfluence.B,
-        "I" => VatClassificationAssetsInfluence.I,
-        "P" => VatClassificationAssetsInfluence.P,
+        "B" => VatClassificationAssetsInfluence.WithoutInfluence,
+        "I" => VatClassificationAssetsInfluence.ActivationImmediately,
+        "P" => VatClassificationAssetsInfluence.ActivationLater,
         _ => null
     };
 

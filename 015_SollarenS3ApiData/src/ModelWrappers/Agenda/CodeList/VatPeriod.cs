@@ -88,13 +88,13 @@ public class VatPeriod : IdentityWrapper<Models.Agenda.CodeList.VatPeriod>, IVat
     {
         return value switch
         {
-            (int)VatPeriodVatRateCharacter.Unknown => VatPeriodVatRateCharacter.Unknown,
-            (int)VatPeriodVatRateCharacter.ZeroRateSameState => VatPeriodVatRateCharacter.ZeroRateSameState,
-            (int)VatPeriodVatRateCharacter.FirstLowerRate => VatPeriodVatRateCharacter.FirstLowerRate,
-            (int)VatPeriodVatRateCharacter.SecondLowerRate => VatPeriodVatRateCharacter.SecondLowerRate,
-            (int)VatPeriodVatRateCharacter.RateFor3Level => VatPeriodVatRateCharacter.RateFor3Level,
-            (int)VatPeriodVatRateCharacter.RateFor4Level => VatPeriodVatRateCharacter.RateFor4Level,
-            (int)VatPeriodVatRateCharacter.RateFor5Level => VatPeriodVatRateCharacter.RateFor5Level,
+            (int)VatPeriodVatRateCharacter.Unused => VatPeriodVatRateCharacter.Unused,
+            (int)VatPeriodVatRateCharacter.Reduced => VatPeriodVatRateCharacter.Reduced,
+            (int)VatPeriodVatRateCharacter.Basic => VatPeriodVatRateCharacter.Basic,
+            (int)VatPeriodVatRateCharacter.Level3 => VatPeriodVatRateCharacter.Level3,
+            (int)VatPeriodVatRateCharacter.Level4 => VatPeriodVatRateCharacter.Level4,
+            (int)VatPeriodVatRateCharacter.Level5 => VatPeriodVatRateCharacter.Level5,
+            (int)VatPeriodVatRateCharacter.Level6 => VatPeriodVatRateCharacter.Level6,
             _ => throw new MapEnumValueException<VatPeriodVatRateCharacter>(value)
         };
     }
@@ -103,9 +103,9 @@ public class VatPeriod : IdentityWrapper<Models.Agenda.CodeList.VatPeriod>, IVat
     {
         return value switch
         {
-            (int)VatPeriodVatLevel.Unknown => VatPeriodVatLevel.Unknown,
-            (int)VatPeriodVatLevel.Current => VatPeriodVatLevel.Current,
-            (int)VatPeriodVatLevel.Last => VatPeriodVatLevel.Last,
+            (int)VatPeriodVatLevel.Undefined => VatPeriodVatLevel.Undefined,
+            (int)VatPeriodVatLevel.Reduced => VatPeriodVatLevel.Reduced,
+            (int)VatPeriodVatLevel.Basic => VatPeriodVatLevel.Basic,
             _ => throw new MapEnumValueException<VatPeriodVatLevel>(value)
         };
     }
@@ -118,9 +118,9 @@ public class VatPeriod : IdentityWrapper<Models.Agenda.CodeList.VatPeriod>, IVat
     {
         return OriginalEntity.VatCalculationMethod switch
         {
-            (int)VatPeriodVatCalculationMethod.Unknown => VatPeriodVatCalculationMethod.Unknown,
-            (int)VatPeriodVatCalculationMethod.VatPayer => VatPeriodVatCalculationMethod.VatPayer,
-            (int)VatPeriodVatCalculationMethod.NonVatPayer => VatPeriodVatCalculationMethod.NonVatPayer,
+            (int)VatPeriodVatCalculationMethod.Standardly => VatPeriodVatCalculationMethod.Standardly,
+            (int)VatPeriodVatCalculationMethod.Mathematically => VatPeriodVatCalculationMethod.Mathematically,
+            (int)VatPeriodVatCalculationMethod.Coeficient => VatPeriodVatCalculationMethod.Coeficient,
             _ => throw new MapEnumValueException<VatPeriodVatCalculationMethod>(OriginalEntity.VatCalculationMethod)
         };
     }

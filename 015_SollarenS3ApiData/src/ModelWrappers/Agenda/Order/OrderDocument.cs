@@ -146,7 +146,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Order
         /// back null.
         /// </summary>
         private bool IsService => Type == OrderDocumentType.Service;
-        private bool IsServiceOrRepairType => IsService || Type == OrderDocumentType.OrderRepair;
+        private bool IsServiceOrRepairType => IsService || Type == OrderDocumentType.Repair;
 
         /// <summary>
         /// The constructor is private; instances come only through Create, which returns the

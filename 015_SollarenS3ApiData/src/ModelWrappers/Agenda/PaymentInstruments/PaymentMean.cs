@@ -60,9 +60,9 @@ public class PaymentMean : Wrapper<mod::PaymentMean>, IPaymentMean
     {
         return OriginalEntity.DocumentType switch
         {
-            "S" => PaymentMeanDocumentType.BankStatement,
-            "P" => PaymentMeanDocumentType.Payment,
-            "FV" => PaymentMeanDocumentType.Invoice,
+            "S" => PaymentMeanDocumentType.InStoreDocument,
+            "P" => PaymentMeanDocumentType.CashRegisterDocument,
+            "FV" => PaymentMeanDocumentType.IssuedInvoice,
             _ => throw new MapEnumValueException<PaymentMeanDocumentType>(OriginalEntity.DocumentType)
         };
     }

@@ -207,13 +207,13 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
         {
             return OriginalEntity.Type switch
             {
-                "S" => InStoreDocumentType.Inventory,
-                "V" => InStoreDocumentType.Cashier,
-                "P" => InStoreDocumentType.Transfer,
-                "R" => InStoreDocumentType.Ordinary,
-                "Z" => InStoreDocumentType.Added,
-                "A" => InStoreDocumentType.Advance,
-                "D" => InStoreDocumentType.DebtSettlement,
+                "S" => InStoreDocumentType.ReceivedSlip,
+                "V" => InStoreDocumentType.IssuedSlip,
+                "P" => InStoreDocumentType.SaleSlip,
+                "R" => InStoreDocumentType.TransferNote,
+                "Z" => InStoreDocumentType.ProductionNote,
+                "A" => InStoreDocumentType.ReceivedDeliveryNote,
+                "D" => InStoreDocumentType.IssuedDeliveryNote,
                 _ => throw new MapEnumValueException<InStoreDocumentType>(OriginalEntity.Type),
             };
         }
@@ -242,7 +242,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
         {
             return OriginalEntity.FiscalDeadline switch
             {
-                -1 => InStoreDocumentFiscalDeadline.YearEnd,
+                -1 => InStoreDocumentFiscalDeadline.Included,
                 0 => InStoreDocumentFiscalDeadline.NotIncluded,
                 _ => throw new MapEnumValueException<InStoreDocumentFiscalDeadline>(OriginalEntity.FiscalDeadline),
             };

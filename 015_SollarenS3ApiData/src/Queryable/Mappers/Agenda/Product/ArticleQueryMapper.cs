@@ -38,11 +38,11 @@ public class ArticleQueryMapper : QueryMapper<IArticle>
 		ArticleItemType articleItemType = (ArticleItemType)itemTypeValue.Value;
 		(bool, bool, bool) flags = ((articleItemType) switch
 		{
-			ArticleItemType.Certificate => (false, true, false), 
+			ArticleItemType.SimpleCard => (false, true, false), 
 			ArticleItemType.Service => (false, false, false), 
-			ArticleItemType.SetMaterialWithMaterial => (true, false, false), 
-			ArticleItemType.SetPossibilities => (true, false, true), 
-			ArticleItemType.SetMaterialWithFinalProduct => (true, true, true), 
+			ArticleItemType.Set => (true, false, false), 
+			ArticleItemType.Complete => (true, false, true), 
+			ArticleItemType.Product => (true, true, true), 
 			_ => throw new Exception("Cannot map ArticleItemType where condition"), 
 		});
 		// The tuple order is Set, StockRecord, StockPriceSet; for example SetPossibilities gives
