@@ -5,6 +5,7 @@ using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
 
 using Sollaren.S3Api.Data.Validators;
 using FluentValidation;
+using IValidatorFactory = Sollaren.S3Api.Data.Interfaces.IValidatorFactory;
 
 namespace Sollaren.S3Api.Data.Modifiers;
 

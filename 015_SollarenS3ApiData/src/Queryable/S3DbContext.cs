@@ -25,6 +25,7 @@ using Sollaren.S3Api.Data.Queryable.DbSet;
 using Sollaren.S3Api.Data.Queryable.ExpressionPrediction.Interfaces;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
 using Sollaren.S3Api.Data.Wrappers;
+using IEshop = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList.IEshop;
 
 namespace Sollaren.S3Api.Data.Queryable
 {

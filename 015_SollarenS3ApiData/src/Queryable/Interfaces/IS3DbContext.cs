@@ -18,6 +18,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Api;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Inventory;
+using IEshop = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList.IEshop;
 
 namespace Sollaren.S3Api.Data.Queryable.Interfaces
 {

@@ -245,15 +245,15 @@ public class Warehouse : IdentityWrapper<Models.Agenda.Inventory.Warehouse>, IWa
         switch (OriginalEntity.ChoiceSalePrice)
         {
             case "R":
-                return ChoiceSalePrice.AverageRetailPriceIncludingVAT;
+                return ChoiceSalePrice.FirstPrice;
             case "O":
-                return ChoiceSalePrice.AveragePriceIncludingVAT;
+                return ChoiceSalePrice.LastPrice;
             case "N":
-                return ChoiceSalePrice.AverageRetailPriceExcludingVAT;
+                return ChoiceSalePrice.LowestPrice;
             case "V":
-                return ChoiceSalePrice.AveragePriceExceptVAT;
+                return ChoiceSalePrice.HighestPrice;
             case "S":
-                return ChoiceSalePrice.LastSupplyPrice;
+                return ChoiceSalePrice.User;
             default:
                 throw new MapEnumValueException<ChoiceSalePrice>(OriginalEntity.ChoiceSalePrice);
         }
@@ -268,19 +268,19 @@ public class Warehouse : IdentityWrapper<Models.Agenda.Inventory.Warehouse>, IWa
         switch (OriginalEntity.ChoiceSupply)
         {
             case "S":
-                return ChoiceSupply.LastSupplyPrice;
+                return ChoiceSupply.EarliestDateOfPurchase;
             case "N":
-                return ChoiceSupply.StandardReceiptPrice;
+                return ChoiceSupply.MostRecentDateOfPurchase;
             case "E":
-                return ChoiceSupply.StandardReceiptPriceIncludingVAT;
+                return ChoiceSupply.EarlistDateOfExpiration;
             case "D":
-                return ChoiceSupply.StandardReceiptPriceExcludingVAT;
+                return ChoiceSupply.HighestStockPrice;
             case "L":
-                return ChoiceSupply.AverageMaterialPriceIncludingVAT;
+                return ChoiceSupply.LowestStockPrice;
             case "H":
-                return ChoiceSupply.AverageMaterialPriceExceptVAT;
+                return ChoiceSupply.HighestRemainingAmount;
             case "M":
-                return ChoiceSupply.AverageMaterialPrice;
+                return ChoiceSupply.LowestRemainingAmount;
             default:
                 throw new MapEnumValueException<ChoiceSupply>(OriginalEntity.ChoiceSupply);
         }
@@ -295,9 +295,9 @@ public class Warehouse : IdentityWrapper<Models.Agenda.Inventory.Warehouse>, IWa
         switch (OriginalEntity.ValuationMethod)
         {
             case "V":
-                return ValuationMethod.Weighted;
+                return ValuationMethod.Arithmetic;
             case "F":
-                return ValuationMethod.FIFO;
+                return ValuationMethod.Fifo;
             default:
                 throw new MapEnumValueException<ValuationMethod>(OriginalEntity.ValuationMethod);
         }
@@ -311,11 +311,11 @@ public class Warehouse : IdentityWrapper<Models.Agenda.Inventory.Warehouse>, IWa
         switch (OriginalEntity.Recalculation)
         {
             case "N":
-                return Recalculation.NoCalculation;
+                return Recalculation.NoAction;
             case "P":
-                return Recalculation.CalculateAverageClosingPrice;
+                return Recalculation.Ratio;
             case "S":
-                return Recalculation.KeepPrice;
+                return Recalculation.DefaultPrice;
             default:
                 throw new MapEnumValueException<Recalculation>(OriginalEntity.Recalculation);
         }
@@ -327,7 +327,7 @@ public class Warehouse : IdentityWrapper<Models.Agenda.Inventory.Warehouse>, IWa
     /// </summary>
     private WarehouseType ParseWarehouseType()
     {
-        return OriginalEntity.WarehouseType ? WarehouseType.SalesWarehouse : WarehouseType.PhysicalWarehouse;
+        return OriginalEntity.WarehouseType ? WarehouseType.Price : WarehouseType.Normal;
     }
 
     #endregion

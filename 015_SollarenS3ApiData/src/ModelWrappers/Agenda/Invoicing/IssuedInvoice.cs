@@ -10,6 +10,8 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using EntityModel = Sollaren.S3Api.Data.Models.Agenda.Invoicing.IssuedInvoice;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IPartnerAddress;
+using IEshop = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IEshop;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing
 {

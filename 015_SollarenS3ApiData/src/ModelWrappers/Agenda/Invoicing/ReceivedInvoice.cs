@@ -10,6 +10,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Models.Agenda.Invoicing;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IPartnerAddress;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing;
 

@@ -12,6 +12,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.Order.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.ModelWrappers.Bases.Exceptions;
 using Sollaren.S3Api.Data.Models.Agenda.Order;
+using IEshop = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Order.Parts.IEshop;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Order
 {

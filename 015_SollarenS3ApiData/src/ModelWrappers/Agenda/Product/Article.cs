@@ -12,6 +12,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.Pricing;
 using Sollaren.S3Api.Data.ModelWrappers.Main.CodeList;
 using ArticleEntity = Sollaren.S3Api.Data.Models.Agenda.Product.Article;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
+using IParameter = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Product.IParameter;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Product;
 
@@ -177,23 +178,23 @@ public class Article : IdentityWrapper<ArticleEntity>, IArticle
         // Goods is the only kind that keeps a stock record without being a set.
         if (!set && stockRecord && !stockPriceSet)
         {
-            return ArticleItemType.Goods;
+            return ArticleItemType.SimpleCard;
         }
         else if (!set && !stockRecord && !stockPriceSet)
         {
-            return ArticleItemType.Labour;
+            return ArticleItemType.Service;
         }
         else if (set && !stockRecord && !stockPriceSet)
         {
-            return ArticleItemType.PriceSets;
+            return ArticleItemType.Set;
         }
         else if (set && !stockRecord && stockPriceSet)
         {
-            return ArticleItemType.StockPriceSets;
+            return ArticleItemType.Complete;
         }
         else if (set && stockRecord && stockPriceSet)
         {
-            return ArticleItemType.StockSets;
+            return ArticleItemType.Product;
         }
         else
         {

@@ -8,6 +8,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Models.Agenda.Stock;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
+using IDefinitionSalePrice = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts.IDefinitionSalePrice;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock
 {

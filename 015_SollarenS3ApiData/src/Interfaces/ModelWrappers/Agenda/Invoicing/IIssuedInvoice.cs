@@ -8,6 +8,8 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Models.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Invoicing;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IPartnerAddress;
+using IEshop = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IEshop;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing;
 

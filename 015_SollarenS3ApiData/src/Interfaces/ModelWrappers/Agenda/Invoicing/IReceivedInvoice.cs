@@ -8,6 +8,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using Sollaren.S3Api.Data.Models.Agenda.Invoicing;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Invoicing;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IPartnerAddress;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing;
 

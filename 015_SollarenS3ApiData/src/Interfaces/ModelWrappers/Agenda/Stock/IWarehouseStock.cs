@@ -13,6 +13,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Bases.UserFields;
 using Sollaren.S3Api.Data.Models.Agenda.Stock;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Stock;
+using IDefinitionSalePrice = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts.IDefinitionSalePrice;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 

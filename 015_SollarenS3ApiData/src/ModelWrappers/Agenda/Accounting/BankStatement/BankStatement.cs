@@ -12,6 +12,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.BankStatement.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using Sollaren.S3Api.Data.Models.Agenda.Accounting.BankStatement;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement.Parts.IPartnerAddress;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.BankStatement;
 

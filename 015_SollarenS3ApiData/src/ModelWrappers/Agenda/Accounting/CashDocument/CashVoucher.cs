@@ -11,6 +11,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.CashDocument.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument.Parts.IPartnerAddress;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.CashDocument;
 

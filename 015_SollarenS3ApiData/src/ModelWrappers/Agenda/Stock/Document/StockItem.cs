@@ -122,14 +122,14 @@ public class StockItem : IdentityWrapper<StockItemEntity>, IStockItem
     {
         return OriginalEntity.StockItemType switch
         {
-            "S" => StockItemType.Material,
-            "K" => StockItemType.Kit,
+            "S" => StockItemType.Set,
+            "K" => StockItemType.Complete,
             "V" => StockItemType.Service,
-            "J" => StockItemType.Labour,
-            "D" => StockItemType.Text,
-            "L" => StockItemType.Requisites,
-            "Y" => StockItemType.IntangibleAssets,
-            "C" => StockItemType.ConsolidatedItem,
+            "J" => StockItemType.WithSerialNumber,
+            "D" => StockItemType.SimplyIncome,
+            "L" => StockItemType.SimplyExpense,
+            "Y" => StockItemType.IncomeWithoutSerialNumber,
+            "C" => StockItemType.IncomeWithSerialNumber,
             _ => throw new MapEnumValueException<StockItemType>(OriginalEntity.StockItemType)
         };
     }

@@ -4,6 +4,7 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 using System.Collections.Generic;
+using IDefinitionSalePrice = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts.IDefinitionSalePrice;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Parts;
 

@@ -15,6 +15,7 @@ using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.Queryable.Mappers.Agenda.Invoicing;
 using System;
 using System.Collections.Generic;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement.Parts.IPartnerAddress;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement
 {

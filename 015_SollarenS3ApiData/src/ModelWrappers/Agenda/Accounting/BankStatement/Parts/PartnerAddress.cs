@@ -2,6 +2,8 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStateme
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement.Parts.IPartnerAddress;
+using IBankAccount = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankStatement.IBankAccount;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.BankStatement.Parts;
 

@@ -1,6 +1,7 @@
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument.Parts;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Base;
+using IPartnerAddress = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument.Parts.IPartnerAddress;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.CashDocument.Parts;
 
