@@ -36,7 +36,7 @@ namespace Sollaren.S3Api.Data.Modifiers
         /// Delete takes the shortcut and an optional year directly rather than a transfer
         /// definition.
         /// </summary>
-        protected Task<IImportPromise> DeleteAsync<T>(T entity, string definitionXMLTransferShortCut, int? year)
+        protected Task<IImportPromise> DeleteAsync<T>(T entity, string definitionXMLTransferShortCut, int? year = null)
         {
             return _xmlImportResolver.DeleteAsync(entity, definitionXMLTransferShortCut, year);
         }

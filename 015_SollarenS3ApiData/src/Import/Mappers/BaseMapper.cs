@@ -1030,7 +1030,7 @@ public class BaseMapper
         };
 
         if (currency.ExchangeRateAmount.HasValue)
-            result.Mnozstvi = currency.ExchangeRateAmount.Value;
+            result.Mnozstvi = (long)currency.ExchangeRateAmount.Value;
 
         return result;
     }

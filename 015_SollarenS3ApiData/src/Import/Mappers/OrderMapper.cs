@@ -320,9 +320,9 @@ public class OrderMapper : BaseMapper
         {
             result.StatMoss = receivedOrder.OssCountry?.Code;
             result.Eshop = MapEshop(receivedOrder.Eshop);
-            // A missing Insured value is written as false but marked unspecified, so the element
-            // is left out rather than sent as an explicit false.
-            result.Pojisteno = receivedOrder.Insured ?? false;
+            // A missing Insured value is written as zero but marked unspecified, so the element
+            // is left out rather than sent as an explicit zero.
+            result.Pojisteno = receivedOrder.Insured ?? default;
             result.PojistenoSpecified = receivedOrder.Insured.HasValue;
             result.Prepravce = MapShipping(receivedOrder.Shipping);
             result.TypZasilky = MapShippingType(receivedOrder.ShippingType);
@@ -485,8 +485,8 @@ public class OrderMapper : BaseMapper
         result.StOdeslUrc = orderDocument.DestinationDispatchCountry?.Code;
 
         // Unlike the neighbouring flags, IstatKodOd has no Specified companion. A null input is
-        // therefore always written as an explicit false.
-        result.IstatKodOd = orderDocument.WithoutVatIdentificationNumber ?? false;
+        // therefore always written as an explicit zero.
+        result.IstatKodOd = orderDocument.WithoutVatIdentificationNumber ?? default;
         result.IstatDic = orderDocument.DifferentVatIdentificationNumber;
         // Despite the method name, only the currency reference is placed inside Valuty here. A
         // null currency leaves the whole Valuty element out.

@@ -16,7 +16,7 @@ namespace Sollaren.S3Api.Data.Queryable.Mappers;
 /// custom where and sort mappings for property paths that do not map straight to a column; other
 /// paths go directly to the column of the same name.
 /// </summary>
-public class QueryMapper<TEntityWrapper> : IS3QueryMapper<TEntityWrapper>
+public class QueryMapper<TEntityWrapper> : IS3QueryMapper
     where TEntityWrapper : IWrapper
 {
     private readonly string _tableName;
@@ -193,7 +193,7 @@ public class QueryMapper<TEntityWrapper> : IS3QueryMapper<TEntityWrapper>
         whatList.AddRange(predictions.What.SelectMany(b => CreateWhat(b.Field)));
         // Sort entries keep the order of the predictions, so the first prediction is the primary
         // sort key.
-        sortList.AddRange(predictions.Sort.SelectMany(b => CreateSort(b.Field, b.Order == OrderByPredictionKind.Ascending ? MonS3APIDataSortType.stAscending : MonS3APIDataSortType.stDescending)));
+        sortList.AddRange(predictions.Sort.SelectMany(b => CreateSort(b.Field, b.Order == SortPredictionOrder.Ascending ? MonS3APIDataSortType.stAscending : MonS3APIDataSortType.stDescending)));
 
         // Brackets and AND or OR operators are passed through in order. The API receives the same
         // infix sequence, so prediction order must already be valid.

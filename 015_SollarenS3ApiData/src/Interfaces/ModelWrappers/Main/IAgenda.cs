@@ -8,9 +8,9 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main;
 /// Company record, consume only. The Guid maps to the stored field named Id, separate from the
 /// integer identity. Folder, extension and display name are not nullable.
 /// </summary>
-[ModelWrapperMapper(EntityType = typeof(Agenda),
+[ModelWrapperMapper(EntityType = typeof(Sollaren.S3Api.Data.Models.Main.Agenda),
 	ForOperation = DataOperation.Consume)]
-public interface IAgenda : IIdentityWrapper<Agenda>
+public interface IAgenda : IIdentityWrapper<Sollaren.S3Api.Data.Models.Main.Agenda>
 {
 	/// <summary>
 	/// Identity

@@ -75,7 +75,7 @@ public class CalculationPrice : ICalculationPrice
         PriceCalculation2_5? priceCalculation2_5,
         PriceCalculationMode? priceCalculationMode,
         PriceCalculationMode2_5? priceCalculationMode2_5,
-        IEnumerable<ICalculationLimit> salePrices)
+        params IEnumerable<ICalculationLimit> salePrices)
     {
         return new CalculationPrice(
             isWithVat,

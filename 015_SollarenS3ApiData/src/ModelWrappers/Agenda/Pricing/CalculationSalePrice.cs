@@ -72,7 +72,7 @@ public class CalculationSalePrice : ICalculationSalePrice
         ArticlePriceCalculation2_5? priceCalculation2_5,
         ArticlePriceCalculationMode? priceCalculationMode,
         ArticlePriceCalculationMode2_5? priceCalculationMode2_5,
-        IEnumerable<ICalculationLimit> salePrices)
+        params IEnumerable<ICalculationLimit> salePrices)
     {
         return new CalculationSalePrice(
             isWithVat,

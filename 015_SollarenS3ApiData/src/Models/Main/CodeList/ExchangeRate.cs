@@ -94,5 +94,5 @@ public class ExchangeRate
     /// ExchangeRateAmount units of this currency; for example, an amount of 100 with an average of
     /// 15.5 means 100 units cost 15.5, so one unit costs 0.155.
     /// </summary>
-    public Agenda.CodeList.Currency Currency { get; set; }
+    public Models.Agenda.CodeList.Currency Currency { get; set; }
 }

@@ -5,6 +5,8 @@ using Sollaren.S3Api.Data.Models.Main;
 
 namespace Sollaren.S3Api.Data.Queryable.QueryContext.Mappers.Main;
 
+using Agenda = Sollaren.S3Api.Data.Models.Main.Agenda;
+
 /// <summary>
 /// Maps Agenda records to and from rows by fixed column names. Reading ignores columnNames and
 /// always reads all seven columns, so each one must exist in the result.

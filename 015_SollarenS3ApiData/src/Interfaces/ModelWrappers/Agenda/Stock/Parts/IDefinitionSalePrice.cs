@@ -12,7 +12,7 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 /// settings are nullable and may be absent. The 2.5 variants are separate stored fields with their
 /// own enum types and are not interchangeable with the plain ones.
 /// </summary>
-[ModelWrapperMapper(EntityType = typeof(Definition))]
+[ModelWrapperMapper(EntityType = typeof(Sollaren.S3Api.Data.Models.Agenda.CodeList.DefinitionSalePrice))]
 public interface IDefinitionSalePrice
 {
 	/// <summary>

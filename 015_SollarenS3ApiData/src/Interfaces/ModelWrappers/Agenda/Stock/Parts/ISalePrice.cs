@@ -7,7 +7,7 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 /// consume and transfer operations. Limit and percentage are nullable, while price is always
 /// present.
 /// </summary>
-[ModelWrapperMapper(EntityType = typeof(Definition),
+[ModelWrapperMapper(EntityType = typeof(Sollaren.S3Api.Data.Models.Agenda.CodeList.DefinitionSalePrice),
 	ForOperation = DataOperation.Query |
 	               DataOperation.Consume |
 	               DataOperation.Transfer)]
