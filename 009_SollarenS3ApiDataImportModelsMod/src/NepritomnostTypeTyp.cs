@@ -8,5 +8,13 @@ namespace Sollaren.S3Api.Data.ImportModels.Models {
     [Serializable]
     [XmlType("NepritomnostTypeTyp", Namespace="", AnonymousType=true)]
     public enum NepritomnostTypeTyp {
+        [XmlEnum("0")]
+        Item0,
+
+        [XmlEnum("1")]
+        Item1,
+
+        [XmlEnum("2")]
+        Item2,
     }
 }

@@ -8,5 +8,13 @@ namespace Sollaren.S3Api.Data.ImportModels.Models {
     [Serializable]
     [XmlType("SouhrnDphTypeSeznamDalsiSazbyDalsiSazbaHladinaDph", Namespace="", AnonymousType=true)]
     public enum SouhrnDphTypeSeznamDalsiSazbyDalsiSazbaHladinaDph {
+        [XmlEnum("0")]
+        Item0,
+
+        [XmlEnum("1")]
+        Item1,
+
+        [XmlEnum("2")]
+        Item2,
     }
 }

@@ -8,5 +8,13 @@ namespace Sollaren.S3Api.Data.ImportModels.Models {
     [Serializable]
     [XmlType("TypPriplatkuTypeTyp", Namespace="", AnonymousType=true)]
     public enum TypPriplatkuTypeTyp {
+        [XmlEnum("0")]
+        Item0,
+
+        [XmlEnum("1")]
+        Item1,
+
+        [XmlEnum("2")]
+        Item2,
     }
 }
