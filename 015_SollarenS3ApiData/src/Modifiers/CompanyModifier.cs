@@ -5,7 +5,7 @@ using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
 
 using Sollaren.S3Api.Data.Validators;
 using FluentValidation;
-using MoneyS3ApiClient.Exceptions;
+using IValidatorFactory = Sollaren.S3Api.Data.Interfaces.IValidatorFactory;
 
 namespace Sollaren.S3Api.Data.Modifiers;
 

@@ -207,13 +207,13 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
         {
             return OriginalEntity.Type switch
             {
-                "S" => InStoreDocumentType.Inventory,
-                "V" => InStoreDocumentType.Cashier,
-                "P" => InStoreDocumentType.Transfer,
-                "R" => InStoreDocumentType.Ordinary,
-                "Z" => InStoreDocumentType.Added,
-                "A" => InStoreDocumentType.Advance,
-                "D" => InStoreDocumentType.DebtSettlement,
+                "S" => InStoreDocumentType.ReceivedSlip,
+                "V" => InStoreDocumentType.IssuedSlip,
+                "P" => InStoreDocumentType.SaleSlip,
+                "R" => InStoreDocumentType.TransferNote,
+                "Z" => InStoreDocumentType.ProductionNote,
+                "A" => InStoreDocumentType.ReceivedDeliveryNote,
+                "D" => InStoreDocumentType.IssuedDeliveryNote,
                 _ => throw new MapEnumValueException<InStoreDocumentType>(OriginalEntity.Type),
             };
         }
@@ -225,12 +225,12 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
         {
             return OriginalEntity.FiscalType switch
             {
-                0 => InStoreDocumentFiscalType.Invoice,
-                1 => InStoreDocumentFiscalType.Receipt,
-                2 => InStoreDocumentFiscalType.DeliveryNote,
-                3 => InStoreDocumentFiscalType.OrderDocument,
-                4 => InStoreDocumentFiscalType.OtherFiscalDocument,
-                5 => InStoreDocumentFiscalType.NonTransferableOrder,
+                0 => InStoreDocumentFiscalType.WithoutFiscal,
+                1 => InStoreDocumentFiscalType.NotFiscalized,
+                2 => InStoreDocumentFiscalType.Cash,
+                3 => InStoreDocumentFiscalType.Cheque,
+                4 => InStoreDocumentFiscalType.Card,
+                5 => InStoreDocumentFiscalType.Voucher,
                 _ => throw new MapEnumValueException<InStoreDocumentFiscalType>(OriginalEntity.FiscalType),
             };
         }
@@ -242,8 +242,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document
         {
             return OriginalEntity.FiscalDeadline switch
             {
-                -1 => InStoreDocumentFiscalDeadline.YearEnd,
-                0 => InStoreDocumentFiscalDeadline.Always,
+                -1 => InStoreDocumentFiscalDeadline.Included,
+                0 => InStoreDocumentFiscalDeadline.NotIncluded,
                 _ => throw new MapEnumValueException<InStoreDocumentFiscalDeadline>(OriginalEntity.FiscalDeadline),
             };
         }

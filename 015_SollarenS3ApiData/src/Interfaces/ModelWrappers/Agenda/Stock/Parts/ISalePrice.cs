@@ -1,5 +1,4 @@
 using Sollaren.S3Api.Data.Attributes;
-using Sollaren.S3Api.Data.Models.Agenda.Stock.Parts;
 
 namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 
@@ -8,7 +7,7 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 /// consume and transfer operations. Limit and percentage are nullable, while price is always
 /// present.
 /// </summary>
-[ModelWrapperMapper(EntityType = typeof(Definition),
+[ModelWrapperMapper(EntityType = typeof(Sollaren.S3Api.Data.Models.Agenda.CodeList.DefinitionSalePrice),
 	ForOperation = DataOperation.Query |
 	               DataOperation.Consume |
 	               DataOperation.Transfer)]
