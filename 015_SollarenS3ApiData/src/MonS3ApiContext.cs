@@ -56,26 +56,30 @@ namespace Sollaren.S3Api.Data
                 }
             }
 
-            // The cache dictionary is not locked, so concurrent callers can race on Add for the
-            // same Guid.
-            if (agendaGuid != Guid.Empty && !_agendaDbVer.ContainsKey(agendaGuid))
+            // The cache dictionary is filled and read under its own lock, so concurrent callers
+            // cannot race on Add for the same Guid.
+            int agendaDbVer;
+            lock (_agendaDbVer)
             {
-                var agendaData = MainData.GetAgendaInstance();
-
-                try
+                if (agendaGuid != Guid.Empty && !_agendaDbVer.ContainsKey(agendaGuid))
                 {
-                    agendaData.SetAgenda(agendaGuid);
-                    agendaData.ConnectData();
+                    var agendaData = MainData.GetAgendaInstance();
 
-                    _agendaDbVer.Add(agendaGuid, agendaData.GetDBVersion());
+                    try
+                    {
+                        agendaData.SetAgenda(agendaGuid);
+                        agendaData.ConnectData();
+
+                        _agendaDbVer.Add(agendaGuid, agendaData.GetDBVersion());
+                    }
+                    finally
+                    {
+                        agendaData?.DisconnectData();
+                    }
                 }
-                finally
-                {
-                    agendaData?.DisconnectData();
-                }
+
+                agendaDbVer = agendaGuid == Guid.Empty ? defaultAgendaDbVer : _agendaDbVer[agendaGuid];
             }
-
-            var agendaDbVer = agendaGuid == Guid.Empty ? defaultAgendaDbVer : _agendaDbVer[agendaGuid];
 
             // Both values were assigned in the first block unless it threw, in which case this
             // line is not reached.
@@ -132,15 +136,15 @@ namespace Sollaren.S3Api.Data
                 {
                     if (_mainData == null)
                     {
-                        // Assigned before login, so if login throws the half-initialised instance
-                        // is kept and later calls skip the login.
-                        _mainData = CreateDataMain();
+                        // Kept only after the login succeeds, so a failed login is tried again on
+                        // the next call instead of being skipped.
+                        var dataMain = CreateDataMain();
 
                         MonS3APIDataProgram mainData = null;
 
                         try
                         {
-                            mainData = _mainData.GetProgramInstance();
+                            mainData = dataMain.GetProgramInstance();
                             mainData.ConnectData();
                             mainData.Login(_password);
                         }
@@ -148,6 +152,8 @@ namespace Sollaren.S3Api.Data
                         {
                             mainData?.DisconnectData();
                         }
+
+                        _mainData = dataMain;
                     }
 
                     return _mainData;

@@ -29,13 +29,13 @@ public sealed class DataLayer : IDisposable
 
     private readonly ServiceProvider _provider;
 
-    public DataLayer(Guid? agendaGuid = null, int? userId = 1)
+    public DataLayer(Guid? agendaGuid = null, int? userId = 1, string loginPassword = "")
     {
         DataPath = Path.Combine(Path.GetTempPath(), "s3data-" + Guid.NewGuid().ToString("N"));
         CopyFolder(Path.Combine(AppContext.BaseDirectory, MonS3APIDataMain.SampleDataFolder), DataPath);
 
         var services = new ServiceCollection();
-        services.AddSingleton<IOptions<S3ApiConfig>>(Options.Create(new S3ApiConfig { DllPath = "", DataPath = DataPath, LoginPassword = "" }));
+        services.AddSingleton<IOptions<S3ApiConfig>>(Options.Create(new S3ApiConfig { DllPath = "", DataPath = DataPath, LoginPassword = loginPassword }));
         services.AddSingleton<Sollaren.S3Api.Data.Interfaces.IValidatorFactory, Data.Validators.ValidatorFactory>();
         services.AddTransient<Data.Abstraction.IXmlImportResolver, Data.Import.XmlImportResolver>();
         services.AddSingleton<IDateTimeService>(new FixedClock(new DateTimeOffset(2024, 5, 6, 7, 8, 9, TimeSpan.Zero)));

@@ -98,6 +98,17 @@ public class RuleTests
     }
 
     [Fact]
+    public void A_failed_login_is_not_kept_as_logged_in()
+    {
+        using var data = new DataLayer(loginPassword: "wrong");
+        var context = data.Get<IMonS3ApiContext>();
+
+        Assert.Equal(MonS3APIExceptionType.LoginErr, Assert.Throws<MonS3APIException>(() => context.AppVersion).ExceptionType);
+        Assert.Equal(MonS3APIExceptionType.LoginErr, Assert.Throws<MonS3APIException>(() => context.AppVersion).ExceptionType);
+        Assert.False(context.IsS3ApiLicence);
+    }
+
+    [Fact]
     public void Program_facts_versions_and_data_ini()
     {
         using var data = new DataLayer();
