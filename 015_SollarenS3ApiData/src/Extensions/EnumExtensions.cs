@@ -442,19 +442,19 @@ internal static partial class EnumExtensions
     internal static readonly EnumMap<string, BarCodeType> BarCodeTypeMap
         = CreateEnumMap<string, BarCodeType>(
         [
-            ("E1", BarCodeType.NotPrint),
-            ("E8", BarCodeType.Ean13),
-            ("UP", BarCodeType.Ean8),
-            ("UE", BarCodeType.UpcA),
-            ("39", BarCodeType.UpcE),
-            ("2S", BarCodeType.Code39),
-            ("2I", BarCodeType.Standard),
-            ("2M", BarCodeType.InterLeaved),
-            ("93", BarCodeType.Matrix),
-            ("12", BarCodeType.Code93),
-            ("CB", BarCodeType.Code128),
-            ("O", BarCodeType.Codabar),
-            ("N", BarCodeType.Other)
+            ("E1", BarCodeType.Ean13),
+            ("E8", BarCodeType.Ean8),
+            ("UP", BarCodeType.UpcA),
+            ("UE", BarCodeType.UpcE),
+            ("39", BarCodeType.Code39),
+            ("2S", BarCodeType.Standard),
+            ("2I", BarCodeType.InterLeaved),
+            ("2M", BarCodeType.Matrix),
+            ("93", BarCodeType.Code93),
+            ("12", BarCodeType.Code128),
+            ("CB", BarCodeType.Codabar),
+            ("O", BarCodeType.Other),
+            ("N", BarCodeType.NotPrint)
         ]);
 
 
@@ -465,15 +465,15 @@ internal static partial class EnumExtensions
     internal static readonly EnumMap<string, OrderDocumentItemBarCodeType> OrderDocumentItemBarCodeTypeMap
         = CreateEnumMap<string, OrderDocumentItemBarCodeType>(
         [
-            ("E", OrderDocumentItemBarCodeType.NotPrint),
-            ("U", OrderDocumentItemBarCodeType.Ean),
-            ("3", OrderDocumentItemBarCodeType.Upc),
-            ("2", OrderDocumentItemBarCodeType.Code39),
-            ("9", OrderDocumentItemBarCodeType.Standard),
-            ("1", OrderDocumentItemBarCodeType.Code93),
-            ("C", OrderDocumentItemBarCodeType.Code128),
-            ("O", OrderDocumentItemBarCodeType.Codabar),
-            ("N", OrderDocumentItemBarCodeType.Other)
+            ("E", OrderDocumentItemBarCodeType.Ean),
+            ("U", OrderDocumentItemBarCodeType.Upc),
+            ("3", OrderDocumentItemBarCodeType.Code39),
+            ("2", OrderDocumentItemBarCodeType.Standard),
+            ("9", OrderDocumentItemBarCodeType.Code93),
+            ("1", OrderDocumentItemBarCodeType.Code128),
+            ("C", OrderDocumentItemBarCodeType.Codabar),
+            ("O", OrderDocumentItemBarCodeType.Other),
+            ("N", OrderDocumentItemBarCodeType.NotPrint)
         ]);
 
 
