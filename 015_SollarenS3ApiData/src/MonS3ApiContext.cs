@@ -56,30 +56,26 @@ namespace Sollaren.S3Api.Data
                 }
             }
 
-            // The cache dictionary is filled and read under its own lock, so concurrent callers
-            // cannot race on Add for the same Guid.
-            int agendaDbVer;
-            lock (_agendaDbVer)
+            // The cache dictionary is not locked, so concurrent callers can race on Add for the
+            // same Guid.
+            if (agendaGuid != Guid.Empty && !_agendaDbVer.ContainsKey(agendaGuid))
             {
-                if (agendaGuid != Guid.Empty && !_agendaDbVer.ContainsKey(agendaGuid))
+                var agendaData = MainData.GetAgendaInstance();
+
+                try
                 {
-                    var agendaData = MainData.GetAgendaInstance();
+                    agendaData.SetAgenda(agendaGuid);
+                    agendaData.ConnectData();
 
-                    try
-                    {
-                        agendaData.SetAgenda(agendaGuid);
-                        agendaData.ConnectData();
-
-                        _agendaDbVer.Add(agendaGuid, agendaData.GetDBVersion());
-                    }
-                    finally
-                    {
-                        agendaData?.DisconnectData();
-                    }
+                    _agendaDbVer.Add(agendaGuid, agendaData.GetDBVersion());
                 }
-
-                agendaDbVer = agendaGuid == Guid.Empty ? defaultAgendaDbVer : _agendaDbVer[agendaGuid];
+                finally
+                {
+                    agendaData?.DisconnectData();
+                }
             }
+
+            var agendaDbVer = agendaGuid == Guid.Empty ? defaultAgendaDbVer : _agendaDbVer[agendaGuid];
 
             // Both values were assigned in the first block unless it threw, in which case this
             // line is not reached.
