@@ -12,6 +12,9 @@ public class MS3AgendaContext : IMS3AgendaContext
 {
     private const string ExternalAppIdHeaderKey = "External-App-Id";
     private readonly IHttpContextAccessor _httpContextAccessor;
+    // The agenda this context last served. A bank's redirect to /callback carries no header, and the
+    // consent it completes is stored through the context of the request that started it.
+    private Guid? _agendaId;
 
     public MS3AgendaContext(IHttpContextAccessor httpContextAccessor)
     {
@@ -20,12 +23,18 @@ public class MS3AgendaContext : IMS3AgendaContext
 
     public Guid GetAgendaId()
     {
-        // A missing context or header, an empty value, or a value that is not a GUID all end in
-        // the same exception, so callers never get Guid.Empty back from a bad header.
+        // An empty value or one that is not a GUID ends in the exception, so callers never get
+        // Guid.Empty back from a bad header; so does a missing header before any agenda was served.
         if (_httpContextAccessor.HttpContext?.Request?.Headers?.TryGetValue(ExternalAppIdHeaderKey, out var headerValue) == true
             && Guid.TryParse(headerValue.ToString(), out var agendaId))
         {
+            _agendaId = agendaId;
             return agendaId;
+        }
+
+        if (_agendaId.HasValue && _httpContextAccessor.HttpContext?.Request?.Headers?.ContainsKey(ExternalAppIdHeaderKey) != true)
+        {
+            return _agendaId.Value;
         }
 
         throw new HeaderParameterRequiredException(ExternalAppIdHeaderKey);

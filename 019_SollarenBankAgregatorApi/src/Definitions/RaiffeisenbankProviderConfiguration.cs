@@ -6,4 +6,10 @@ namespace Sollaren.BankAgregator.Api.Definitions;
 public record RaiffeisenbankProviderConfiguration
 {
     public bool UseProductionEnvironment { get; init; }
+
+    /// <summary>
+    /// When set (e.g. http://127.0.0.1:5200), the bank's endpoints keep their paths but go to this
+    /// address instead of the bank's host.
+    /// </summary>
+    public string BaseAddress { get; init; }
 }

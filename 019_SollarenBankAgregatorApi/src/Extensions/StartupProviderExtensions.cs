@@ -90,11 +90,11 @@ public static class StartupProviderExtensions
         {
             // Only one IConfiguration implementation per bank is ever registered, so the client
             // cannot mix staging and production endpoints.
-            self.Services.AddSingleton<Providers.Clients.Erste.Interfaces.IConfiguration, Providers.Clients.Erste.ProductionConfiguration>();
+            self.Services.AddSingleton<Providers.Clients.Erste.Interfaces.IConfiguration>(new BaseAddressConfigurations.Erste(new Providers.Clients.Erste.ProductionConfiguration(), providerConfiguration.BaseAddress, providerConfiguration.RedirectUri));
         }
         else
         {
-            self.Services.AddSingleton<Providers.Clients.Erste.Interfaces.IConfiguration, Providers.Clients.Erste.StagingConfiguration>();
+            self.Services.AddSingleton<Providers.Clients.Erste.Interfaces.IConfiguration>(new BaseAddressConfigurations.Erste(new Providers.Clients.Erste.StagingConfiguration(), providerConfiguration.BaseAddress, providerConfiguration.RedirectUri));
         }
 
         // The provider and client are transient, so each resolve gets a fresh instance; any state
@@ -126,11 +126,11 @@ public static class StartupProviderExtensions
         // A missing or false flag selects the staging endpoints.
         if (providerConfiguration.UseProductionEnvironment)
         {
-            self.Services.AddSingleton<Providers.Clients.RaiffeisenBank.Interfaces.IConfiguration, Providers.Clients.RaiffeisenBank.ProductionConfiguration>();
+            self.Services.AddSingleton<Providers.Clients.RaiffeisenBank.Interfaces.IConfiguration>(new BaseAddressConfigurations.Raiffeisenbank(new Providers.Clients.RaiffeisenBank.ProductionConfiguration(), providerConfiguration.BaseAddress));
         }
         else
         {
-            self.Services.AddSingleton<Providers.Clients.RaiffeisenBank.Interfaces.IConfiguration, Providers.Clients.RaiffeisenBank.StagingConfiguration>();
+            self.Services.AddSingleton<Providers.Clients.RaiffeisenBank.Interfaces.IConfiguration>(new BaseAddressConfigurations.Raiffeisenbank(new Providers.Clients.RaiffeisenBank.StagingConfiguration(), providerConfiguration.BaseAddress));
         }
         
         self.Services.AddTransient<IRaiffeisenBankProvider, RaiffeisenBankProvider>();
@@ -168,11 +168,11 @@ public static class StartupProviderExtensions
 
         if (providerConfiguration.UseProductionEnvironment == true)
         {
-            self.Services.AddSingleton<Providers.Clients.TatraBank.Interfaces.IConfiguration, Providers.Clients.TatraBank.ProductionConfiguration>();
+            self.Services.AddSingleton<Providers.Clients.TatraBank.Interfaces.IConfiguration>(new BaseAddressConfigurations.TatraBank(new Providers.Clients.TatraBank.ProductionConfiguration(), providerConfiguration.BaseAddress, providerConfiguration.RedirectUri));
         }
         else
         {
-            self.Services.AddSingleton<Providers.Clients.TatraBank.Interfaces.IConfiguration, Providers.Clients.TatraBank.StagingConfiguration>();
+            self.Services.AddSingleton<Providers.Clients.TatraBank.Interfaces.IConfiguration>(new BaseAddressConfigurations.TatraBank(new Providers.Clients.TatraBank.StagingConfiguration(), providerConfiguration.BaseAddress, providerConfiguration.RedirectUri));
         }
 
         self.Services.AddTransient<ITatraBankProvider, TatraBankProvider>();
