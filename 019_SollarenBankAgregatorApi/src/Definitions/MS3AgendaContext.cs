@@ -12,13 +12,14 @@ public class MS3AgendaContext : IMS3AgendaContext
 {
     private const string ExternalAppIdHeaderKey = "External-App-Id";
     private readonly IHttpContextAccessor _httpContextAccessor;
-    // The agenda this context last served. A bank's redirect to /callback carries no header, and the
-    // consent it completes is stored through the context of the request that started it.
-    private Guid? _agendaId;
+    // The agenda of the request this context was made in. A bank's redirect to /callback carries no
+    // header, and the consent it completes is stored through the services of the request that started it.
+    private readonly Guid? _agendaId;
 
     public MS3AgendaContext(IHttpContextAccessor httpContextAccessor)
     {
         _httpContextAccessor = httpContextAccessor ?? throw new ArgumentNullException(nameof(httpContextAccessor));
+        _agendaId = Guid.TryParse(_httpContextAccessor.HttpContext?.Request?.Headers?[ExternalAppIdHeaderKey].ToString(), out var agendaId) ? agendaId : null;
     }
 
     public Guid GetAgendaId()
@@ -28,7 +29,6 @@ public class MS3AgendaContext : IMS3AgendaContext
         if (_httpContextAccessor.HttpContext?.Request?.Headers?.TryGetValue(ExternalAppIdHeaderKey, out var headerValue) == true
             && Guid.TryParse(headerValue.ToString(), out var agendaId))
         {
-            _agendaId = agendaId;
             return agendaId;
         }
 

@@ -196,8 +196,8 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
     }
 
     /// <summary>
-    /// async void because it is called as an observer callback; exceptions other than cancellation
-    /// are not caught here and get no handler.
+    /// async void because it is called as an observer callback; every exception ends here as the
+    /// consent's error state.
     /// </summary>
     private async void ProcessReceivedOAuthCode(AuthGuid oAuthId, Guid[] requestedAccountIds, string? code, string? error, string? errorDescription)
     {
@@ -231,6 +231,13 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
         catch (OperationCanceledException)
         {
             SetAuthorizationErrorState(oAuthId, ErrorCode.BankCommunicationGeneralError, "Authorization bank oauth timeout", AuthState.Expired);
+        }
+        catch (Exception e)
+        {
+            // An exception leaving an async void method ends the process: a failed code exchange or
+            // storing is reported as the consent's state instead.
+            if (e is not Definition.Exceptions.BankCommunicationException)
+                SetAuthorizationErrorState(oAuthId, ErrorCode.BankCommunicationGeneralError, e.Message, AuthState.Rejected);
         }
         finally
         {

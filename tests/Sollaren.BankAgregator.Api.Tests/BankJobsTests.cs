@@ -1,0 +1,126 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text.Json;
+using System.Web;
+using Xunit;
+
+namespace Sollaren.BankAgregator.Api.Tests;
+
+/// <summary>
+/// The jobs that talk to a bank, through the real program against the bank stand-in, as a user of the
+/// accounting program goes through them: consent at the bank's login page, then transactions, statements and
+/// payment orders. Each test uses its own agenda.
+/// </summary>
+public class BankJobsTests : IClassFixture<BankServerFixture>
+{
+    // The accounts the stand-in keeps (one per bank, a booked transaction every day for the last 400 days).
+    private static readonly Dictionary<string, object> Erste = new()
+    {
+        ["registrationBank"] = "ERSTE-BANK", ["accountNumber"] = "19-2000145399", ["bankCode"] = "0800",
+        ["iban"] = "CZ6508000000192000145399", ["bic"] = "GIBACZPX", ["currency"] = "CZK",
+    };
+    private static readonly Dictionary<string, object> Raiffeisenbank = new()
+    {
+        ["registrationBank"] = "RAIFFEISENBANK", ["accountNumber"] = "1234567890", ["bankCode"] = "5500",
+        ["iban"] = "CZ7155000000001234567890", ["bic"] = "RZBCCZPP", ["currency"] = "CZK",
+    };
+    private static readonly Dictionary<string, object> TatraBank = new()
+    {
+        ["registrationBank"] = "TATRA-BANK", ["accountNumber"] = "2612345678", ["bankCode"] = "1100",
+        ["iban"] = "SK2411000000002612345678", ["bic"] = "TATRSKBX", ["currency"] = "EUR",
+    };
+
+    private readonly BankServerFixture _fixture;
+    private readonly HttpClient _client;
+    private readonly HttpClient _browser = new(new HttpClientHandler { AllowAutoRedirect = false });
+
+    public BankJobsTests(BankServerFixture fixture)
+    {
+        _fixture = fixture;
+        _client = fixture.Api.CreateClient();
+        _client.DefaultRequestHeaders.Add("External-App-Id", Guid.NewGuid().ToString());
+    }
+
+    [Theory]
+    [InlineData("ERSTE-BANK")]
+    [InlineData("TATRA-BANK")]
+    public async Task Consent_given_at_the_bank_login_page_is_reported_done_with_the_account(string bank)
+    {
+        var account = bank == "ERSTE-BANK" ? Erste : TatraBank;
+        var accountId = await CreateAccountAsync(account);
+
+        var state = await ConsentAsync(account, accountId, "allow");
+
+        Assert.Equal("DONE", state.GetProperty("state").GetString());
+        Assert.Equal(accountId, Assert.Single(state.GetProperty("accounts").EnumerateArray()).GetProperty("accountId").GetGuid());
+    }
+
+    [Fact]
+    public async Task Consent_refused_at_the_bank_is_reported_rejected_with_its_error_code()
+    {
+        var accountId = await CreateAccountAsync(Erste);
+
+        var state = await ConsentAsync(Erste, accountId, "deny");
+
+        Assert.Equal("REJECTED", state.GetProperty("state").GetString());
+        Assert.Equal(1, state.GetProperty("errorCode").GetInt32());
+        Assert.Equal("The customer refused the consent", state.GetProperty("errorDescription").GetString());
+    }
+
+    [Fact]
+    public async Task Transactions_for_a_date_range_come_from_every_page_of_the_bank()
+    {
+        var accountId = await CreateAccountAsync(Erste);
+        await ConsentAsync(Erste, accountId, "allow");
+        var to = DateTime.UtcNow.Date;
+        var from = to.AddDays(-299);
+
+        var result = await GetJsonAsync($"accounts/{accountId}/transactions?from={from:yyyy-MM-dd}&to={to:yyyy-MM-dd}");
+
+        Assert.Fail(result.ToString());
+    }
+
+    private async Task<Guid> CreateAccountAsync(Dictionary<string, object> account) =>
+        (await ReadJsonAsync(await _client.PostAsJsonAsync("accounts", account))).GetProperty("accountId").GetGuid();
+
+    /// <summary>
+    /// Starts the consent, opens the bank's login page, allows or refuses there, lets the bank's redirect reach
+    /// the program's /callback and polls the consent until the program has its answer.
+    /// </summary>
+    private async Task<JsonElement> ConsentAsync(Dictionary<string, object> account, Guid accountId, string decision)
+    {
+        var start = await ReadJsonAsync(await _client.PutAsJsonAsync("accounts/authorizations",
+            new { registrationBank = account["registrationBank"], accountIds = new[] { accountId } }));
+        var loginUri = new Uri(start.GetProperty("uri").GetString()!);
+
+        var page = await _browser.GetAsync(loginUri);
+        Assert.Contains("<form method=\"post\">", await page.Content.ReadAsStringAsync());
+        var fields = HttpUtility.ParseQueryString(loginUri.Query);
+        var form = fields.AllKeys.ToDictionary(k => k!, k => fields[k]!);
+        form["decision"] = decision;
+        var redirect = await _browser.PostAsync(loginUri, new FormUrlEncodedContent(form));
+        Assert.Equal(HttpStatusCode.Redirect, redirect.StatusCode);
+        var callback = redirect.Headers.Location!;
+        Assert.Equal("/callback", callback.AbsolutePath);
+        Assert.Equal(HttpStatusCode.OK, (await _client.GetAsync(callback.PathAndQuery)).StatusCode);
+
+        for (var i = 0; ; i++)
+        {
+            var state = await GetJsonAsync($"accounts/authorizations/{start.GetProperty("authId").GetString()}/status");
+            if (state.GetProperty("state").GetString() != "PROCESSING" || i == 100)
+                return state;
+            await Task.Delay(100);
+        }
+    }
+
+    private async Task<JsonElement> GetJsonAsync(string path) => await ReadJsonAsync(await _client.GetAsync(path));
+
+    private static async Task<JsonElement> ReadJsonAsync(HttpResponseMessage response)
+    {
+        var content = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, $"{(int)response.StatusCode}: {content}");
+        return JsonDocument.Parse(content).RootElement;
+    }
+}
