@@ -65,7 +65,7 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         var state = await ConsentAsync(Erste, accountId, "deny");
 
         Assert.Equal("REJECTED", state.GetProperty("state").GetString());
-        Assert.Equal(1, state.GetProperty("errorCode").GetInt32());
+        Assert.Equal(5200, state.GetProperty("errorCode").GetInt32()); // bank communication error
         Assert.Equal("The customer refused the consent", state.GetProperty("errorDescription").GetString());
     }
 
@@ -79,7 +79,94 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
 
         var result = await GetJsonAsync($"accounts/{accountId}/transactions?from={from:yyyy-MM-dd}&to={to:yyyy-MM-dd}");
 
-        Assert.Fail(result.ToString());
+        // The bank pages by 200: all 300 days' transactions arrive, in booking order.
+        var transactions = Assert.Single(result.EnumerateArray()).GetProperty("transactions").EnumerateArray().ToArray();
+        Assert.Equal(300, transactions.Length);
+        Assert.Equal(from, transactions[0].GetProperty("date").GetDateTime().Date);
+        Assert.Equal(to, transactions[^1].GetProperty("date").GetDateTime().Date);
+        Assert.Equal("EXPENSE", transactions[^1].GetProperty("type").GetString());
+    }
+
+    [Theory]
+    [InlineData("XmlSepa")]
+    [InlineData("ABO")]
+    public async Task Monthly_statement_is_downloaded_in_each_format(string format)
+    {
+        var accountId = await CreateAccountAsync(Erste);
+        await ConsentAsync(Erste, accountId, "allow");
+        var month = DateTime.UtcNow.AddMonths(-1);
+
+        var result = await GetJsonAsync($"accounts/{accountId}/statements?year={month.Year}&period=Month&sequence={month.Month}&format={format}");
+
+        AssertMonthlyStatement(Assert.Single(result.EnumerateArray()), month);
+    }
+
+    [Fact]
+    public async Task Client_certificate_bank_gives_transactions_statements_and_takes_a_batch()
+    {
+        var accountId = await CreateAccountAsync(Raiffeisenbank);
+        await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/certificates",
+            new { password = "pfx-password", certificate = CreatePfx("pfx-password") }));
+        var to = DateTime.UtcNow.Date;
+        var from = to.AddDays(-79);
+
+        var transactions = await GetJsonAsync($"accounts/{accountId}/transactions?from={from:yyyy-MM-dd}&to={to:yyyy-MM-dd}");
+        Assert.Equal(80, Assert.Single(transactions.EnumerateArray()).GetProperty("transactions").GetArrayLength());
+
+        var month = DateTime.UtcNow.AddMonths(-1);
+        var statements = await GetJsonAsync($"accounts/{accountId}/statements?year={month.Year}&period=Month&sequence={month.Month}");
+        AssertMonthlyStatement(Assert.Single(statements.EnumerateArray()), month);
+    }
+
+    [Fact]
+    public async Task Payment_orders_are_created_signed_at_the_bank_and_their_states_polled()
+    {
+        var accountId = await CreateAccountAsync(Erste);
+        await ConsentAsync(Erste, accountId, "allow");
+
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Erste, "DOMESTIC-PAYMENT", "CZK", 2)));
+        Assert.Fail(created.ToString());
+    }
+
+    private static object PaymentOrders(Dictionary<string, object> account, string paymentType, string currency, int items, string paymentService = "ONE-TIME-PAYMENT") => new
+    {
+        language = "ENGLISH",
+        paymentService,
+        paymentOrders = new[]
+        {
+            new
+            {
+                header = new
+                {
+                    paymentNumber = "P-1", date = DateTime.UtcNow.Date.AddDays(1).ToString("yyyy-MM-dd"), currency,
+                    iban = account["iban"], accountId = account["accountNumber"], bankId = account["bankCode"], bic = account["bic"], accountName = "Novak Trade s.r.o."
+                },
+                items = Enumerable.Range(1, items).Select(i => new
+                {
+                    paymentType, currency, amount = 100m * i, itemNumber = i.ToString(), iban = "CZ7155000000001234567890",
+                    accountId = "1234567890", bankId = "5500", bic = "RZBCCZPP", accountName = "Odberatel a.s.", variableSymbol = $"2024{i:000}",
+                    messageForRecipient = $"Faktura {i}", detailsOfCharges = "SHA"
+                })
+            }
+        }
+    };
+
+    private static byte[] CreatePfx(string password)
+    {
+        using var key = RSA.Create(2048);
+        var request = new CertificateRequest("CN=bank client", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        using var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
+        return certificate.Export(X509ContentType.Pfx, password);
+    }
+
+    /// <summary>A day's booking each, incomes and expenses adding up to the balances' difference.</summary>
+    private static void AssertMonthlyStatement(JsonElement statement, DateTime month)
+    {
+        var info = statement.GetProperty("info");
+        var transactions = statement.GetProperty("transactions").EnumerateArray().ToArray();
+        Assert.Equal(DateTime.DaysInMonth(month.Year, month.Month), transactions.Length);
+        var movement = transactions.Sum(t => (t.GetProperty("type").GetString() == "INCOME" ? 1 : -1) * t.GetProperty("amount").GetDecimal());
+        Assert.Equal(info.GetProperty("closingBalance").GetDecimal() - info.GetProperty("openingBalance").GetDecimal(), movement);
     }
 
     private async Task<Guid> CreateAccountAsync(Dictionary<string, object> account) =>

@@ -80,21 +80,21 @@ public class AboMapper : IAboMapper
     {
         if (registrationBank == Banks.KB)
         {
-            // Codes differ by bank: Kb counts 1 and 4 as incoming, other banks count 1 and 5; any
-            // other or unknown code is taken as outgoing.
+            // Codes differ by bank: Kb counts 1 and 4 (debit, reversed credit) as outgoing, other banks
+            // count 1 and 5; any other or unknown code is taken as incoming.
             return transaction.AccountingCode switch
             {
-                "1" => TransactionType.Income,
-                "4" => TransactionType.Income,
-                _ => TransactionType.Expense,
+                "1" => TransactionType.Expense,
+                "4" => TransactionType.Expense,
+                _ => TransactionType.Income,
             };
         }
 
         return transaction.AccountingCode switch
         {
-            "1" => TransactionType.Income,
-            "5" => TransactionType.Income,
-            _ => TransactionType.Expense,
+            "1" => TransactionType.Expense,
+            "5" => TransactionType.Expense,
+            _ => TransactionType.Income,
         };
     }
 

@@ -76,10 +76,10 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 				var transactionList = await GetAccountsAsync<TransactionList>($"{extAccountId}/transactions?fromDate={fromDate}&toDate={toDate}&size={TransactionsPageSize}&page={page}&sort=bookingdate&order=asc", cancellationToken);
 
 				var nextPage = transactionList?.NextPage;
-				// NextPage is compared with the last zero-based page index, so PageCount 3 gives 2
-				// and paging stops once NextPage reaches 2. A missing list, NextPage or PageCount
-				// ends paging because the null comparison is false.
-				var pageCount = transactionList?.PageCount - 1;
+				// NextPage is the zero-based index of the following page, so with PageCount 3 pages
+				// 1 and 2 are fetched and paging stops once NextPage reaches 3. A missing list,
+				// NextPage or PageCount ends paging because the null comparison is false.
+				var pageCount = transactionList?.PageCount;
 
 				return new PageResult<TransactionList>
 				{
@@ -110,9 +110,9 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 				var statementList = await GetAccountsAsync<StatementList>($"{extAccountId}/statements?fromDate={fromDate}&toDate={toDate}&format={uriFormat}&size={StatementsPageSize}&page={page}", cancellationToken);
 
 				var nextPage = statementList?.NextPage;
-				// Same stop rule as transactions: with PageCount 5 the last index is 4, and a null
-				// list or count ends paging after the current page.
-				var pageCount = statementList?.PageCount - 1;
+				// Same stop rule as transactions: with PageCount 5 the last page fetched is index 4,
+				// and a null list or count ends paging after the current page.
+				var pageCount = statementList?.PageCount;
 
 				return new PageResult<StatementList>
 				{

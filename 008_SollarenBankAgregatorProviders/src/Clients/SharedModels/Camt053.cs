@@ -172,7 +172,18 @@ public class DateAndDateTimeChoice
 {
     [XmlElement("Dt", typeof(DateTime), DataType = "date")]
     [XmlElement("DtTm", typeof(DateTime))]
+    [XmlChoiceIdentifier(nameof(ItemElementName))]
     public DateTime Item { get; set; }
+
+    // Both choices hold a DateTime, so the element name is kept beside the value.
+    [XmlIgnore]
+    public DateAndDateTimeChoiceType ItemElementName { get; set; }
+}
+
+[XmlType(Namespace = Camt053.Namespace, IncludeInSchema = false)]
+public enum DateAndDateTimeChoiceType
+{
+    Dt, DtTm,
 }
 
 [XmlType(Namespace = Camt053.Namespace)]
@@ -362,5 +373,15 @@ public class ReturnReason5Choice
 {
     [XmlElement("Cd")]
     [XmlElement("Prtry")]
+    [XmlChoiceIdentifier(nameof(ItemElementName))]
     public string Item { get; set; }
+
+    [XmlIgnore]
+    public ReturnReason5ChoiceType ItemElementName { get; set; }
+}
+
+[XmlType(Namespace = Camt053.Namespace, IncludeInSchema = false)]
+public enum ReturnReason5ChoiceType
+{
+    Cd, Prtry,
 }
