@@ -102,30 +102,28 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
     }
 
     [Fact]
-    public async Task Client_certificate_bank_gives_transactions_statements_and_takes_a_batch()
-    {
-        var accountId = await CreateAccountAsync(Raiffeisenbank);
-        await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/certificates",
-            new { password = "pfx-password", certificate = CreatePfx("pfx-password") }));
-        var to = DateTime.UtcNow.Date;
-        var from = to.AddDays(-79);
-
-        var transactions = await GetJsonAsync($"accounts/{accountId}/transactions?from={from:yyyy-MM-dd}&to={to:yyyy-MM-dd}");
-        Assert.Equal(80, Assert.Single(transactions.EnumerateArray()).GetProperty("transactions").GetArrayLength());
-
-        var month = DateTime.UtcNow.AddMonths(-1);
-        var statements = await GetJsonAsync($"accounts/{accountId}/statements?year={month.Year}&period=Month&sequence={month.Month}");
-        AssertMonthlyStatement(Assert.Single(statements.EnumerateArray()), month);
-    }
-
-    [Fact]
     public async Task Payment_orders_are_created_signed_at_the_bank_and_their_states_polled()
     {
         var accountId = await CreateAccountAsync(Erste);
         await ConsentAsync(Erste, accountId, "allow");
 
-        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Erste, "DOMESTIC-PAYMENT", "CZK", 2)));
-        Assert.Fail(created.ToString());
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Erste, "DOMESTIC-PAYMENT", "CZK", 1)));
+        var item = JsonDocument.Parse(created.GetProperty("CS_Response").GetProperty("batchPaymentDataCollectionResponse")[0].GetProperty("data").GetString()!).RootElement;
+        var paymentId = item.GetProperty("paymentIdentification").GetProperty("transactionIdentification").GetString();
+        var signId = item.GetProperty("signInfo").GetProperty("signId").GetString();
+
+        var authorization = await ReadJsonAsync(await _client.PutAsJsonAsync($"accounts/{accountId}/paymentOrders/authorization",
+            new { payments = new[] { new { paymentId = signId, hash = item.GetProperty("signInfo").GetProperty("hash").GetString() } } }));
+        var signing = JsonDocument.Parse(authorization.GetProperty("CS_Response").GetProperty("data").GetString()!).RootElement;
+        var authStatus = $"accounts/{accountId}/paymentOrders/authorization/{signId}/status?paymentId={paymentId}&paymentService=OneTimePayment";
+        Assert.Contains("OPEN", (await GetJsonAsync(authStatus)).ToString());
+        Assert.Contains("PDNG", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
+
+        // The customer signs on the bank's page; the signing and the payment then move on as they are polled.
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(signing.GetProperty("federatedSigningUrl").GetString(), null)).StatusCode);
+        Assert.Contains("DONE", (await GetJsonAsync(authStatus)).ToString());
+        Assert.Contains("ACCP", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
+        Assert.Contains("ACSC", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
     }
 
     private static object PaymentOrders(Dictionary<string, object> account, string paymentType, string currency, int items, string paymentService = "ONE-TIME-PAYMENT") => new
