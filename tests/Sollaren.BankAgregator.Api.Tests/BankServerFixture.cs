@@ -1,4 +1,3 @@
-using System.Security.Cryptography.X509Certificates;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server;
@@ -17,7 +16,6 @@ public sealed class BankServerFixture : IAsyncLifetime
 {
     private readonly DirectoryInfo _folder = Directory.CreateTempSubdirectory("bankserver");
     private WebApplication _bank = null!;
-    private X509Certificate2 _tlsCertificate = null!;
 
     public WebApplicationFactory<Program> Api { get; private set; } = null!;
 
@@ -33,14 +31,6 @@ public sealed class BankServerFixture : IAsyncLifetime
         var httpUrl = addresses.First(a => a.StartsWith("http:"));
         var httpsUrl = addresses.First(a => a.StartsWith("https:"));
 
-        // The client-certificate bank is reached over TLS: its certificate is trusted for this user while the tests run.
-        _tlsCertificate = X509CertificateLoader.LoadCertificateFromFile(Path.Combine(_folder.FullName, "bankserver.crt"));
-        using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-        {
-            store.Open(OpenFlags.ReadWrite);
-            store.Add(_tlsCertificate);
-        }
-
         Api = new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder
             .UseSetting("ProviderConfigurations:Erste:BaseAddress", httpUrl)
             .UseSetting("ProviderConfigurations:Erste:RedirectUri", "http://localhost/callback")
@@ -52,11 +42,6 @@ public sealed class BankServerFixture : IAsyncLifetime
     public async Task DisposeAsync()
     {
         await Api.DisposeAsync();
-        using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
-        {
-            store.Open(OpenFlags.ReadWrite);
-            store.Remove(_tlsCertificate);
-        }
         await _bank.StopAsync();
         await _bank.DisposeAsync();
         _folder.Delete(true);
