@@ -132,15 +132,15 @@ namespace Sollaren.S3Api.Data
                 {
                     if (_mainData == null)
                     {
-                        // Assigned before login, so if login throws the half-initialised instance
-                        // is kept and later calls skip the login.
-                        _mainData = CreateDataMain();
+                        // Kept only after the login succeeds, so a failed login is tried again on
+                        // the next call instead of being skipped.
+                        var dataMain = CreateDataMain();
 
                         MonS3APIDataProgram mainData = null;
 
                         try
                         {
-                            mainData = _mainData.GetProgramInstance();
+                            mainData = dataMain.GetProgramInstance();
                             mainData.ConnectData();
                             mainData.Login(_password);
                         }
@@ -148,6 +148,8 @@ namespace Sollaren.S3Api.Data
                         {
                             mainData?.DisconnectData();
                         }
+
+                        _mainData = dataMain;
                     }
 
                     return _mainData;

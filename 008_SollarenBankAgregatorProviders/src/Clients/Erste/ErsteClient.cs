@@ -9,8 +9,8 @@ using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Account;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Statements;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Accounts.Transaction;
 using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Payments;
-using Sollaren.BankAgregator.Providers.Clients.Erste.Models.Payments.Language;
 using Sollaren.BankAgregator.Definition.Enums;
+using StatementFormat = Sollaren.BankAgregator.Definition.Enums.StatementFormat;
 using Sollaren.BankAgregator.Definition.Interfaces.Services;
 
 using System;
@@ -76,10 +76,10 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 				var transactionList = await GetAccountsAsync<TransactionList>($"{extAccountId}/transactions?fromDate={fromDate}&toDate={toDate}&size={TransactionsPageSize}&page={page}&sort=bookingdate&order=asc", cancellationToken);
 
 				var nextPage = transactionList?.NextPage;
-				// NextPage is compared with the last zero-based page index, so PageCount 3 gives 2
-				// and paging stops once NextPage reaches 2. A missing list, NextPage or PageCount
-				// ends paging because the null comparison is false.
-				var pageCount = transactionList?.PageCount - 1;
+				// NextPage is the zero-based index of the following page, so with PageCount 3 pages
+				// 1 and 2 are fetched and paging stops once NextPage reaches 3. A missing list,
+				// NextPage or PageCount ends paging because the null comparison is false.
+				var pageCount = transactionList?.PageCount;
 
 				return new PageResult<TransactionList>
 				{
@@ -100,7 +100,7 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 
 			// A non-XML request queries all four ABO variants, each paged on its own, so the
 			// result holds one entry per variant even when a variant has no statements.
-			var uriFormats = format == StatementFormat.Xml ? new[] { "xml" } : new[] { "abo-standard", "abo-internal", "abo-standard-extended", "abo-internal-extended" };
+			var uriFormats = format == StatementFormat.XmlSepa ? new[] { "xml" } : new[] { "abo-standard", "abo-internal", "abo-standard-extended", "abo-internal-extended" };
 
 			var fromDate = from.ToString("yyyy-MM-dd");
 			var toDate = to.ToString("yyyy-MM-dd");
@@ -110,9 +110,9 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 				var statementList = await GetAccountsAsync<StatementList>($"{extAccountId}/statements?fromDate={fromDate}&toDate={toDate}&format={uriFormat}&size={StatementsPageSize}&page={page}", cancellationToken);
 
 				var nextPage = statementList?.NextPage;
-				// Same stop rule as transactions: with PageCount 5 the last index is 4, and a null
-				// list or count ends paging after the current page.
-				var pageCount = statementList?.PageCount - 1;
+				// Same stop rule as transactions: with PageCount 5 the last page fetched is index 4,
+				// and a null list or count ends paging after the current page.
+				var pageCount = statementList?.PageCount;
 
 				return new PageResult<StatementList>
 				{
@@ -196,9 +196,9 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 
 		protected override async Task<IBankHttpClient> CreateBankHttpClientAsync(IDictionary<string, string> headerValues = null)
 		{
-			// The incoming header values are not passed on; only the API key is added to every
-			// request made with this client.
-			var bankClient = await base.CreateBankHttpClientAsync();
+			// The incoming header values (e.g. Callback-Uri) are passed on; the API key is added to
+			// every request made with this client.
+			var bankClient = await base.CreateBankHttpClientAsync(headerValues);
 
 			bankClient.AddDefaultHeader("WEB-API-key", Configuration.ApiKey);
 

@@ -1,12 +1,10 @@
 using System.Security.Claims;
-using MoneyS3ApiClient;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.ImportModels.Models;
 using Sollaren.S3Api.Data.InputModels.Agenda.Accounting.BankStatement;
 using Sollaren.S3Api.Data.InputModels.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.InputModels.Agenda.AddressBook;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
-using Sollaren.S3Api.Data.Services;
 using XmlImportResolverSourceGenerator.Attributes;
 
 namespace Sollaren.S3Api.Data.Import.Mappers;
@@ -254,7 +252,7 @@ public class AccountingMapper : BaseMapper
             ParSym = accountingItemAcc.PairingSymbol,
             ParIco = accountingItemAcc.IdentificationNumber,
             Pozn = accountingItemAcc.Note,
-            TypCena = (sbyte)(accountingItemAcc.PriceType ?? default).MapCashVoucherAccountingItemPriceType(),
+            TypCena = (accountingItemAcc.PriceType ?? default).MapCashVoucherAccountingItemPriceType(),
             TypCenaSpecified = accountingItemAcc.PriceType.HasValue,
             SazbaDph = accountingItemAcc.VatRate ?? default,
             SazbaDphSpecified = accountingItemAcc.VatRate.HasValue,
@@ -280,7 +278,7 @@ public class AccountingMapper : BaseMapper
             VarSym = accountingItemTr.VariableSymbol,
             Ico = accountingItemTr.IdentificationNumber,
             Pozn = accountingItemTr.Note,
-            TypCena = (sbyte)(accountingItemTr.PriceType ?? default).MapCashVoucherAccountingItemPriceType(),
+            TypCena = (accountingItemTr.PriceType ?? default).MapCashVoucherAccountingItemPriceType(),
             TypCenaSpecified = accountingItemTr.PriceType.HasValue,
             SazbaDph = accountingItemTr.VatRate ?? default,
             SazbaDphSpecified = accountingItemTr.VatRate.HasValue,

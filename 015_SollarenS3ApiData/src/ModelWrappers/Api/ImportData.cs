@@ -44,26 +44,26 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.Type switch
         {
-            0 => ImportType.Import,
-            1 => ImportType.S3Api,
+            0 => ImportType.StandardRecord,
+            1 => ImportType.ApiRecord,
             _ => throw new MapEnumValueException<ImportType>(OriginalEntity.Type)
         };
     }
     
     /// <summary>
     /// Codes are grouped by hundreds: 200–299 means warnings, 300–399 errors, and 400 and above
-    /// fatal. For example, 250 maps to WarningsOccurred and 1000 to FatalErrorOccurred. Codes 2–199
+    /// fatal. For example, 250 maps to Ok and 1000 to Error. Codes 2–199
     /// and negative values throw.
     /// </summary>
     private ImportState ParseState()
     {
         return OriginalEntity.State switch
         {
-            0 => ImportState.None,
-            1 => ImportState.ProcessAllDone,
-            >= 200 and < 300 => ImportState.WarningsOccurred,
-            >= 300 and < 400 => ImportState.ErrorsOccurred,
-            >= 400 => ImportState.FatalErrorOccurred,
+            0 => ImportState.Unprocessed,
+            1 => ImportState.InProcess,
+            >= 200 and < 300 => ImportState.Ok,
+            >= 300 and < 400 => ImportState.Warning,
+            >= 400 => ImportState.Error,
             _ => throw new MapEnumValueException<ImportState>(OriginalEntity.State)
         };
     }
@@ -76,10 +76,10 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.StateImport switch
         {
-            0 => ImportStateImport.None,
-            >= 200 and < 300 => ImportStateImport.WarningsOccurred,
-            >= 300 and < 400 => ImportStateImport.ErrorsOccurred,
-            >= 400 => ImportStateImport.FatalErrorOccurred,
+            0 => ImportStateImport.Undefined,
+            >= 200 and < 300 => ImportStateImport.Ok,
+            >= 300 and < 400 => ImportStateImport.Warning,
+            >= 400 => ImportStateImport.Error,
             _ => throw new MapEnumValueException<ImportStateImport>(OriginalEntity.StateImport)
         };
     }
@@ -91,10 +91,10 @@ public class ImportData : IdentityWrapper<Models.Api.ImportData>, IImportData
     {
         return OriginalEntity.StateS3Api switch
         {
-            0 => ImportStateS3Api.None,
-            >= 200 and < 300 => ImportStateS3Api.WarningsOccurred,
-            >= 300 and < 400 => ImportStateS3Api.ErrorsOccurred,
-            >= 400 => ImportStateS3Api.FatalErrorOccurred,
+            0 => ImportStateS3Api.Undefined,
+            >= 200 and < 300 => ImportStateS3Api.Ok,
+            >= 300 and < 400 => ImportStateS3Api.Warning,
+            >= 400 => ImportStateS3Api.Error,
             _ => throw new MapEnumValueException<ImportStateS3Api>(OriginalEntity.StateS3Api)
         };
     }

@@ -3,7 +3,7 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook.Parts;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using HotChocolate.Types;
 using Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook.Parts;
@@ -47,7 +47,7 @@ public class ContactPersonType : BaseS3ObjectType<IContactPerson>
         descriptor.Field(x => x.BirthDate).Description("Date of birth");
         descriptor.Field(x => x.Address).Type<AddressType>().Description("Address");
         descriptor.Field(x => x.AttachedDocuments)
-            .AsAttachedDocumentsField(cp => cp.Id!, AttachedDocumentEntityType.ContactPerson)
+            .AsAttachedDocumentsField<IContactPerson>(cp => cp.Id!, AttachedDocumentEntityType.ContactPerson)
             .Description("Attached documents");
     }
 }

@@ -2,7 +2,7 @@ using HotChocolate.Types;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.AddressBook;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
@@ -73,7 +73,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             // than read from the Issuer property directly.
             descriptor
                 .Field(_ => _.Issuer)
-                .AsCompanyField(nmp => nmp.Issuer_FK)
+                .AsCompanyField<INonMonetaryPayment>(nmp => nmp.Issuer_FK)
                 .Description("Issuer of the non-monetary payment");
         }
     }

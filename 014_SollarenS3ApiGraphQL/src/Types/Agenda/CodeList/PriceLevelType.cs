@@ -3,7 +3,7 @@ using HotChocolate.Resolvers;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Pricing;
 
@@ -51,7 +51,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
             descriptor
                 .Field(_ => _.Currency)
                 .Description("Price level currency")
-                .AsCurrencyField(pl => pl.Currency_FK);
+                .AsCurrencyField<IPriceLevel>(pl => pl.Currency_FK);
 
             // The type refers to itself, so a grouped level lists its member levels, which can be
             // nested again in the query.

@@ -3,7 +3,7 @@ using System.Linq;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using HotChocolate.Resolvers;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
@@ -64,7 +64,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
         /// </summary>
         private void RegisterRefField(IObjectTypeDescriptor<IVatAccountingAcc> d, System.Linq.Expressions.Expression<Func<IVatAccountingAcc, Data.Interfaces.ModelWrappers.Agenda.CodeList.IAccountChart>> member, Func<IVatAccountingAcc, string> memberRef)
         {
-            d.Field(member).AsAccountChartField(vaa => memberRef(vaa));
+            d.Field(member).AsAccountChartField<IVatAccountingAcc>(vaa => memberRef(vaa));
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Linq;
 using HotChocolate.Types;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using HotChocolate.Resolvers;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
@@ -57,7 +57,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
         /// </summary>
         private void RegisterRefField(IObjectTypeDescriptor<IVatAccountingPeriodAcc> d, System.Linq.Expressions.Expression<Func<IVatAccountingPeriodAcc, Data.Interfaces.ModelWrappers.Agenda.CodeList.IAccountChart>> member, Func<IVatAccountingPeriodAcc, string> memberRef)
         {
-            d.Field(member).AsAccountChartField(vapa => memberRef(vapa));
+            d.Field(member).AsAccountChartField<IVatAccountingPeriodAcc>(vapa => memberRef(vapa));
         }
     }
 }

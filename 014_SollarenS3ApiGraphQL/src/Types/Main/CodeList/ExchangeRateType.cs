@@ -1,6 +1,6 @@
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main.CodeList;
 using HotChocolate.Types;
-using Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
+using static Sollaren.S3Api.GraphQL.Abstraction.EntityPolicy;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 namespace Sollaren.S3Api.GraphQL.Types.Main.CodeList;
@@ -30,6 +30,6 @@ public class ExchangeRateType : BaseS3ObjectType<IExchangeRate>
 
         // Currency is resolved from Currency_FK through the shared currency field helper, rather
         // than read directly from the model.
-        descriptor.Field(_ => _.Currency).AsCurrencyField(dsp => dsp.Currency_FK).Description("ISO currency code");
+        descriptor.Field(_ => _.Currency).AsCurrencyField<IExchangeRate>(dsp => dsp.Currency_FK).Description("ISO currency code");
     }
 }

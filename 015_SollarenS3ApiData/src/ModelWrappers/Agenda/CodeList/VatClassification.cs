@@ -9,7 +9,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList;
 /// <summary>
 /// Read-only view of a VAT classification, keyed by its shortcut string rather than a numeric id.
 /// </summary>
-public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassification>, IVatClassification
+public class VatClassification : Bases.IdentityStringWrapper<Models.Agenda.CodeList.VatClassification>, IVatClassification
 {
     public override string Id => OriginalEntity.ShortCut;
     public string ShortCut => OriginalEntity.ShortCut;
@@ -26,8 +26,8 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassific
     public VatClassificationType Type => OriginalEntity.Type.ParseVatClassificationType();
     public VatClassificationVatReturnRow VatReturnRow => OriginalEntity.VatReturnRow.ParseVatClassificationVatReturnRow();
     /// <summary>
-    /// Ico classifications expose a code only when they have no return row and their code is None
-    /// or Services; any other Ico combination yields null. For every other type the parsed code is
+    /// Issued classifications expose a code only when they have no return row and their code is none
+    /// or Services; any other Issued combination yields null. For every other type the parsed code is
     /// returned unchanged.
     /// </summary>
     public VatClassificationFulfillmentCode? FulfillmentCode
@@ -38,8 +38,8 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassific
             // result would be discarded.
             var result = OriginalEntity.FullfilmentCode.ParseVatClassificationFulfillmentCode();
 
-            return Type != VatClassificationType.Ico || (VatReturnRow == VatClassificationVatReturnRow.None &&
-                (result == VatClassificationFulfillmentCode.None || result == VatClassificationFulfillmentCode.Services)) ?
+            return Type != VatClassificationType.Issued || (VatReturnRow == VatClassificationVatReturnRow.WithoutVat &&
+                (result == null || result == VatClassificationFulfillmentCode.Services)) ?
                 result : null;
         }
     }
@@ -63,29 +63,29 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassific
     public VatClassificationControlReportInsolvency ControlReportInsolvency => ParseControlReportInsolvency();
     public string? CreditNoteVatClassification => OriginalEntity.CreditNoteVatClassification;
 
-    private VatClassification(Models.VatClassification vatClassification) : base(vatClassification)
+    private VatClassification(Models.Agenda.CodeList.VatClassification vatClassification) : base(vatClassification)
     {
     }
 
-    public static IVatClassification Create(Models.VatClassification vatClassification) => new VatClassification(vatClassification);
+    public static IVatClassification Create(Models.Agenda.CodeList.VatClassification vatClassification) => new VatClassification(vatClassification);
 
     /// <summary>
     /// Only 0 to 3 are accepted; any other stored number throws on read.
     /// </summary>
     private VatClassificationMoss ParseMoss() => OriginalEntity.Moss switch
     {
-        0 => VatClassificationMoss.None,
-        1 => VatClassificationMoss.Netherlands,
-        2 => VatClassificationMoss.Norway,
-        3 => VatClassificationMoss.Sweden,
+        0 => VatClassificationMoss.Undefined,
+        1 => VatClassificationMoss.Moss,
+        2 => VatClassificationMoss.OssGoods,
+        3 => VatClassificationMoss.OssServices,
         _ => throw new MapEnumValueException<VatClassificationMoss>(OriginalEntity.Moss)
     };
 
     private VatClassificationAssetsInfluence? ParseAssetsInfluence() => OriginalEntity.AssetsInfluence switch
     {
-        "B" => VatClassificationAssetsInfluence.B,
-        "I" => VatClassificationAssetsInfluence.I,
-        "P" => VatClassificationAssetsInfluence.P,
+        "B" => VatClassificationAssetsInfluence.WithoutInfluence,
+        "I" => VatClassificationAssetsInfluence.ActivationImmediately,
+        "P" => VatClassificationAssetsInfluence.ActivationLater,
         _ => null
     };
 
@@ -94,9 +94,9 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassific
     /// </summary>
     private VatClassificationControlReportRegime ParseControlReportRegime() => OriginalEntity.ControlReportRegime switch
     {
-        0 => VatClassificationControlReportRegime.None,
-        1 => VatClassificationControlReportRegime.OpenRegime,
-        2 => VatClassificationControlReportRegime.CloseRegime,
+        0 => VatClassificationControlReportRegime.Ordinary,
+        1 => VatClassificationControlReportRegime.TravelService,
+        2 => VatClassificationControlReportRegime.UsedGoods,
         _ => throw new MapEnumValueException<VatClassificationControlReportRegime>(OriginalEntity.ControlReportRegime)
     };
 
@@ -105,9 +105,9 @@ public class VatClassification : Bases.IdentityStringWrapper<Models.VatClassific
     /// </summary>
     private VatClassificationControlReportInsolvency ParseControlReportInsolvency() => OriginalEntity.ControlReportInsolvency switch
     {
-        0 => VatClassificationControlReportInsolvency.None,
-        1 => VatClassificationControlReportInsolvency.Yes,
-        2 => VatClassificationControlReportInsolvency.OnRequest,
+        0 => VatClassificationControlReportInsolvency.Not,
+        1 => VatClassificationControlReportInsolvency.Yes44,
+        2 => VatClassificationControlReportInsolvency.Yes46,
         _ => throw new MapEnumValueException<VatClassificationControlReportInsolvency>(OriginalEntity.ControlReportInsolvency)
     };
 }

@@ -1,4 +1,3 @@
-using MoneyS3ApiClient.Item;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base;
 using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock.Document;
 using Sollaren.S3Api.Data.Extensions;
@@ -16,6 +15,7 @@ using Sollaren.S3Api.Data.ModelWrappers.Bases.Exceptions;
 using Sollaren.S3Api.Data.ModelWrappers.Main.CodeList;
 using IStockItem = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Document.IStockItem;
 using StockItemEntity = Sollaren.S3Api.Data.Models.Agenda.Stock.Document.StockItem;
+using Sollaren.S3Api.Data.ModelWrappers.Bases;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Document;
 
@@ -122,14 +122,14 @@ public class StockItem : IdentityWrapper<StockItemEntity>, IStockItem
     {
         return OriginalEntity.StockItemType switch
         {
-            "S" => StockItemType.Material,
-            "K" => StockItemType.Kit,
+            "S" => StockItemType.Set,
+            "K" => StockItemType.Complete,
             "V" => StockItemType.Service,
-            "J" => StockItemType.Labour,
-            "D" => StockItemType.Text,
-            "L" => StockItemType.Requisites,
-            "Y" => StockItemType.IntangibleAssets,
-            "C" => StockItemType.ConsolidatedItem,
+            "J" => StockItemType.WithSerialNumber,
+            "D" => StockItemType.SimplyIncome,
+            "L" => StockItemType.SimplyExpense,
+            "Y" => StockItemType.IncomeWithoutSerialNumber,
+            "C" => StockItemType.IncomeWithSerialNumber,
             _ => throw new MapEnumValueException<StockItemType>(OriginalEntity.StockItemType)
         };
     }
