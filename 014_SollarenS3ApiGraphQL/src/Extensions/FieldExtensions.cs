@@ -639,7 +639,7 @@ namespace Sollaren.S3Api.GraphQL.Extensions
             Func<IOrderDocument, DateOnly?> dateResolver) =>
             descriptor.AsOrderDocumentReferencedField<IIssuedInvoice>(
                 EntityPolicy.IssuedOrdersPolicy.ReadPolicy,
-                OrderDocumentType.IssuedOrder_OrderDocument_Document,
+                OrderDocumentType.IssuedInvoiceType,
                 ii => ii.Id,
                 dateResolver);
 
@@ -648,7 +648,7 @@ namespace Sollaren.S3Api.GraphQL.Extensions
             Func<IOrderDocument, DateOnly?> dateResolver) =>
             descriptor.AsOrderDocumentReferencedField<IReceivedInvoice>(
                 EntityPolicy.ReceivedOrdersPolicy.ReadPolicy,
-                OrderDocumentType.ReceivedOrder_OrderDocument_Document,
+                OrderDocumentType.ReceivedInvoiceType,
                 ri => ri.Id,
                 dateResolver);
 

@@ -1,5 +1,6 @@
 using HotChocolate.Resolvers;
 using Sollaren.S3Api.Data.Abstraction.Enums;
+using Sollaren.S3Api.Data.DataSources;
 using Sollaren.S3Api.Data.InputModels.Agenda;
 using Sollaren.S3Api.Data.Interfaces;
 using Sollaren.S3Api.Data.Queryable.Interfaces;

@@ -102,17 +102,15 @@ namespace Sollaren.S3Api.GraphQL.Mutations
 
             // Document
             CreateDocumentDescriptor(descriptor, "createReceivedSlip", "receivedSlip", ReceiptPolicy,
-                InStoreDocumentType.Receipt);
-            // Issued slips map to InStoreDocumentType.WriteOff, not a type named after the slip,
-            // so the GraphQL name and the enum member differ here.
+                InStoreDocumentType.ReceivedSlip);
             CreateDocumentDescriptor(descriptor, "createIssuedSlip", "issuedSlip", IssuedSlipPolicy,
-                InStoreDocumentType.WriteOff);
+                InStoreDocumentType.IssuedSlip);
             CreateDocumentDescriptor(descriptor, "createSaleSlip", "saleSlip", SaleSlipPolicy,
-                InStoreDocumentType.Sale);
+                InStoreDocumentType.SaleSlip);
             // Transfer notes are checked against BillOfTransferPolicy; the policy name does not
             // follow the mutation name.
             CreateDocumentDescriptor(descriptor, "createTransferNote", "transferNote", BillOfTransferPolicy,
-                InStoreDocumentType.Transfer);
+                InStoreDocumentType.TransferNote);
             CreateDocumentDescriptor(descriptor, "createReceivedDeliveryNote", "receivedDeliveryNote",
                 ReceivedDeliveryNotePolicy, InStoreDocumentType.ReceivedDeliveryNote);
             CreateDocumentDescriptor(descriptor, "createIssuedDeliveryNote", "issuedDeliveryNote",
@@ -121,13 +119,13 @@ namespace Sollaren.S3Api.GraphQL.Mutations
             // Update fields reuse the same argument names and policies as the create fields, so a
             // client sends the same argument name for both operations on one document kind.
             UpdateDocumentDescriptor(descriptor, "updateReceivedSlip", "receivedSlip", ReceiptPolicy,
-                InStoreDocumentType.Receipt);
+                InStoreDocumentType.ReceivedSlip);
             UpdateDocumentDescriptor(descriptor, "updateIssuedSlip", "issuedSlip", IssuedSlipPolicy,
-                InStoreDocumentType.WriteOff);
+                InStoreDocumentType.IssuedSlip);
             UpdateDocumentDescriptor(descriptor, "updateSaleSlip", "saleSlip", SaleSlipPolicy,
-                InStoreDocumentType.Sale);
+                InStoreDocumentType.SaleSlip);
             UpdateDocumentDescriptor(descriptor, "updateTransferNote", "transferNote", BillOfTransferPolicy,
-                InStoreDocumentType.Transfer);
+                InStoreDocumentType.TransferNote);
             UpdateDocumentDescriptor(descriptor, "updateReceivedDeliveryNote", "receivedDeliveryNote",
                 ReceivedDeliveryNotePolicy, InStoreDocumentType.ReceivedDeliveryNote);
             UpdateDocumentDescriptor(descriptor, "updateIssuedDeliveryNote", "issuedDeliveryNote",
@@ -136,13 +134,13 @@ namespace Sollaren.S3Api.GraphQL.Mutations
             // Deleting a document is authorized with the create/update policy of its kind; no
             // separate delete policy is used.
             DeleteDocumentDescriptor(descriptor, "deleteReceivedSlip", "receivedSlip", ReceiptPolicy,
-                InStoreDocumentType.Receipt);
+                InStoreDocumentType.ReceivedSlip);
             DeleteDocumentDescriptor(descriptor, "deleteIssuedSlip", "issuedSlip", IssuedSlipPolicy,
-                InStoreDocumentType.WriteOff);
+                InStoreDocumentType.IssuedSlip);
             DeleteDocumentDescriptor(descriptor, "deleteSaleSlip", "saleSlip", SaleSlipPolicy,
-                InStoreDocumentType.Sale);
+                InStoreDocumentType.SaleSlip);
             DeleteDocumentDescriptor(descriptor, "deleteTransferNote", "transferNote", BillOfTransferPolicy,
-                InStoreDocumentType.Transfer);
+                InStoreDocumentType.TransferNote);
             DeleteDocumentDescriptor(descriptor, "deleteReceivedDeliveryNote", "receivedDeliveryNote",
                 ReceivedDeliveryNotePolicy, InStoreDocumentType.ReceivedDeliveryNote);
             DeleteDocumentDescriptor(descriptor, "deleteIssuedDeliveryNote", "issuedDeliveryNote",

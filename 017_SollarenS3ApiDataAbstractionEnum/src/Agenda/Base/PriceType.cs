@@ -8,6 +8,7 @@ namespace Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Base
         WithoutVat = 0,
         OnlyBase = 1,
         WithVat = 2,
-        OnlyVat = 3
+        OnlyVat = 3,
+        ReservationQuotation = 4
     }
 }

@@ -8,5 +8,7 @@ namespace Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing
         IssuingDocument = 0,        //vmONaruzceDokladu
         AfterPaymentFullVat = 1,    //vmPoZaplaceniPlnaDPH
         AfterPayment = 2,           //vmPoZaplacení
+        ReverseCharge = 3,
+        Simplified = 4,
     }
 }

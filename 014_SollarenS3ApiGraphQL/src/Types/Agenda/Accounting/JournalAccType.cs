@@ -122,7 +122,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting
             // Flags are looked up by the entry Id as a string together with the accounting journal
             // document type; changing either value breaks the link to existing flags.
             descriptor.Field(_ => _.FlagLinks)
-                .AsFlagLinksField(m => m.Id.ToString(), RelatedDocumentDocumentType.AccountingJournalDocuments)
+                .AsFlagLinksField<IJournalAcc>(m => m.Id.ToString(), RelatedDocumentDocumentType.FinancalDiary)
                 .Description("Flag links");
         }
     }

@@ -130,7 +130,7 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.Accounting
             // Flags use the repair document type rather than the accounting journal type, so flags
             // from the two entry kinds never mix even when Ids match.
             descriptor.Field(_ => _.FlagLinks)
-                .AsFlagLinksField(m => m.Id.ToString(), RelatedDocumentDocumentType.AccountingJournalRepairDocuments)
+                .AsFlagLinksField<IJournalTr>(m => m.Id.ToString(), RelatedDocumentDocumentType.ClosingRepair)
                 .Description("Flag links");
         }
     }

@@ -104,18 +104,18 @@ public class ActivityType : BaseS3ObjectType<IActivity>
         // query that omits these fields triggers no lookup.
         descriptor
             .Field(_ => _.Centre)
-            .AsCentreField<IActivity>(a => a.Centre_FK)
+            .AsCentreField<IActivity>(a => a.Centre_FK, null)
             .Description("Shortcut of the centre");
 
         descriptor
             .Field(_ => _.JobOrder)
-            .AsJobOrderField<IActivity>(a => a.JobOrder_FK)
+            .AsJobOrderField<IActivity>(a => a.JobOrder_FK, null)
             .Description("Shortcut of the job order");
 
         // The operation link uses its own foreign key, separate from the centre and the job order.
         descriptor
             .Field(_ => _.Operation)
-            .AsOperationField<IActivity>(a => a.Operation_FK)
+            .AsOperationField<IActivity>(a => a.Operation_FK, null)
             .Description("Shortcut of the activity ");
     }
 }

@@ -60,7 +60,7 @@ public class AttachedDocumentType : BaseS3ObjectType<IAttachedDocument>
                 var parent = context.Parent<IAttachedDocument>();
                 // Content exists only for storage documents; for paths, links and other types
                 // there is nothing to load.
-                if (parent.DocumentType == AttachedDocumentDocumentType.StorageDocument)
+                if (parent.DocumentType == AttachedDocumentDocumentType.Storage)
                 {
                     var parentGuid = parent.Guid;
                     // The storage document shares the GUID of the attachment record, so this

@@ -153,7 +153,7 @@ internal class IssuedInvoiceItemType : BaseS3ObjectType<IIssuedInvoiceItem>
                       // invoice year and the item's Sequence. InvoiceItem_FK holds a sequence, not
                       // a row id, so renumbering items changes which deposit item each one
                       // resolves to.
-                      return s3context.DepositItems.FirstOrDefault(di => di.InvoiceType == InvoiceType.Issued && di.Invoice_FK == issuedInvoice_FK && di.InvoiceYear_FK == year &&
+                      return s3context.DepositItems.FirstOrDefault(di => di.InvoiceType == DepositInvoiceType.IssuedInvoice && di.Invoice_FK == issuedInvoice_FK && di.InvoiceYear_FK == year &&
                                                                          di.InvoiceItem_FK == sequence);
                   })
                   .Description("Deposit item");

@@ -16,7 +16,7 @@ using Sollaren.S3Api.GraphQL.Extensions;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.GraphQL.Types.Main.CodeList;
-using ModelWrapperStates = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing.Parts;
+using ModelWrapperStates = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing;
 
@@ -411,7 +411,7 @@ public class IssuedInvoiceType :
 		// Related documents are limited to issued invoices, order documents and received invoices.
 		// Other document types linked to this invoice are not returned.
 		descriptor.Field(x => x.RelatedDocuments)
-			.AsRelatedDocuments<IIssuedInvoice>(ii => ii.Id, _ => new RelatedDocumentDocumentType?[] { RelatedDocumentDocumentType.IssuedInvoice, RelatedDocumentDocumentType.OrderDocument, RelatedDocumentDocumentType.ReceivedInvoice })
+			.AsRelatedDocuments<IIssuedInvoice>(ii => ii.Id, _ => new RelatedDocumentDocumentType?[] { RelatedDocumentDocumentType.IssuedInvoice, RelatedDocumentDocumentType.ReceivedOrder, RelatedDocumentDocumentType.ReceivedInvoice })
 			.Description("Related documents");
 		
 		descriptor.Field(x => x.Items)
@@ -441,7 +441,7 @@ public class IssuedInvoiceType :
 				// at this invoice by DocumentId and Year. When there are several matches, only the
 				// first one found is used.
 				var orderDocument = s3context.OrderDocuments
-					.FirstOrDefault(od => od.Year == year && od.DocumentId == id && od.Type == ModelWrapperStates.OrderDocument.Advance);
+					.FirstOrDefault(od => od.Year == year && od.DocumentId == id && od.Type == ModelWrapperStates.OrderDocumentType.IssuedInvoiceType);
 				
 				if (orderDocument != null)
 				{

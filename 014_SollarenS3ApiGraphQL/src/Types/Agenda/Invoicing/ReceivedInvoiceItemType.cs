@@ -200,7 +200,7 @@ internal class ReceivedInvoiceItemType : BaseS3ObjectType<IReceivedInvoiceItem>
         // other kinds of stock documents.
         descriptor
             .Field(x => x.StockItem)
-            .AsStockItemField(iri => iri.StockItem_FK, iri => iri.ReceivedInvoice_FK, StockItemDocumentType.AdmissionNote)
+            .AsStockItemField<IReceivedInvoiceItem>(iri => iri.StockItem_FK, iri => iri.ReceivedInvoice_FK, StockItemDocumentType.ReceivedInvoice)
             .Description("Stock item");
 
         descriptor
@@ -220,11 +220,10 @@ internal class ReceivedInvoiceItemType : BaseS3ObjectType<IReceivedInvoiceItem>
                int receivedInvoice_FK = entity.ReceivedInvoice_FK;
 
                // The deposit row is matched on four parts: document kind, invoice key, invoice
-               // year and item sequence. Both enums are cast to int because the deposit row's
-               // invoice type and ReceivedInvoiceType are separate enum types. Returns null when
+               // year and item sequence. Returns null when
                // this item has no deposit row. If several rows match, which one is returned is not
                // fixed, since the query has no ordering.
-               return s3context.DepositItems.FirstOrDefault(di => (int)di.InvoiceType == (int)ReceivedInvoiceType.Invoice &&
+               return s3context.DepositItems.FirstOrDefault(di => di.InvoiceType == Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Invoicing.DepositInvoiceType.ReceivedInvoice &&
                                                                   di.Invoice_FK == receivedInvoice_FK &&
                                                                   di.InvoiceYear_FK == year &&
                                                                   di.InvoiceItem_FK == sequence);

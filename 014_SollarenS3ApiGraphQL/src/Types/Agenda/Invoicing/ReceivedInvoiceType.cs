@@ -429,9 +429,9 @@ public class ReceivedInvoiceType : BaseS3ObjectType<IReceivedInvoice>
                 ri => ri.Id,
                 _ =>
                 [
-                    RelatedDocumentDocumentType.DocumentRelation,
+                    RelatedDocumentDocumentType.IssuedOrder,
                     RelatedDocumentDocumentType.ReceivedInvoice,
-                    RelatedDocumentDocumentType.StockCard
+                    RelatedDocumentDocumentType.Article
                 ])
             .Description("Flag links");
 
@@ -500,12 +500,12 @@ public class ReceivedInvoiceType : BaseS3ObjectType<IReceivedInvoice>
                     int year = receivedInvoice.Year;
 
                     // Proforma deductions are not keyed to the invoice directly; they hang off the
-                    // order document of category ReceivedInvoiceOrder that shares the invoice's Id
+                    // order document of type ReceivedInvoiceType that shares the invoice's Id
                     // and Year, so that document is located first.
                     ORD::IOrderDocument? documentOrder = s.OrderDocuments
                         .FirstOrDefault(od => od.Year == year
                             && od.DocumentId == id
-                            && od.Type == DA::Order.OrderDocumentCategory.ReceivedInvoiceOrder);
+                            && od.Type == DA::Order.OrderDocumentType.ReceivedInvoiceType);
 
                     // An invoice with no matching order document has no proforma deductions, and
                     // the field then resolves to null rather than an empty list.

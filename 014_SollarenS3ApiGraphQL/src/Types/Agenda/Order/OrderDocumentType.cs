@@ -128,14 +128,14 @@ public class OrderDocumentType
 		// attachments.
 		descriptor.Field(_ => _.AttachedDocuments).AsAttachedDocumentsField<IOrderDocument>(od => od.Id, od => od.Type switch
 			{
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Issuance => AttachedDocumentEntityType.OrderDocument,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractAsDelivery => AttachedDocumentEntityType.ContractAsDelivery,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractPeriodicInvoicing => AttachedDocumentEntityType.ContractPeriodicInvoicing,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractReceive => AttachedDocumentEntityType.ContractAsReceive,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Offer => AttachedDocumentEntityType.Offer,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Reception => AttachedDocumentEntityType.Reception,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Enquiry => AttachedDocumentEntityType.Enquiry,
-				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.OrderReceive => AttachedDocumentEntityType.OrderReceive,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.IssuedOrder => AttachedDocumentEntityType.IssuedOrder,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Service => AttachedDocumentEntityType.Service,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Repair => AttachedDocumentEntityType.Repair,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ReceivedInquiry => AttachedDocumentEntityType.ReceivedInquiry,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.IssuedOffer => AttachedDocumentEntityType.IssuedOffer,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ReceivedOffer => AttachedDocumentEntityType.ReceivedOffer,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.IssuedInquiry => AttachedDocumentEntityType.IssuedInquiry,
+				Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ReceivedOrder => AttachedDocumentEntityType.ReceivedOrder,
 				_ => (AttachedDocumentEntityType?)null
 			}).Description("Attached documents");
 		// Flag links take the document id as a string, while attached and related documents take
@@ -179,21 +179,21 @@ public class OrderDocumentType
 
 	/// <summary>
 	/// Maps the order document type onto the related-document vocabulary that flag links and
-	/// related documents share. Issuance becomes IssuanceDelivery, and ContractReceive becomes
-	/// ContractAsReceive rather than keeping its own name. Types with no arm return null.
+	/// related documents share. Each type maps to the member of the same name. Types with no arm
+	/// return null.
 	/// </summary>
 	private RelatedDocumentDocumentType? ConvertToRelatedDocumentDocumentType(Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType type)
 	{
 		return type switch
 		{
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Issuance => RelatedDocumentDocumentType.IssuanceDelivery,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Enquiry => RelatedDocumentDocumentType.Enquiry,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Offer => RelatedDocumentDocumentType.Offer,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Reception => RelatedDocumentDocumentType.Reception,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractAsDelivery => RelatedDocumentDocumentType.ContractAsDelivery,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.OrderReceive => RelatedDocumentDocumentType.OrderReceive,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractPeriodicInvoicing => RelatedDocumentDocumentType.ContractPeriodicInvoicing,
-			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ContractReceive => RelatedDocumentDocumentType.ContractAsReceive,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.IssuedOrder => RelatedDocumentDocumentType.IssuedOrder,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.IssuedInquiry => RelatedDocumentDocumentType.IssuedInquiry,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.IssuedOffer => RelatedDocumentDocumentType.IssuedOffer,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ReceivedOffer => RelatedDocumentDocumentType.ReceivedOffer,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Service => RelatedDocumentDocumentType.Service,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ReceivedOrder => RelatedDocumentDocumentType.ReceivedOrder,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.Repair => RelatedDocumentDocumentType.Repair,
+			Data.Abstraction.Enums.ModelWrappers.Agenda.Order.OrderDocumentType.ReceivedInquiry => RelatedDocumentDocumentType.ReceivedInquiry,
 			_ => null
 		};
 	}

@@ -71,15 +71,15 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.PaymentInstruments
             // Centre, job order and operation each use their own extension with the matching
             // foreign key selector, so renaming a key property means changing its selector.
             descriptor.Field(x => x.Centre)
-                      .AsCentreField<IPaymentTr>(ptr => ptr.Centre_FK)
+                      .AsCentreField<IPaymentTr>(ptr => ptr.Centre_FK, null)
                       .Description("Centre");
 
             descriptor.Field(x => x.JobOrder)
-                      .AsJobOrderField<IPaymentTr>(ptr => ptr.JobOrder_FK)
+                      .AsJobOrderField<IPaymentTr>(ptr => ptr.JobOrder_FK, null)
                       .Description("Job order");
 
             descriptor.Field(x => x.Operation)
-                      .AsOperationField<IPaymentTr>(ptr => ptr.Operation_FK)
+                      .AsOperationField<IPaymentTr>(ptr => ptr.Operation_FK, null)
                       .Description("Operation");
         }
     }

@@ -31,7 +31,7 @@ public class SerialNumberPreparedType : BaseS3ObjectType<ISerialNumberPrepared>
         // The job order is resolved from JobOrderFK, so the field is null when that key matches no
         // job order.
         descriptor.Field(_ => _.JobOrder)
-                  .AsJobOrderField<ISerialNumberPrepared>(snp => snp.JobOrderFK)
+                  .AsJobOrderField<ISerialNumberPrepared>(snp => snp.JobOrderFK, null)
                   .Description("Shortcut of the job order");
     }
 }

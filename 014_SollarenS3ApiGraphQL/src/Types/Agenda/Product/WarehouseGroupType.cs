@@ -262,5 +262,5 @@ public class WarehouseGroupType : BaseS3ObjectType<IWarehouseGroup>
     /// memberRef supplies the key used to look up the account.
     /// </summary>
     private void RegisterAccountChartField(IObjectTypeDescriptor<IWarehouseGroup> d, Expression<Func<IWarehouseGroup, IAccountChart?>> member, Func<IWarehouseGroup, string?> memberRef)
-      => d.Field(member).AsAccountChartField<IWarehouseGroup>(wg => memberRef(wg));
+      => d.Field(member).AsAccountChartField<IWarehouseGroup>(wg => memberRef(wg), null);
 }

@@ -157,7 +157,7 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
 
         // The centre is resolved from the single key Centre_FK.
         descriptor.Field(_ => _.Centre)
-            .AsCentreField<IWarehouse>(w => w.Centre_FK)
+            .AsCentreField<IWarehouse>(w => w.Centre_FK, null)
             .Description("Shortcut of the centre (intended for patterns of components in production)");
 
         // Groups are queried straight from the S3 database context and not through a key member on
@@ -343,7 +343,7 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
         // memberRef is wrapped in a lambda so the resolver receives a delegate that reads the key
         // from the warehouse the field is being resolved for.
         var c = d.Field(member)
-            .AsAccountChartField<IWarehouse>(w => memberRef(w));
+            .AsAccountChartField<IWarehouse>(w => memberRef(w), null);
         if (!string.IsNullOrEmpty(description)) c.Description(description);
     }
 }

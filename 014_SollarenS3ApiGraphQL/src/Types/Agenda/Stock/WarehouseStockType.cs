@@ -16,6 +16,7 @@ using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts;
 using Sollaren.S3Api.Data.ModelWrappers.Agenda.Stock.Parts;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
+using TypeAlternativeAccessoryType = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Stock.AlternativeAccessoryType;
 using IDefinitionSalePrice = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Stock.Parts.IDefinitionSalePrice;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Stock;
@@ -409,7 +410,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 				// The type is copied into a local before the query so the filter compares against
 				// a captured value. Alternatives and accessories come from the same table and
 				// differ only in this type.
-				var type = AlternativeAccessoryType.Alternative;
+				var type = TypeAlternativeAccessoryType.Alternative;
 				return s3context.AlternativeAccessories.Where(aa =>
 					aa.Type == type &&
 					aa.Article_FK == article_FK &&
@@ -425,7 +426,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 				var c = context.Parent<IWarehouseStock>();
 				var article_FK = c.ArticleId;
 				var warehouse_FK = c.Warehouse_FK;
-				var type = AlternativeAccessoryType.Accessory;
+				var type = TypeAlternativeAccessoryType.Accessory;
 				return s3context.AlternativeAccessories.Where(aa =>
 					aa.Type == type &&
 					aa.Article_FK == article_FK &&
@@ -520,7 +521,7 @@ public class WarehouseStockType : BaseS3ObjectType<IWarehouseStock>
 	private void RegisterAccountChartField(IObjectTypeDescriptor<IWarehouseStock> d, System.Linq.Expressions.Expression<Func<IWarehouseStock, IAccountChart>> member, Func<IWarehouseStock, string> memberRef, string description = null)
 	{
 		var fieldDescriptor = d.Field(member)
-			.AsAccountChartField<IWarehouseStock>(ws => memberRef(ws));
+			.AsAccountChartField<IWarehouseStock>(ws => memberRef(ws), null);
 		if (!string.IsNullOrEmpty(description))
 			fieldDescriptor.Description(description);
 	}

@@ -313,20 +313,20 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
         descriptor
             .Field(x => x.Payments)
             .Type<ListType<PaymentType>>()
-            .AsPaymentsField(PaymentDocumentType.ReceiptBankBook, a => a.Id)
+            .AsPaymentsField<IBankStatement>(PaymentDocumentType.BankStatement, a => a.Id)
             .Description("Payments");
 
         descriptor
             .Field(x => x.RelatedDocuments)
             .Type<ListType<RelatedDocumentType>>()
-            .AsRelatedDocuments<IBankStatement>(a => a.Id, a => [RelatedDocumentDocumentType.BankReceipt])
+            .AsRelatedDocuments<IBankStatement>(a => a.Id, a => [RelatedDocumentDocumentType.BankStatement])
             .Description("RelatedDocuments");
 
         descriptor
             .Field(x => x.FlagLinks)
             .Type<ListType<FlagLinkType>>()
-            .AsFlagLinksField(a => a.Id.ToString(CultureInfo.InvariantCulture),
-                RelatedDocumentDocumentType.BankReceipt)
+            .AsFlagLinksField<IBankStatement>(a => a.Id.ToString(CultureInfo.InvariantCulture),
+                RelatedDocumentDocumentType.BankStatement)
             .Description("Flag links");
 
         descriptor

@@ -189,7 +189,7 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
         // Payments are looked up by voucher Id under the cash document payment type. Changing that
         // type would look up payments stored for another kind of document instead.
         descriptor.Field(_ => _.Payments)
-            .AsPaymentsField(PaymentDocumentType.CashDocument, cv => cv.Id)
+            .AsPaymentsField<ICashVoucher>(PaymentDocumentType.CashVoucher, cv => cv.Id)
             .Description("Payments");
 
         // Related documents are resolved by voucher Id and limited to the cash voucher document
@@ -211,13 +211,12 @@ public class CashVoucherType : BaseS3ObjectType<ICashVoucher>
             )
             .Description("Flag links");
 
-        // Attachments are stored under the shared accounting-documents entity type rather than a
-        // cash-voucher-specific one, so the Id alone identifies the attachment owner within that
-        // group.
+        // Attachments are stored under the cash voucher entity type, so the Id alone identifies
+        // the attachment owner within that group.
         descriptor.Field(_ => _.AttachedDocuments)
             .AsAttachedDocumentsField<ICashVoucher>(
                 cv => cv.Id,
-                _ => AttachedDocumentEntityType.AccDocuments
+                _ => AttachedDocumentEntityType.CashVoucher
             )
             .Description("Attached documents");
         

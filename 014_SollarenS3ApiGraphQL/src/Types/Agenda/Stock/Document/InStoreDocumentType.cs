@@ -197,7 +197,7 @@ public class InStoreDocumentType : BaseS3ObjectType<IInStoreDocument>
                 // Sale slips (PFF) and LL documents keep their stock items under the invoice they
                 // came from, so the lookup switches to InvoiceId. DocumentSource is not changed,
                 // so items must still carry the same source type to match.
-                if (documentType == StockItemDocumentType.PFF || documentType == StockItemDocumentType.LL)
+                if (documentType == StockItemDocumentType.IssuedInvoice || documentType == StockItemDocumentType.ReceivedInvoice)
                 {
                     targetDocumentId = parentDocument.InvoiceId;
                 }
@@ -223,21 +223,21 @@ public class InStoreDocumentType : BaseS3ObjectType<IInStoreDocument>
             {
                 isd.Type switch
                 {
-                    InStoreDocumentKind.DeliveryNote => RelatedDocumentDocumentType.NDL,
-                    InStoreDocumentKind.DeliveryNoteIssued => RelatedDocumentDocumentType.DLV,
-                    InStoreDocumentKind.TransFerNote => RelatedDocumentDocumentType.PP,
-                    InStoreDocumentKind.InventoryInStore => RelatedDocumentDocumentType.INVINST,
-                    InStoreDocumentKind.CreditNote => RelatedDocumentDocumentType.OBV,
-                    InStoreDocumentKind.ArrivalNote => RelatedDocumentDocumentType.PZ,
-                    InStoreDocumentKind.SaleSlip => RelatedDocumentDocumentType.PR,
+                    InStoreDocumentKind.ReceivedDeliveryNote => RelatedDocumentDocumentType.ReceivedDeliveryNote,
+                    InStoreDocumentKind.IssuedDeliveryNote => RelatedDocumentDocumentType.IssuedDeliveryNote,
+                    InStoreDocumentKind.TransferNote => RelatedDocumentDocumentType.TransferNote,
+                    InStoreDocumentKind.ProductionNote => RelatedDocumentDocumentType.ProductionNote,
+                    InStoreDocumentKind.IssuedSlip => RelatedDocumentDocumentType.IssuedSlip,
+                    InStoreDocumentKind.ReceivedSlip => RelatedDocumentDocumentType.ReceivedSlip,
+                    InStoreDocumentKind.SaleSlip => RelatedDocumentDocumentType.SaleSlip,
                     _ => null
                 }
             })
             .Description("Related documents");
-        // Flag links take the document id as a string, always under the ISDFlag code, whatever the
+        // Flag links take the document id as a string, always under the InStoreDocument code, whatever the
         // document kind.
         descriptor.Field(x => x.FlagLinks)
-            .AsFlagLinksField(isd => isd.Id.ToString(), RelatedDocumentDocumentType.ISDFlag)
+            .AsFlagLinksField<IInStoreDocument>(isd => isd.Id.ToString(), RelatedDocumentDocumentType.InStoreDocument)
             .Description("FlagLinks");
         descriptor
             .Field(isd => isd.UserFields)
@@ -254,11 +254,11 @@ public class InStoreDocumentType : BaseS3ObjectType<IInStoreDocument>
                     .InStoreDocumentUserFields.Where(isduf => isduf.InStoreDocument_FK == documentId && isduf.Year == year);
             })
             .Description("UserFields");
-        // The attached-document entity type is always ISD. The lambda ignores its argument, so
+        // The attached-document entity type is always InStoreDocument. The lambda ignores its argument, so
         // every in-store document kind shares one attachment space keyed by Id.
         descriptor
             .Field(ii => ii.AttachedDocuments)
-            .AsAttachedDocumentsField<IInStoreDocument>(ii => ii.Id, a => AttachedDocumentEntityType.ISD)
+            .AsAttachedDocumentsField<IInStoreDocument>(ii => ii.Id, a => AttachedDocumentEntityType.InStoreDocument)
             .Description("Attached documents");
     }
 }

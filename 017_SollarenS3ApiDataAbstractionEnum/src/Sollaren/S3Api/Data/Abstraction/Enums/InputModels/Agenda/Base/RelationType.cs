@@ -10,5 +10,8 @@ namespace Sollaren.S3Api.Data.Abstraction.Enums.InputModels.Agenda.Base
         RelatedDocumentForTaxDocument=2,    //etpsPřipojenéDokladyKDD
         RetentionInvoices=3,                //etpsZadržovanéFaktury
         PaymentDocumentForProformaInvoice=4,//etpsÚhradovéDoklPro
+        Header=5,
+        IssuedInvoice=6,
+        StockIssue=7,
     }
 }
