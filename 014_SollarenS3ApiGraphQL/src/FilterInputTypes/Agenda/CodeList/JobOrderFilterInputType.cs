@@ -18,7 +18,7 @@ internal class JobOrderFilterInputType : FilterInputType<IJobOrder>
         descriptor.Field(_ => _.Year);
         descriptor.Field(_ => _.ShortCut);
         descriptor.Field(_ => _.Name);
-        descriptor.Field(_ => _.JobOrderType);
+        descriptor.Field(_ => _.JobOrderType).Type<JobOrderTypeFilterInputType>();
         descriptor.Field(_ => _.State);
         descriptor.Field(_ => _.Company).Type<CompanySubFilterInputType>();
         descriptor.Field(_ => _.CompanyName);

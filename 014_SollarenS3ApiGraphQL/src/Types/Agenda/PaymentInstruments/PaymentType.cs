@@ -52,7 +52,7 @@ public class PaymentType : BaseS3ObjectType<IPayment>
 
         descriptor.Field(x => x.PaymentsTr)
             .Type<ListType<PaymentTrType>>()
-            .ResolveWithParent<IPayment, object>((parent, s3context) =>
+            .ResolveWithParent<IPayment, IEnumerable<IPaymentTr>>((parent, s3context) =>
             {
                 // The id is copied into a local so the filter compares against a plain value
                 // rather than the parent object, which keeps the predicate translatable when

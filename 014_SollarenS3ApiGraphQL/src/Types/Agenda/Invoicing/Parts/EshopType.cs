@@ -24,7 +24,7 @@ public class EshopType : BaseS3ObjectType<IEshop>
 
         descriptor.Field(_ => _.CodeListEshop)
             .Name("eshop")
-            .ResolveWithParent<IEshop, object>((parent, s3context) =>
+            .ResolveWithParent<IEshop, Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList.IEshop?>((parent, s3context) =>
             {
                 // The key is copied to a local so the query lambda captures an int rather than the
                 // parent.

@@ -32,7 +32,7 @@ public class PartnerAddressType : BaseS3ObjectType<IPartnerAddress>
             .Description("Company");
 
         descriptor.Field(_ => _.ContactPerson)
-            .ResolveWithParent<IPartnerAddress, object>((parent, s3context) =>
+            .ResolveWithParent<IPartnerAddress, IContactPerson?>((parent, s3context) =>
             {
                 // The contact person key is compared with CompanyUniqueId, not with an Id column.
                 int contactPerson_FK = ((IPartnerAddress)parent).ContactPerson_FK;

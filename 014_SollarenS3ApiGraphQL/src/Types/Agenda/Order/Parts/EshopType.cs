@@ -38,7 +38,7 @@ public class EshopType : BaseS3ObjectType<IEshop>
         
         descriptor.Field(x => x.CodeListEshop)
             .Name("eshop")
-            .ResolveWithParent<IEshop, object>((parent, s3context) =>
+            .ResolveWithParent<IEshop, Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList.IEshop?>((parent, s3context) =>
             {
                 // Shop_FK is held as a string, so a value that does not parse, or parses to zero
                 // or a negative number, is treated as no linked shop and the field resolves to
