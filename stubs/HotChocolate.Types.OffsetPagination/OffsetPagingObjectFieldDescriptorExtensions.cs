@@ -74,7 +74,7 @@ public static class OffsetPagingObjectFieldDescriptorExtensions
             page = Expression.Call(typeof(Queryable), nameof(Queryable.Take), new[] { query.ElementType }, page, Expression.Constant(take + 1));
 
             var items = new List<object>();
-            foreach (var item in query.Provider.CreateQuery(page))
+            foreach (var item in CreateQuery(query, page))
             {
                 items.Add(item);
             }
@@ -91,6 +91,23 @@ public static class OffsetPagingObjectFieldDescriptorExtensions
                 _ => new ValueTask<int>(query.Provider.Execute<int>(
                     Expression.Call(typeof(Queryable), nameof(Queryable.Count), new[] { query.ElementType }, query.Expression))));
         });
+    }
+
+    private static readonly System.Reflection.MethodInfo GenericCreateQuery = typeof(IQueryProvider).GetMethods()
+        .Single(m => m.Name == nameof(IQueryProvider.CreateQuery) && m.IsGenericMethodDefinition);
+
+    /// <summary>Composes through the provider's generic CreateQuery, the one LINQ itself calls (some providers offer only it).</summary>
+    private static IQueryable CreateQuery(IQueryable query, Expression expression)
+    {
+        try
+        {
+            return (IQueryable)GenericCreateQuery.MakeGenericMethod(query.ElementType).Invoke(query.Provider, new object[] { expression })!;
+        }
+        catch (System.Reflection.TargetInvocationException e) when (e.InnerException != null)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            throw;
+        }
     }
 
     private static IQueryable AsQueryable(object result) => result switch

@@ -17,6 +17,7 @@ using MonS3API;
 using Sollaren.S3Api.Abstraction;
 using Sollaren.S3Api.Data;
 using Sollaren.S3Api.Data.Interfaces;
+using Sollaren.S3Api.Data.Queryable.Interfaces;
 using Sollaren.S3Api.Definition;
 using Sollaren.S3Api.Extensions;
 using Sollaren.S3Api.GraphQL.Abstraction.Authorization;
@@ -109,6 +110,15 @@ public sealed class GraphQLHost : IDisposable
     public string DataPath { get; }
 
     public T Get<T>() where T : notnull => _provider.GetRequiredService<T>();
+
+    /// <summary>The data context of the request's agenda, as the host resolves it for one request.</summary>
+    public IS3DbContext Data(Guid? agenda = null)
+    {
+        var http = new DefaultHttpContext();
+        http.Request.Headers["AgendaId"] = (agenda ?? AgendaGuid).ToString();
+        Get<IHttpContextAccessor>().HttpContext = http;
+        return Get<IS3DbContext>();
+    }
 
     public Task<IRequestExecutor> GetExecutorAsync() => _provider.GetRequestExecutorAsync().AsTask();
 

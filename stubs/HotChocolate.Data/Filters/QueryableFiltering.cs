@@ -31,13 +31,30 @@ internal static class QueryableFiltering
         }
 
         var predicate = Expression.Lambda(body, parameter);
-        context.Result = query.Provider.CreateQuery(Expression.Call(
+        context.Result = CreateQuery(query, Expression.Call(
             typeof(Queryable),
             nameof(Queryable.Where),
             new[] { query.ElementType },
             query.Expression,
             Expression.Quote(predicate)));
     };
+
+    private static readonly System.Reflection.MethodInfo GenericCreateQuery = typeof(IQueryProvider).GetMethods()
+        .Single(m => m.Name == nameof(IQueryProvider.CreateQuery) && m.IsGenericMethodDefinition);
+
+    /// <summary>Composes through the provider's generic CreateQuery, the one LINQ itself calls (some providers offer only it).</summary>
+    internal static IQueryable CreateQuery(IQueryable query, Expression expression)
+    {
+        try
+        {
+            return (IQueryable)GenericCreateQuery.MakeGenericMethod(query.ElementType).Invoke(query.Provider, new object[] { expression })!;
+        }
+        catch (System.Reflection.TargetInvocationException e) when (e.InnerException != null)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            throw;
+        }
+    }
 
     internal static IQueryable AsQueryable(object result)
     {

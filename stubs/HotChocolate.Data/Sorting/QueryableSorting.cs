@@ -51,7 +51,7 @@ internal static class QueryableSorting
 
         if (keys.Count > 0)
         {
-            context.Result = query.Provider.CreateQuery(expression);
+            context.Result = QueryableFiltering.CreateQuery(query, expression);
         }
     };
 
