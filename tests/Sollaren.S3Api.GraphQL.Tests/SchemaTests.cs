@@ -10,7 +10,7 @@ public class SchemaTests
 {
     private static readonly (string, string)[] Rights =
     [
-        ("SzAdresar", "CreateUpdate"), ("KmenKarty", "Read"), ("VystaveneFaktury", "Read"), ("SeznamNabidek", "Read"),
+        ("SzAdresar", "CreateUpdate"), ("KmenKarty", "Read"), ("VystaveneFaktury", "Read"), ("SeznamVystavenychObj", "Read"), ("SeznamNabidek", "Read"),
         ("UcetniDenik", "Read"), ("Strediska", "Read")
     ];
 
@@ -22,8 +22,8 @@ public class SchemaTests
         """{"totalCount":2,"items":[{"id":1,"identificationNumber":"11111111"}],"pageInfo":{"hasNextPage":false,"hasPreviousPage":true}}""")]
     [InlineData("""articles(where: { or: [{ description: { endsWith: "1" } }, { description: { endsWith: "3" } }] }, order: [{ description: DESC }], skip: 0, take: 1) { totalCount items { id description } pageInfo { hasNextPage } }""",
         """{"totalCount":2,"items":[{"id":3,"description":"Description 3"}],"pageInfo":{"hasNextPage":true}}""")]
-    [InlineData("""issuedInvoices(where: { or: [{ documentNumber: { eq: "DocumentNumber 1" } }, { documentNumber: { eq: "DocumentNumber 3" } }] }, order: [{ documentNumber: DESC }], skip: 1, take: 5) { totalCount items { id documentNumber } }""",
-        """{"totalCount":2,"items":[{"id":1,"documentNumber":"DocumentNumber 1"}]}""")]
+    [InlineData("""issuedInvoices(where: { or: [{ documentNumber: { eq: "DocumentNumber 1" } }, { documentNumber: { eq: "DocumentNumber 3" } }] }, order: [{ documentNumber: DESC }], skip: 1, take: 5) { totalCount items { id documentNumber dateOfSettleBy } }""",
+        """{"totalCount":2,"items":[{"id":1,"documentNumber":"DocumentNumber 1","dateOfSettleBy":null}]}""")]
     [InlineData("""issuedOffers(where: { documentNumber: { neq: "DocumentNumber 1" } }, order: [{ documentNumber: ASC }], skip: 0, take: 1) { totalCount items { id documentNumber } }""",
         """{"totalCount":2,"items":[{"id":2,"documentNumber":"DocumentNumber 2"}]}""")]
     [InlineData("""journalAccs(where: { srcDocumentNumber: { neq: "SrcDocumentNumber 2" } }, order: [{ id: DESC }], skip: 0, take: 10) { totalCount items { id srcDocumentNumber } }""",
@@ -36,7 +36,7 @@ public class SchemaTests
 
         var result = await host.RunAsync("{ " + field + " }", GraphQLHost.User(GraphQLHost.AgendaGuid, Rights));
 
-        Assert.Null(result["errors"]);
+        Assert.True(result["errors"] == null, result.ToJsonString());
         var data = result["data"]!.AsObject().Single().Value!;
         Assert.Equal(expected, data.ToJsonString());
     }

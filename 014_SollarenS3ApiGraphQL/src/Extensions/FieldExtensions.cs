@@ -621,10 +621,11 @@ namespace Sollaren.S3Api.GraphQL.Extensions
                 .ResolveWithParent<TParent, DateOnly?>((parent, s3context) =>
                 {
                     var id = documentIdResolver(parent);
+                    var year = parent.Year;
 
                     var issuedInvoice =
                         s3context.OrderDocuments.FirstOrDefault(od =>
-                            od.Year == parent.Year && od.DocumentId == id && (int)od.Type == (int)orderDocumentType);
+                            od.Year == year && od.DocumentId == id && (int)od.Type == (int)orderDocumentType);
 
                     if (issuedInvoice is not null)
                     {
