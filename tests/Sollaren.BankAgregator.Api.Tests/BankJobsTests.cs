@@ -126,6 +126,23 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Contains("ACSC", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
     }
 
+    [Fact]
+    public async Task Raiffeisenbank_transactions_for_a_date_range_come_over_the_uploaded_client_certificate()
+    {
+        var accountId = await CertificateAccountAsync();
+        var to = DateTime.UtcNow.Date;
+        var from = to.AddDays(-79); // the program asks this bank for at most 90 days
+
+        var result = await GetJsonAsync($"accounts/{accountId}/transactions?from={from:yyyy-MM-dd}&to={to:yyyy-MM-dd}");
+
+        // The bank pages by 50 from page 1: all 80 days' transactions arrive.
+        var transactions = Assert.Single(result.EnumerateArray()).GetProperty("transactions").EnumerateArray().ToArray();
+        Assert.Equal(80, transactions.Length);
+        Assert.Equal(from, transactions[0].GetProperty("date").GetDateTime().Date);
+        Assert.Equal(to, transactions[^1].GetProperty("date").GetDateTime().Date);
+        Assert.Equal("EXPENSE", transactions[^1].GetProperty("type").GetString());
+    }
+
     private static object PaymentOrders(Dictionary<string, object> account, string paymentType, string currency, int items, string paymentService = "ONE-TIME-PAYMENT") => new
     {
         language = "ENGLISH",
@@ -165,6 +182,15 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Equal(DateTime.DaysInMonth(month.Year, month.Month), transactions.Length);
         var movement = transactions.Sum(t => (t.GetProperty("type").GetString() == "INCOME" ? 1 : -1) * t.GetProperty("amount").GetDecimal());
         Assert.Equal(info.GetProperty("closingBalance").GetDecimal() - info.GetProperty("openingBalance").GetDecimal(), movement);
+    }
+
+    /// <summary>A Raiffeisenbank account with its client certificate uploaded (the bank's TLS certificate must be trusted).</summary>
+    private async Task<Guid> CertificateAccountAsync()
+    {
+        _fixture.AssertTlsCertificateTrusted();
+        var accountId = await CreateAccountAsync(Raiffeisenbank);
+        await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/certificates", new { password = "pfx-password", certificate = CreatePfx("pfx-password") }));
+        return accountId;
     }
 
     private async Task<Guid> CreateAccountAsync(Dictionary<string, object> account) =>
