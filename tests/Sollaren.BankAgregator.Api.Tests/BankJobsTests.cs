@@ -143,6 +143,18 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Equal("EXPENSE", transactions[^1].GetProperty("type").GetString());
     }
 
+    [Fact]
+    public async Task Raiffeisenbank_monthly_statement_is_found_in_the_years_list_and_downloaded_in_xml()
+    {
+        var accountId = await CertificateAccountAsync();
+        var month = DateTime.UtcNow.AddMonths(-1);
+
+        // The only format the bank offers here: camt.053 XML, whatever format is asked for.
+        var result = await GetJsonAsync($"accounts/{accountId}/statements?year={month.Year}&sequence={month.Month}&format=XmlSepa");
+
+        AssertMonthlyStatement(Assert.Single(result.EnumerateArray()), month);
+    }
+
     private static object PaymentOrders(Dictionary<string, object> account, string paymentType, string currency, int items, string paymentService = "ONE-TIME-PAYMENT") => new
     {
         language = "ENGLISH",
