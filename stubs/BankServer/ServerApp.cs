@@ -436,8 +436,9 @@ public static class ServerApp
                 int? items = format switch
                 {
                     "SEPA-XML" => await Pain001Items(context.Request),
+                    // A payment block starts with its HD: line (CFD) or its :20: reference line (CFA).
                     "CFD" or "CFA" => (await new StreamReader(context.Request.Body, CodePagesEncodingProvider.Instance.GetEncoding("ISO-8859-2")!).ReadToEndAsync())
-                        .Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Length is > 0 and var lines ? lines : null,
+                        .Split('\n').Count(l => l.StartsWith(format == "CFD" ? "HD:" : ":20:")) is > 0 and var blocks ? blocks : null,
                     _ => null
                 };
                 if (items is null) return Error(400, "INVALID_BATCH", "Batch-Import-Format must be SEPA-XML, CFD or CFA with a matching body");

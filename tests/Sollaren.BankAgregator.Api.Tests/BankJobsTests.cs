@@ -155,6 +155,32 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         AssertMonthlyStatement(Assert.Single(result.EnumerateArray()), month);
     }
 
+    // Each format is its own mapping (pain.001 XML; CFD and CFA fixed-width text in ISO-8859-2) and upload.
+    [Theory]
+    [InlineData("SEPA-PAYMENT", "EUR")]
+    [InlineData("DOMESTIC-PAYMENT", "CZK")]
+    [InlineData("FOREIGN-PAYMENT", "USD")]
+    public async Task Raiffeisenbank_batch_is_uploaded_signed_in_the_banks_app_and_its_status_polled(string paymentType, string currency)
+    {
+        var accountId = await CertificateAccountAsync();
+
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Raiffeisenbank, paymentType, currency, 3)));
+        var batchFileId = JsonDocument.Parse(created.GetProperty("RB_Response").GetProperty("data").GetString()!).RootElement.GetProperty("batchFileId").GetInt64();
+
+        // Not signed through the program: the bank's own app signs the batch.
+        var authorization = await _client.PutAsJsonAsync($"accounts/{accountId}/paymentOrders/authorization",
+            new { payments = new[] { new { paymentId = batchFileId.ToString(), hash = "-" } } });
+        Assert.Contains("\"errorCode\":1210", await authorization.Content.ReadAsStringAsync()); // authorization not supported by the bank
+        var status = $"accounts/{accountId}/paymentOrders/{batchFileId}/status";
+        Assert.Contains("VERIFIED", (await GetJsonAsync(status)).ToString());
+        var batch = JsonDocument.Parse((await GetJsonAsync(status)).GetProperty("RB_Response").GetProperty("data").GetString()!).RootElement;
+        Assert.Equal("PARTIALLY_AUTHORIZED", batch.GetProperty("batchFileStatus").GetString());
+        Assert.Equal(3, batch.GetProperty("numberOfItems").GetInt32());
+
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(batch.GetProperty("signingUrl").GetString(), null)).StatusCode);
+        Assert.Contains("FINAL", (await GetJsonAsync(status)).ToString());
+    }
+
     private static object PaymentOrders(Dictionary<string, object> account, string paymentType, string currency, int items, string paymentService = "ONE-TIME-PAYMENT") => new
     {
         language = "ENGLISH",

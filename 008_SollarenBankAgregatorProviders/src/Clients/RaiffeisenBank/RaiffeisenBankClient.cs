@@ -46,7 +46,9 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
     {
         using var stringWriter = new StringWriter();
         var serializer = new XmlSerializer(typeof(Document));
-        serializer.Serialize(stringWriter, sepaV3PaymentOrders);
+        // No XML declaration: a StringWriter's would name UTF-16 for a text sent as UTF-8.
+        using (var xmlWriter = System.Xml.XmlWriter.Create(stringWriter, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
+            serializer.Serialize(xmlWriter, sepaV3PaymentOrders);
 
         return PostPaymentsBatches(PaymentType.SepaPayment, stringWriter.ToString(), Encoding.UTF8, cToken);
     }

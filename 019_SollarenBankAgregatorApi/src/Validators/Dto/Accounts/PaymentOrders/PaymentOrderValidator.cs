@@ -60,9 +60,9 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
 
             await _postAccountPaymentOrderValidator.ValidateAndThrowAsync(postAccountPaymentOrder, cancellationToken);
 
-            // Raiffeisen needs a valid token, KB and Sberbank need a valid certificate; a null
+            // Erste needs a valid token, KB and Raiffeisen need a valid certificate; a null
             // result from the helper means none was found or it has expired.
-            if (account.RegistrationBank == Banks.Raiffeisenbank && ValidateTokenAuth(authorizations) == null)
+            if (account.RegistrationBank == Banks.ErsteBank && ValidateTokenAuth(authorizations) == null)
                 throw new PaymentOrderNonExistentOrExpiredTokenException();
 
             if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
@@ -124,10 +124,6 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             // The model is validated before the bank checks, so a malformed request reports
             // InvalidModel even for an unsupported bank.
             await _getAccountPaymentOrdersStatusValidator.ValidateAndThrowAsync(getAccountPaymentOrdersStatus);
-
-            // Raiffeisen accounts cannot query order status at all, whatever authorizations exist.
-            if (account.RegistrationBank == Banks.Raiffeisenbank)
-                throw new PaymentOrderStatusNonSupportedException(account.RegistrationBank);
 
             if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
                 throw new PaymentOrderStatusNonExistentOrExpiredCertificateException();
