@@ -155,6 +155,33 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         AssertMonthlyStatement(Assert.Single(result.EnumerateArray()), month);
     }
 
+    // A single order posts each item as its own JSON payment; a bulk order posts one pain.001 document.
+    [Theory]
+    [InlineData("ONE-TIME-PAYMENT", "OneTimePayment")]
+    [InlineData("BULK-PAYMENT", "BulkPayment")]
+    public async Task Tatra_banka_payment_is_authorised_at_the_bank_and_its_states_polled(string paymentService, string service)
+    {
+        var accountId = await CreateAccountAsync(TatraBank);
+        await ConsentAsync(TatraBank, accountId, "allow");
+
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(TatraBank, "SEPA-PAYMENT", "EUR", 2, paymentService)));
+        var items = created.GetProperty("Tatra_Response").GetProperty("batchPaymentDataCollectionResponse").EnumerateArray().ToArray();
+        Assert.Equal(service == "BulkPayment" ? 1 : 2, items.Length);
+        var payment = JsonDocument.Parse(items[0].GetProperty("data").GetString()!).RootElement;
+        var paymentId = payment.GetProperty("paymentId").GetString();
+        var query = $"paymentService={service}&paymentType=SepaPayment";
+        var authStatus = $"accounts/{accountId}/paymentOrders/authorization/{payment.GetProperty("authorisationId").GetString()}/status?paymentId={paymentId}&{query}";
+        var status = $"accounts/{accountId}/paymentOrders/{paymentId}/status?{query}";
+        Assert.Contains("started", (await GetJsonAsync(authStatus)).ToString());
+        Assert.Contains("RCVD", (await GetJsonAsync(status)).ToString());
+
+        // The customer authorises on the bank's page (SCA redirect); the authorisation and the payment then move on.
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(payment.GetProperty("_links").GetProperty("scaRedirect").GetProperty("href").GetString(), null)).StatusCode);
+        Assert.Contains("finalised", (await GetJsonAsync(authStatus)).ToString());
+        Assert.Contains("ACTC", (await GetJsonAsync(status)).ToString());
+        Assert.Contains("ACSC", (await GetJsonAsync(status)).ToString());
+    }
+
     // Each format is its own mapping (pain.001 XML; CFD and CFA fixed-width text in ISO-8859-2) and upload.
     [Theory]
     [InlineData("SEPA-PAYMENT", "EUR")]

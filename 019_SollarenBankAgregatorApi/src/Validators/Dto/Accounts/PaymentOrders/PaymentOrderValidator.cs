@@ -29,7 +29,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         private static readonly IEnumerable<Banks> PaymentOrderAuthorizationSupportedBanks =
         [
             Banks.ErsteBank,
-            Banks.ErsteBank,
+            Banks.TatraBank,
         ];
 
         /// <summary>
