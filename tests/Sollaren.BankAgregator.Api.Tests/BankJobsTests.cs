@@ -155,6 +155,28 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         AssertMonthlyStatement(Assert.Single(result.EnumerateArray()), month);
     }
 
+    [Fact]
+    public async Task Erste_payments_are_signed_together_as_a_batch_at_the_bank()
+    {
+        var accountId = await CreateAccountAsync(Erste);
+        await ConsentAsync(Erste, accountId, "allow");
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Erste, "DOMESTIC-PAYMENT", "CZK", 2)));
+        var paymentIds = created.GetProperty("CS_Response").GetProperty("batchPaymentDataCollectionResponse").EnumerateArray()
+            .Select(i => JsonDocument.Parse(i.GetProperty("data").GetString()!).RootElement.GetProperty("paymentIdentification").GetProperty("transactionIdentification").GetString()).ToArray();
+
+        // Several payments are signed through one new batch at the bank, with one signing URL.
+        var authorization = await ReadJsonAsync(await _client.PutAsJsonAsync($"accounts/{accountId}/paymentOrders/authorization",
+            new { payments = paymentIds.Select(id => new { paymentId = id }) }));
+        var signing = JsonDocument.Parse(authorization.GetProperty("CS_Response").GetProperty("data").GetString()!).RootElement;
+        var authStatus = $"accounts/{accountId}/paymentOrders/authorization/{signing.GetProperty("signInfo").GetProperty("signId").GetString()}/status?paymentId={paymentIds[0]}&paymentService=BulkPayment";
+        Assert.Contains("OPEN", (await GetJsonAsync(authStatus)).ToString());
+
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(signing.GetProperty("federatedSigningUrl").GetString(), null)).StatusCode);
+        Assert.Contains("DONE", (await GetJsonAsync(authStatus)).ToString());
+        foreach (var paymentId in paymentIds)
+            Assert.Contains("ACCP", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
+    }
+
     // A single order posts each item as its own JSON payment; a bulk order posts one pain.001 document.
     [Theory]
     [InlineData("ONE-TIME-PAYMENT", "OneTimePayment")]

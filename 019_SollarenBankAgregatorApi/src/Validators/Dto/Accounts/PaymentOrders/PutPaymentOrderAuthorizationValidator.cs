@@ -19,12 +19,6 @@ public class PutPaymentOrderAuthorizationValidator : AbstractValidator<PutAccoun
             .NotEmpty()
             .WithError(ErrorCode.NoPaymentOrderToAuthorize);
 
-        // ChinaMerchantsBank accepts exactly one payment per authorization request.
-        RuleFor(a => a.Payments)
-            .Must(OnlyOnePaymentRequired)
-            .When(a => registrationBank == Banks.ErsteBank)
-            .WithError(ErrorCode.OnlyOnePaymentOrderAuthorizationAllowed);
-
         // Every payment needs a non-blank PaymentId; one blank entry fails the whole request.
         RuleFor(a => a.Payments)
             .Must(PaymentIdRequired)
