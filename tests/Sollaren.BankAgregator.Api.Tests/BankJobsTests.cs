@@ -126,6 +126,110 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Contains("ACSC", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
     }
 
+    [Fact]
+    public async Task Raiffeisenbank_transactions_for_a_date_range_come_over_the_uploaded_client_certificate()
+    {
+        var accountId = await CertificateAccountAsync();
+        var to = DateTime.UtcNow.Date;
+        var from = to.AddDays(-79); // the program asks this bank for at most 90 days
+
+        var result = await GetJsonAsync($"accounts/{accountId}/transactions?from={from:yyyy-MM-dd}&to={to:yyyy-MM-dd}");
+
+        // The bank pages by 50 from page 1: all 80 days' transactions arrive.
+        var transactions = Assert.Single(result.EnumerateArray()).GetProperty("transactions").EnumerateArray().ToArray();
+        Assert.Equal(80, transactions.Length);
+        Assert.Equal(from, transactions[0].GetProperty("date").GetDateTime().Date);
+        Assert.Equal(to, transactions[^1].GetProperty("date").GetDateTime().Date);
+        Assert.Equal("EXPENSE", transactions[^1].GetProperty("type").GetString());
+    }
+
+    [Fact]
+    public async Task Raiffeisenbank_monthly_statement_is_found_in_the_years_list_and_downloaded_in_xml()
+    {
+        var accountId = await CertificateAccountAsync();
+        var month = DateTime.UtcNow.AddMonths(-1);
+
+        // The only format the bank offers here: camt.053 XML, whatever format is asked for.
+        var result = await GetJsonAsync($"accounts/{accountId}/statements?year={month.Year}&sequence={month.Month}&format=XmlSepa");
+
+        AssertMonthlyStatement(Assert.Single(result.EnumerateArray()), month);
+    }
+
+    [Fact]
+    public async Task Erste_payments_are_signed_together_as_a_batch_at_the_bank()
+    {
+        var accountId = await CreateAccountAsync(Erste);
+        await ConsentAsync(Erste, accountId, "allow");
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Erste, "DOMESTIC-PAYMENT", "CZK", 2)));
+        var paymentIds = created.GetProperty("CS_Response").GetProperty("batchPaymentDataCollectionResponse").EnumerateArray()
+            .Select(i => JsonDocument.Parse(i.GetProperty("data").GetString()!).RootElement.GetProperty("paymentIdentification").GetProperty("transactionIdentification").GetString()).ToArray();
+
+        // Several payments are signed through one new batch at the bank, with one signing URL.
+        var authorization = await ReadJsonAsync(await _client.PutAsJsonAsync($"accounts/{accountId}/paymentOrders/authorization",
+            new { payments = paymentIds.Select(id => new { paymentId = id }) }));
+        var signing = JsonDocument.Parse(authorization.GetProperty("CS_Response").GetProperty("data").GetString()!).RootElement;
+        var authStatus = $"accounts/{accountId}/paymentOrders/authorization/{signing.GetProperty("signInfo").GetProperty("signId").GetString()}/status?paymentId={paymentIds[0]}&paymentService=BulkPayment";
+        Assert.Contains("OPEN", (await GetJsonAsync(authStatus)).ToString());
+
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(signing.GetProperty("federatedSigningUrl").GetString(), null)).StatusCode);
+        Assert.Contains("DONE", (await GetJsonAsync(authStatus)).ToString());
+        foreach (var paymentId in paymentIds)
+            Assert.Contains("ACCP", (await GetJsonAsync($"accounts/{accountId}/paymentOrders/{paymentId}/status")).ToString());
+    }
+
+    // A single order posts each item as its own JSON payment; a bulk order posts one pain.001 document.
+    [Theory]
+    [InlineData("ONE-TIME-PAYMENT", "OneTimePayment")]
+    [InlineData("BULK-PAYMENT", "BulkPayment")]
+    public async Task Tatra_banka_payment_is_authorised_at_the_bank_and_its_states_polled(string paymentService, string service)
+    {
+        var accountId = await CreateAccountAsync(TatraBank);
+        await ConsentAsync(TatraBank, accountId, "allow");
+
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(TatraBank, "SEPA-PAYMENT", "EUR", 2, paymentService)));
+        var items = created.GetProperty("Tatra_Response").GetProperty("batchPaymentDataCollectionResponse").EnumerateArray().ToArray();
+        Assert.Equal(service == "BulkPayment" ? 1 : 2, items.Length);
+        var payment = JsonDocument.Parse(items[0].GetProperty("data").GetString()!).RootElement;
+        var paymentId = payment.GetProperty("paymentId").GetString();
+        var query = $"paymentService={service}&paymentType=SepaPayment";
+        var authStatus = $"accounts/{accountId}/paymentOrders/authorization/{payment.GetProperty("authorisationId").GetString()}/status?paymentId={paymentId}&{query}";
+        var status = $"accounts/{accountId}/paymentOrders/{paymentId}/status?{query}";
+        Assert.Contains("started", (await GetJsonAsync(authStatus)).ToString());
+        Assert.Contains("RCVD", (await GetJsonAsync(status)).ToString());
+
+        // The customer authorises on the bank's page (SCA redirect); the authorisation and the payment then move on.
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(payment.GetProperty("_links").GetProperty("scaRedirect").GetProperty("href").GetString(), null)).StatusCode);
+        Assert.Contains("finalised", (await GetJsonAsync(authStatus)).ToString());
+        Assert.Contains("ACTC", (await GetJsonAsync(status)).ToString());
+        Assert.Contains("ACSC", (await GetJsonAsync(status)).ToString());
+    }
+
+    // Each format is its own mapping (pain.001 XML; CFD and CFA fixed-width text in ISO-8859-2) and upload.
+    [Theory]
+    [InlineData("SEPA-PAYMENT", "EUR")]
+    [InlineData("DOMESTIC-PAYMENT", "CZK")]
+    [InlineData("FOREIGN-PAYMENT", "USD")]
+    public async Task Raiffeisenbank_batch_is_uploaded_signed_in_the_banks_app_and_its_status_polled(string paymentType, string currency)
+    {
+        var accountId = await CertificateAccountAsync();
+
+        var created = await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders", PaymentOrders(Raiffeisenbank, paymentType, currency, 3)));
+        var batchFileId = JsonDocument.Parse(created.GetProperty("RB_Response").GetProperty("data").GetString()!).RootElement.GetProperty("batchFileId").GetInt64();
+
+        // Not signed through the program: the bank's own app signs the batch.
+        var authorization = await _client.PutAsJsonAsync($"accounts/{accountId}/paymentOrders/authorization",
+            new { payments = new[] { new { paymentId = batchFileId.ToString(), hash = "-" } } });
+        Assert.Contains("\"errorCode\":1210", await authorization.Content.ReadAsStringAsync()); // authorization not supported by the bank
+        var status = $"accounts/{accountId}/paymentOrders/{batchFileId}/status";
+        Assert.Contains("VERIFIED", (await GetJsonAsync(status)).ToString());
+        var batch = JsonDocument.Parse((await GetJsonAsync(status)).GetProperty("RB_Response").GetProperty("data").GetString()!).RootElement;
+        Assert.Equal("PARTIALLY_AUTHORIZED", batch.GetProperty("batchFileStatus").GetString());
+        Assert.Equal(3, batch.GetProperty("numberOfItems").GetInt32());
+
+        Assert.Equal(HttpStatusCode.OK, (await _browser.PostAsync(batch.GetProperty("signingUrl").GetString(), null)).StatusCode);
+        Assert.Contains("FINAL", (await GetJsonAsync(status)).ToString());
+    }
+
     private static object PaymentOrders(Dictionary<string, object> account, string paymentType, string currency, int items, string paymentService = "ONE-TIME-PAYMENT") => new
     {
         language = "ENGLISH",
@@ -165,6 +269,15 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Equal(DateTime.DaysInMonth(month.Year, month.Month), transactions.Length);
         var movement = transactions.Sum(t => (t.GetProperty("type").GetString() == "INCOME" ? 1 : -1) * t.GetProperty("amount").GetDecimal());
         Assert.Equal(info.GetProperty("closingBalance").GetDecimal() - info.GetProperty("openingBalance").GetDecimal(), movement);
+    }
+
+    /// <summary>A Raiffeisenbank account with its client certificate uploaded (the bank's TLS certificate must be trusted).</summary>
+    private async Task<Guid> CertificateAccountAsync()
+    {
+        _fixture.AssertTlsCertificateTrusted();
+        var accountId = await CreateAccountAsync(Raiffeisenbank);
+        await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/certificates", new { password = "pfx-password", certificate = CreatePfx("pfx-password") }));
+        return accountId;
     }
 
     private async Task<Guid> CreateAccountAsync(Dictionary<string, object> account) =>
