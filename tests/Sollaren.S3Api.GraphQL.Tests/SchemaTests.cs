@@ -61,6 +61,27 @@ public class SchemaTests
         Assert.Contains("44444444", System.Text.Encoding.UTF8.GetString(queued.DataContent!));
     }
 
+    /// <summary>An update takes its schema default transfer definition (_PD) and queues the attached file with the import row the XML names it in.</summary>
+    [Fact]
+    public async Task UpdateCashVoucher_queues_its_attached_document_with_the_import()
+    {
+        using var host = new GraphQLHost();
+
+        var result = await host.RunAsync(
+            """mutation { updateCashVoucher(cashVoucher: { documentNumber: "PD0001", attachedDocuments: [{ name: "uctenka.pdf", content: "JVBERi0=" }] }) { guid } }""",
+            GraphQLHost.User(GraphQLHost.AgendaGuid, ("SeznamPokladnichDokl", "CreateUpdate"), ("JUSzPkDok", "CreateUpdate")));
+
+        Assert.Null(result["errors"]);
+        var guid = Guid.Parse(result["data"]!["updateCashVoucher"]!["guid"]!.GetValue<string>());
+        var queued = Assert.Single(host.Data().ImportData.AsEnumerable(), r => r.Guid == guid);
+        Assert.Equal("Aktualizace entity 'CashVoucher'", queued.Description);
+        Assert.Equal("_PD", host.Data().DefinitionXMLTransfers.AsEnumerable().Single(d => d.Id == queued.DefinitionXMLTransfer_Fk).ShortCut);
+        Assert.Contains("<Dokument>uctenka.pdf</Dokument>", System.Text.Encoding.UTF8.GetString(queued.DataContent!));
+        var document = Assert.Single(host.Data().ImportDocuments.AsEnumerable(), d => d.Guid == guid);
+        Assert.Equal((queued.Id, "uctenka.pdf"), (document.ImportData_Fk, document.Name));
+        Assert.Equal(Convert.FromBase64String("JVBERi0="), document.DataContent);
+    }
+
     /// <summary>Refusals carry the codes 002's formatter maps to 401 (not authenticated) and 403 (agenda, rights); nothing is queued.</summary>
     [Fact]
     public async Task Refused_users_get_the_authorization_codes_and_queue_nothing()

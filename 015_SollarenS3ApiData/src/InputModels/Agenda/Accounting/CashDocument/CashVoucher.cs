@@ -3,6 +3,7 @@ using Sollaren.S3Api.Data.InputModels.Agenda.Base;
 using Sollaren.S3Api.Data.InputModels.Agenda.CodeList;
 using Sollaren.S3Api.Data.InputModels.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.Data.InputModels.Main.CodeList;
+using Sollaren.S3Api.Data.Interfaces.InputModels.Base;
 
 using AttachedDocument = Sollaren.S3Api.Data.InputModels.Agenda.CodeList.AttachedDocument;
 
@@ -12,7 +13,7 @@ namespace Sollaren.S3Api.Data.InputModels.Agenda.Accounting.CashDocument;
 /// Cash voucher input. It has no validation attributes of its own, so only its nested items carry
 /// Required rules.
 /// </summary>
-public class CashVoucher
+public class CashVoucher : IAttachedDocumentsEntity
 {
     public int? Id { get; set; }
     public bool? IsSimplifiedTaxReceipt { get; set; }
