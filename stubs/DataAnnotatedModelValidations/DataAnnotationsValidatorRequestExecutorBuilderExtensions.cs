@@ -1,6 +1,8 @@
 // Stand-in for DataAnnotatedModelValidations (not served here): before a field resolves, each input object it gets as an
-// argument (and the objects and lists of objects inside it) is checked against its DataAnnotations attributes; every
-// failed rule becomes a GraphQL error on that field and the field does not resolve.
+// argument (and the input objects and lists of them inside it) is checked field by field against the DataAnnotations
+// attributes of the properties its GraphQL input type declares; every failed rule becomes a GraphQL error on that field
+// and the field does not resolve.
+using System.Reflection;
 using System.Collections;
 using System.ComponentModel.DataAnnotations;
 using HotChocolate;
@@ -25,7 +27,7 @@ public static class DataAnnotationsValidatorRequestExecutorBuilderExtensions
                 }
 
                 var value = context.ArgumentValue<object?>(argument.Name);
-                Validate(value, argument.Name, context, errors, new HashSet<object>(ReferenceEqualityComparer.Instance));
+                Validate(value, inputType, argument.Name, context, errors);
             }
 
             if (errors.Count > 0)
@@ -41,46 +43,48 @@ public static class DataAnnotationsValidatorRequestExecutorBuilderExtensions
             await next(context).ConfigureAwait(false);
         });
 
-    private static void Validate(object? value, string path, IMiddlewareContext context, List<IError> errors, HashSet<object> seen)
+    private static void Validate(object? value, InputObjectType inputType, string path, IMiddlewareContext context, List<IError> errors)
     {
-        if (value is null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || !seen.Add(value))
+        if (value is null)
         {
             return;
         }
 
-        if (value is IEnumerable items)
+        if (value is IEnumerable items and not string)
         {
             var index = 0;
             foreach (var item in items)
             {
-                Validate(item, $"{path}[{index++}]", context, errors, seen);
+                Validate(item, inputType, $"{path}[{index++}]", context, errors);
             }
 
             return;
         }
 
-        if (value.GetType().IsValueType)
+        foreach (var field in inputType.Fields)
         {
-            return;
-        }
-
-        var results = new List<ValidationResult>();
-        Validator.TryValidateObject(value, new ValidationContext(value, context.Services, null), results, validateAllProperties: true);
-        foreach (var result in results)
-        {
-            errors.Add(ErrorBuilder.New()
-                .SetMessage(result.ErrorMessage ?? "The input is not valid.")
-                .SetPath(context.Path)
-                .SetExtension("argument", path)
-                .SetExtension("field", string.Join(",", result.MemberNames))
-                .Build());
-        }
-
-        foreach (var property in value.GetType().GetProperties())
-        {
-            if (property.GetIndexParameters().Length == 0 && property.CanRead)
+            if (field.Property is not { } property || !property.DeclaringType!.IsInstanceOfType(value))
             {
-                Validate(property.GetValue(value), path + "." + property.Name, context, errors, seen);
+                continue;
+            }
+
+            var fieldValue = property.GetValue(value);
+            var results = new List<ValidationResult>();
+            var validationContext = new ValidationContext(value, context.Services, null) { MemberName = property.Name };
+            Validator.TryValidateValue(fieldValue, validationContext, results, property.GetCustomAttributes<ValidationAttribute>());
+            foreach (var result in results)
+            {
+                errors.Add(ErrorBuilder.New()
+                    .SetMessage(result.ErrorMessage ?? "The input is not valid.")
+                    .SetPath(context.Path)
+                    .SetExtension("argument", path)
+                    .SetExtension("field", property.Name)
+                    .Build());
+            }
+
+            if (field.Type.NamedType() is InputObjectType fieldType)
+            {
+                Validate(fieldValue, fieldType, path + "." + property.Name, context, errors);
             }
         }
     }
