@@ -24,6 +24,9 @@ namespace Sollaren.S3Api
                             // and token authority URLs, so both must come from one setting.
                             options.ListenLocalhost(defaultPort);
                         })
+                        // Serves the framework's and the project's static web assets (_framework/blazor.web.js)
+                        // from the build output in every environment, not only in Development.
+                        .UseStaticWebAssets()
                         .UseStartup<Startup>();
                 })
                 .ConfigureHostConfiguration(configBuilder =>

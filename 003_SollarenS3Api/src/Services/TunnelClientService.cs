@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Configuration;
-using Sollaren.Tunnel.Definition.Models.Controller;
 using System;
 using System.Net;
 using System.Net.Http;
@@ -10,6 +9,9 @@ using System.Threading.Tasks;
 
 namespace Sollaren.S3Api.Services
 {
+    // Inside the namespace, so the model type is found before 012's namespace TunnelClient.
+    using Sollaren.Tunnel.Definition.Models.Controller;
+
     public class TunnelClientService : IDisposable
     {
         private const string TunnelClientConfigPath = "TunnelClientConfig";

@@ -18,9 +18,11 @@ using Sollaren.S3Api.Data.Interfaces;
 using Sollaren.S3Api.Extensions;
 using Sollaren.S3Api.Resources.Pages;
 using Sollaren.S3Api.Services;
-using Sollaren.Tunnel.Definition.Models.Controller;
 
 namespace Sollaren.S3Api.Components.Pages;
+
+// Inside the namespace, so the model type is found before 012's namespace TunnelClient.
+using Sollaren.Tunnel.Definition.Models.Controller;
 
 /// <summary>
 /// The policy name restricts this page to requests from the local machine.
