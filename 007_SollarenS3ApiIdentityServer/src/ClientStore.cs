@@ -35,7 +35,7 @@ namespace Sollaren.S3Api.IdentityServer
                     {
                         ClientId = module.ClientId,
                         ClientSecrets = new[] { new Secret(module.ClientSecret.Sha256()) },
-                        Claims = module.UserGuid.HasValue ? new[] { new System.Security.Claims.Claim("userGuid", module.UserGuid.Value.ToString()) } : null,
+                        Claims = module.UserGuid.HasValue ? new[] { new System.Security.Claims.Claim("userGuid", module.UserGuid.Value.ToString()) } : Array.Empty<System.Security.Claims.Claim>(),
                         AllowedGrantTypes = module.UserGuid == null || module.UserGuid == Guid.Empty ? GrantTypes.ResourceOwnerPasswordAndClientCredentials : GrantTypes.ClientCredentials
                     };
                     result.AllowedScopes.Add(Config.ApiScopes.Single().Name);
