@@ -81,7 +81,6 @@ public class SettingsPageBrowserTests : IClassFixture<S3ApiProcess>
         // The page turns interactive once the server circuit has taken over the pre-rendered markup.
         wait.Until(d => (bool)((IJavaScriptExecutor)d).ExecuteScript("return !document.documentElement.outerHTML.includes('Blazor:{\"type\":\"server\"');"));
 
-        try {
         // The options are rendered anew (with new values) on every render of the page; wait until it is at rest.
         var keys = wait.Until(d =>
         {
@@ -95,7 +94,6 @@ public class SettingsPageBrowserTests : IClassFixture<S3ApiProcess>
         driver.FindElement(By.CssSelector("button[type=submit]")).Click();
 
         wait.Until(_ => File.ReadAllText(_api.AppSettingsPath).Contains("\"Default\": \"Warning\""));
-        } catch (Exception e) when (false) { throw new Exception(e.StackTrace + "\n----\n" + driver.PageSource + "\n----\n" + File.ReadAllText(_api.AppSettingsPath) + string.Join("\n", driver.Manage().Logs.GetLog(LogType.Browser).Select(l => l.Message))); }
     }
 
     private static string[] OptionValues(IWebDriver driver) =>
