@@ -621,10 +621,11 @@ namespace Sollaren.S3Api.GraphQL.Extensions
                 .ResolveWithParent<TParent, DateOnly?>((parent, s3context) =>
                 {
                     var id = documentIdResolver(parent);
+                    var year = parent.Year;
 
                     var issuedInvoice =
                         s3context.OrderDocuments.FirstOrDefault(od =>
-                            od.Year == parent.Year && od.DocumentId == id && (int)od.Type == (int)orderDocumentType);
+                            od.Year == year && od.DocumentId == id && (int)od.Type == (int)orderDocumentType);
 
                     if (issuedInvoice is not null)
                     {
@@ -639,7 +640,7 @@ namespace Sollaren.S3Api.GraphQL.Extensions
             Func<IOrderDocument, DateOnly?> dateResolver) =>
             descriptor.AsOrderDocumentReferencedField<IIssuedInvoice>(
                 EntityPolicy.IssuedOrdersPolicy.ReadPolicy,
-                OrderDocumentType.IssuedOrder_OrderDocument_Document,
+                OrderDocumentType.IssuedInvoiceType,
                 ii => ii.Id,
                 dateResolver);
 
@@ -648,7 +649,7 @@ namespace Sollaren.S3Api.GraphQL.Extensions
             Func<IOrderDocument, DateOnly?> dateResolver) =>
             descriptor.AsOrderDocumentReferencedField<IReceivedInvoice>(
                 EntityPolicy.ReceivedOrdersPolicy.ReadPolicy,
-                OrderDocumentType.ReceivedOrder_OrderDocument_Document,
+                OrderDocumentType.ReceivedInvoiceType,
                 ri => ri.Id,
                 dateResolver);
 
