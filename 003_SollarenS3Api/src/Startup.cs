@@ -199,6 +199,9 @@ public class Startup
 
         // Requests up to about 20 MB are allowed, which is far above the default.
         services.AddGraphQLServer(maxAllowedRequestSize: 20480000)
+            // HotChocolate 14+ turns introspection off outside Development; the code was written with it on (the
+            // licence check lets introspection through).
+            .DisableIntrospection(false)
             .AddDataAnnotationsValidator()
             .AddAuthorization()
             .AddErrorFilter<S3Api.GraphQL.ErrorFilters.UniqueAccessLockErrorFilter>()

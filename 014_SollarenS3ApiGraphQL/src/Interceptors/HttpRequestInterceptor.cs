@@ -56,12 +56,20 @@ public class HttpRequestInterceptor : DefaultHttpRequestInterceptor
 			await using var ms = new MemoryStream();
 			// The query is rebuilt and serialised to text only so the introspection test can read
 			// it.
-			await requestBuilder.Build()
+			var request = requestBuilder.Build();
+			await request
 				.Document!
 				.WriteToAsync(ms);
+			var query = Encoding.UTF8.GetString(ms.ToArray());
+
+			// HotChocolate 15's Build() empties the builder: what it held is put back for the execution.
+			requestBuilder.SetDocument(query).SetDocumentId(request.DocumentId).SetDocumentHash(request.DocumentHash)
+				.SetOperationName(request.OperationName).SetExtensions(request.Extensions).SetFlags(request.Flags);
+			if (request is OperationRequest single) requestBuilder.SetVariableValues(single.VariableValues);
+			else if (request is VariableBatchRequest batch) requestBuilder.SetVariableValuesSet(batch.VariableValues);
 	        
 	        // Check L_S3API licence
-	        if (!IsIntrospectionQuery(Encoding.UTF8.GetString(ms.ToArray())) && !_monS3ApiContext.IsS3ApiLicence)
+	        if (!IsIntrospectionQuery(query) && !_monS3ApiContext.IsS3ApiLicence)
 	        {
 		        // A missing licence number shows as "N/A" so the message never prints an empty
 		        // quote pair.
