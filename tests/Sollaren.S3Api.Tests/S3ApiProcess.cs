@@ -1,6 +1,3 @@
-using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.Json.Nodes;
 
 namespace Sollaren.S3Api.Tests;
@@ -10,75 +7,35 @@ namespace Sollaren.S3Api.Tests;
 /// Production, with the working folder (content root, where the settings page writes appsettings.json) and the data
 /// folder in a temp folder.
 /// </summary>
-public sealed class S3ApiProcess : IDisposable
+public class S3ApiProcess : IDisposable
 {
-    private readonly Process _process;
+    private readonly ProgramProcess _process;
 
     public string Folder { get; } = Path.Combine(Path.GetTempPath(), "s3api-run-" + Guid.NewGuid().ToString("N"));
     public string DataPath { get; } = TestFolders.CopySampleData();
-    public int Port { get; } = FreePort();
+    public int Port { get; } = ProgramProcess.FreePort();
     public Uri BaseAddress => new($"http://127.0.0.1:{Port}/");
     public string AppSettingsPath => Path.Combine(Folder, "appsettings.json");
 
-    public S3ApiProcess()
+    public S3ApiProcess() : this(_ => { })
+    {
+    }
+
+    protected S3ApiProcess(Action<JsonNode> configure)
     {
         Directory.CreateDirectory(Folder);
-        var settings = JsonNode.Parse(File.ReadAllText(Path.Combine(TestFolders.ProgramFolder, "appsettings.json")))!;
+        var settings = JsonNode.Parse(File.ReadAllText(Path.Combine(TestFolders.ProgramFolder("003_SollarenS3Api"), "appsettings.json")))!;
         settings["DefaultPort"] = Port;
         settings["S3ApiConfig"]!["DataPath"] = DataPath;
-        File.WriteAllText(AppSettingsPath, settings.ToJsonString());
+        configure(settings);
+        File.WriteAllText(AppSettingsPath, settings.ToJsonString(new() { WriteIndented = true }));
 
-        var start = new ProcessStartInfo("dotnet")
-        {
-            WorkingDirectory = Folder,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            UseShellExecute = false,
-        };
-        start.ArgumentList.Add(Path.Combine(TestFolders.ProgramFolder, "Sollaren.S3Api.dll"));
-        start.Environment["ASPNETCORE_ENVIRONMENT"] = "Production";
-        start.Environment["DOTNET_ENVIRONMENT"] = "Production";
-        _process = Process.Start(start)!;
-        var log = TextWriter.Synchronized(new StreamWriter(Path.Combine(Path.GetTempPath(), "s3api-last-run.log")) { AutoFlush = true });
-        _process.OutputDataReceived += (_, e) => log.WriteLine(e.Data);
-        _process.ErrorDataReceived += (_, e) => log.WriteLine(e.Data);
-        _process.BeginOutputReadLine();
-        _process.BeginErrorReadLine();
-
-        WaitUntilListening();
+        _process = new ProgramProcess(Path.Combine(TestFolders.ProgramFolder("003_SollarenS3Api"), "Sollaren.S3Api.dll"), Folder, "s3api-last-run.log");
+        _process.WaitUntilListening(new Uri(BaseAddress, "css/app.css"));
     }
 
-    private void WaitUntilListening()
+    public virtual void Dispose()
     {
-        using var client = new HttpClient();
-        var until = DateTime.UtcNow.AddSeconds(60);
-        while (DateTime.UtcNow < until && !_process.HasExited)
-        {
-            try
-            {
-                client.GetAsync(new Uri(BaseAddress, "css/app.css")).GetAwaiter().GetResult();
-                return;
-            }
-            catch (HttpRequestException)
-            {
-                Thread.Sleep(200);
-            }
-        }
-        throw new InvalidOperationException("The S3 API did not start");
-    }
-
-    private static int FreePort()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        return port;
-    }
-
-    public void Dispose()
-    {
-        try { _process.Kill(entireProcessTree: true); _process.WaitForExit(10000); } catch (InvalidOperationException) { }
         _process.Dispose();
         TestFolders.Delete(Folder);
         TestFolders.Delete(DataPath);

@@ -22,18 +22,15 @@ static class TestFolders
         try { Directory.Delete(folder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
     }
 
-    /// <summary>The build output of 003 (same configuration as this test project).</summary>
-    public static string ProgramFolder
+    /// <summary>The build output of a program of this repository (same configuration as this test project).</summary>
+    public static string ProgramFolder(string projectFolder)
     {
-        get
-        {
-            // .../tests/Sollaren.S3Api.Tests/bin/<Configuration>/<tfm>/
-            var tfmDir = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            var configuration = tfmDir.Parent!.Name;
-            var root = tfmDir;
-            while (root != null && !Directory.Exists(Path.Combine(root.FullName, "003_SollarenS3Api")))
-                root = root.Parent;
-            return Path.Combine(root!.FullName, "003_SollarenS3Api", "bin", configuration, tfmDir.Name);
-        }
+        // .../tests/Sollaren.S3Api.Tests/bin/<Configuration>/<tfm>/
+        var tfmDir = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+        var configuration = tfmDir.Parent!.Name;
+        var root = tfmDir;
+        while (root != null && !Directory.Exists(Path.Combine(root.FullName, "003_SollarenS3Api")))
+            root = root.Parent;
+        return Path.Combine(root!.FullName, projectFolder, "bin", configuration, tfmDir.Name);
     }
 }
