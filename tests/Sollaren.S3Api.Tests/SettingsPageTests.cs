@@ -68,9 +68,10 @@ public class SettingsPageBrowserTests : IClassFixture<S3ApiProcess>
     [Fact]
     public void ChangingTheLogLevelOnThePageSavesItToAppSettings()
     {
-        var options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
+        // Debian's chromium and chromium-driver packages, found on PATH (nothing is downloaded).
+        var options = new ChromeOptions { BinaryLocation = OnPath("chromium") };
         options.AddArguments("--headless=new", "--no-sandbox", "--disable-dev-shm-usage");
-        using var service = ChromeDriverService.CreateDefaultService("/usr/bin", "chromedriver");
+        using var service = ChromeDriverService.CreateDefaultService(Path.GetDirectoryName(OnPath("chromedriver")), "chromedriver");
         service.HideCommandPromptWindow = true;
         using var driver = new ChromeDriver(service, options, TimeSpan.FromSeconds(60));
         var wait = new WebDriverWait(driver, TimeSpan.FromSeconds(30));
@@ -95,6 +96,10 @@ public class SettingsPageBrowserTests : IClassFixture<S3ApiProcess>
 
         wait.Until(_ => File.ReadAllText(_api.AppSettingsPath).Contains("\"Default\": \"Warning\""));
     }
+
+    private static string OnPath(string program) =>
+        Environment.GetEnvironmentVariable("PATH")!.Split(Path.PathSeparator).Select(dir => Path.Combine(dir, program)).FirstOrDefault(File.Exists)
+        ?? throw new FileNotFoundException($"{program} is not installed (apt-get install chromium chromium-driver)");
 
     private static string[] OptionValues(IWebDriver driver) =>
         driver.FindElements(By.CssSelector("select.form-select option")).Select(o => o.GetAttribute("value")).ToArray();
