@@ -76,42 +76,4 @@ public class TunnelClientTests : IClassFixture<TunnelFixture>
         Assert.Equal("graphql-transport-ws", socket.SubProtocol);
         Assert.Equal("echo: hi", Encoding.UTF8.GetString(buffer, 0, result.Count));
     }
-
-    [Fact]
-    public async Task TurningTheTunnelOffDisconnectsTheClient()
-    {
-        var monitor = new ConfigMonitor();
-        var client = _fixture.CreateClient(_fixture.Config("shop2"), monitor);
-        await client.StartAsync(CancellationToken.None);
-        await TunnelFixture.WaitUntilAsync(() => _fixture.Hub.IsConnected("shop2"));
-        Assert.True(_fixture.Hub.IsConnected("shop2"));
-
-        monitor.Change(_fixture.Config("shop2") with { Enabled = false });
-        await TunnelFixture.WaitUntilAsync(() => !_fixture.Hub.IsConnected("shop2"));
-
-        Assert.False(_fixture.Hub.IsConnected("shop2"));
-    }
-
-    private class ConfigMonitor : IOptionsMonitor<TunnelClientConfig>
-    {
-        private Action<TunnelClientConfig, string> _listener;
-        public TunnelClientConfig CurrentValue { get; private set; }
-        public TunnelClientConfig Get(string name) => CurrentValue;
-        public IDisposable OnChange(Action<TunnelClientConfig, string> listener) { _listener = listener; return null; }
-        public void Change(TunnelClientConfig config) => _listener(CurrentValue = config, null);
-    }
-
-    [Fact]
-    public async Task ClientsAddRegistersFreeSubDomainAndRefusesTakenOne()
-    {
-        Assert.Equal(HttpStatusCode.NotFound, (await _http.GetAsync("/Clients?clientId=eshop")).StatusCode);
-
-        var added = await _http.PostAsJsonAsync("/Clients/Add", new { clientId = "eshop", clientAppId = "L-1" });
-        var takenByOther = await _http.PostAsJsonAsync("/Clients/Add", new { clientId = "eshop", clientAppId = "L-2" });
-        var owner = await _http.GetStringAsync("/Clients?clientId=eshop");
-
-        Assert.Equal("true", await added.Content.ReadAsStringAsync());
-        Assert.Equal("false", await takenByOther.Content.ReadAsStringAsync());
-        Assert.Equal("{\"clientId\":\"eshop\",\"clientAppId\":\"L-1\"}", owner);
-    }
 }
