@@ -29,7 +29,7 @@ public class SettingsPageTests : IClassFixture<S3ApiProcess>
         Assert.True(licence.Success, page);
         Assert.Contains(" disabled", licence.Value);
         Assert.DoesNotContain("checked", licence.Value);
-        Assert.Contains("Číslo licence:: S3-SAMPLE-0001", page);
+        Assert.Contains("Číslo licence: S3-SAMPLE-0001", page);
         // The log level select: the saved level (Information) is the chosen one.
         Assert.Matches(@"<option value=""[^""]+"" selected>Informace</option>", page);
     }
