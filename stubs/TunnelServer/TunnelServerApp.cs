@@ -35,8 +35,8 @@ public static class TunnelServerApp
         });
 
         app.Map("/api/tunnels/ws", (HttpContext context, string id) => hub.RunTunnelAsync(context, id));
-        // A sub-domain belongs to the first client that registers it.
-        app.MapPost("/Clients/Add", (TunnelClient client) => clients.TryAdd(client.ClientId, client));
+        // A sub-domain belongs to the first client that registers it; its owner may add it again.
+        app.MapPost("/Clients/Add", (TunnelClient client) => clients.GetOrAdd(client.ClientId, client).ClientAppId == client.ClientAppId);
         app.MapGet("/Clients", (string clientId) =>
             clients.TryGetValue(clientId, out var client) ? Results.Ok(client) : Results.NotFound());
 

@@ -92,6 +92,20 @@ public class TunnelTests : IClassFixture<TunnelledS3ApiProcess>
         Assert.Equal((true, false), await service.GetClientDomainInfoAsync(domain, "LIC-1", CancellationToken.None));
         Assert.Equal((true, true), await service.GetClientDomainInfoAsync(domain, "LIC-2", CancellationToken.None));
         Assert.False(await service.RegisterClientAsync(new TunnelClientModel { ClientId = domain, ClientAppId = "LIC-2" }));
+        Assert.True(await service.RegisterClientAsync(new TunnelClientModel { ClientId = domain, ClientAppId = "LIC-1" }));
+    }
+
+    [Fact]
+    public async Task SettingsPageShowsTheSavedDomainRegisteredToTheLicence()
+    {
+        using var client = new HttpClient();
+        await client.PostAsJsonAsync(new Uri(TunnelledS3ApiProcess.TunnelServerUrl, "Clients/Add"),
+            new TunnelClientModel { ClientId = TunnelledS3ApiProcess.ClientId, ClientAppId = "S3-SAMPLE-0001" });
+
+        var page = WebUtility.HtmlDecode(await client.GetStringAsync(_api.BaseAddress));
+
+        Assert.Contains("Poslední známý výsledek: myshop.api.tunnel.example", page);
+        Assert.Contains("pomocí domény myshop.api.tunnel.example", page);
     }
 
     private static async Task WaitForAsync(Func<Task<bool>> condition)
