@@ -99,13 +99,15 @@ public sealed class UpdateServiceTests : IClassFixture<AzuriteFixture>, IDisposa
         settings["UpdateConfig"]!["LocalVersion"] = localVersion;
         File.WriteAllText(Path.Combine(RunFolder, "appsettings.json"), settings.ToJsonString());
 
-        var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+        // The worker ends a process named Sollaren.S3Api when it deploys: in a PID namespace of its own (root only) it
+        // sees only what it started, not a Sollaren.S3Api running on this machine.
+        var start = new ProcessStartInfo("unshare", ["--pid", "--fork", "--mount-proc",
+            System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet", Path.Combine(AppContext.BaseDirectory, "Sollaren.S3Api.Update.dll")])
         {
             WorkingDirectory = RunFolder,
             RedirectStandardOutput = true,
             RedirectStandardError = true,
         };
-        start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Sollaren.S3Api.Update.dll"));
         start.Environment["DOTNET_ENVIRONMENT"] = "Production";
         start.Environment["SERVICE_CONTROL_FOLDER"] = ServicesFolder;
 
