@@ -50,18 +50,18 @@ namespace Sollaren.S3Api.WebSetup.CustomActions
                     {
                         // Backslashes are doubled so the path stays a valid JSON string, e.g.
                         // C:\Data becomes C:\\Data.
-                        appSetting = Regex.Replace(appSetting, DATA_PATH_REGEX, "\"DataPath\":\"" + dataPath.Replace("\\", "\\\\") + "\",");
+                        appSetting = Regex.Replace(appSetting, DATA_PATH_REGEX, "\"DataPath\":\"" + dataPath.Replace("\\", "\\\\").Replace("$", "$$") + "\",");
                         // The pattern swallows any trailing commas and one is written back, so
                         // exactly one comma follows.
                         appSetting = Regex.Replace(appSetting, CHECKS_REGEX, "\"VersionCheckEnabled\":true,");
                         // The port is inserted unquoted and unchecked, so a non-numeric value
                         // yields invalid JSON.
-                        appSetting = Regex.Replace(appSetting, DEFAULTPORT_REGEX, "\"DefaultPort\":" + httpsPort);
+                        appSetting = Regex.Replace(appSetting, DEFAULTPORT_REGEX, "\"DefaultPort\":" + httpsPort.Replace("$", "$$"));
                         // An empty or whitespace domain keeps the existing ClientId and Enabled
                         // values.
                         if (!String.IsNullOrWhiteSpace(domain))
                         {
-                            appSetting = Regex.Replace(appSetting, DOMAIN_REGEX, "\"ClientId\":\"" + domain + "\"");
+                            appSetting = Regex.Replace(appSetting, DOMAIN_REGEX, "\"ClientId\":\"" + domain.Replace("$", "$$") + "\"");
                             // Every "Enabled" field in the file is set to true, not just one
                             // section's.
                             appSetting = Regex.Replace(appSetting, ENABLED_REGEX, "\"Enabled\":true,");

@@ -89,11 +89,11 @@ namespace Sollaren.S3Api.WebSetup.CustomActions.Tests
         [Fact]
         public void Set_AppConfig_WithoutDomain_KeepsTunnelSettings()
         {
-            var result = SetAppConfig(@"DataPath=D:\Data;HTTPSPort=443;Domain=");
+            var result = SetAppConfig(@"DataPath=D:\Data$0;HTTPSPort=443;Domain=");
 
             Assert.Equal(ActionResult.Success, result);
             var appSettings = File.ReadAllText(_appSettingsPath);
-            Assert.Contains(@"""DataPath"":""D:\\Data"",", appSettings);
+            Assert.Contains(@"""DataPath"":""D:\\Data$0"",", appSettings);
             Assert.Contains(@"""DefaultPort"":443,", appSettings);
             Assert.Contains(@"""ClientId"": ""old-client""", appSettings);
             Assert.DoesNotContain(@"""Enabled"":true", appSettings);
