@@ -60,8 +60,8 @@ namespace MonS3DLL {
                     return DatoveSchrankyResult.AccessDenied;
                 }
                 return DatoveSchrankyResult.WebServiceError;
-            } catch (MessageSecurityException ex) {
-                WebException webException = ex.InnerException as WebException;
+            } catch (Exception ex) when (ex is MessageSecurityException || ex is WebException) {
+                WebException webException = ex as WebException ?? ex.InnerException as WebException;
                 if (((webException != null) && (webException.Status == WebExceptionStatus.ProtocolError))
                             && (((HttpWebResponse)webException.Response).StatusCode
                             == HttpStatusCode.Unauthorized)) {
@@ -184,8 +184,8 @@ namespace MonS3DLL {
                 //when everything's ok
                 return DatoveSchrankyResult.OK;
             }
-            catch (MessageSecurityException ex) {
-                WebException webException = ex.InnerException as WebException;
+            catch (Exception ex) when (ex is MessageSecurityException || ex is WebException) {
+                WebException webException = ex as WebException ?? ex.InnerException as WebException;
                 if (((webException != null) && (webException.Status == WebExceptionStatus.ProtocolError))
                         && (((HttpWebResponse)webException.Response).StatusCode
                         == HttpStatusCode.Unauthorized)) {
@@ -238,8 +238,8 @@ namespace MonS3DLL {
                     return DatoveSchrankyResult.AccessDenied;
                 }
                 return DatoveSchrankyResult.WebServiceError;
-            } catch (MessageSecurityException ex) {
-                WebException webException = ex.InnerException as WebException;
+            } catch (Exception ex) when (ex is MessageSecurityException || ex is WebException) {
+                WebException webException = ex as WebException ?? ex.InnerException as WebException;
                 if (((webException != null) && (webException.Status == WebExceptionStatus.ProtocolError))
                             && (((HttpWebResponse)webException.Response).StatusCode
                             == HttpStatusCode.Unauthorized)) {
@@ -278,8 +278,8 @@ namespace MonS3DLL {
                     return DatoveSchrankyResult.NotFound;
                 }
                 return DatoveSchrankyResult.WebServiceError;
-            } catch (MessageSecurityException ex) {
-                WebException webException = ex.InnerException as WebException;
+            } catch (Exception ex) when (ex is MessageSecurityException || ex is WebException) {
+                WebException webException = ex as WebException ?? ex.InnerException as WebException;
                 if (((webException != null) && (webException.Status == WebExceptionStatus.ProtocolError))
                             && (((HttpWebResponse)webException.Response).StatusCode
                             == HttpStatusCode.Unauthorized)) {
@@ -343,8 +343,8 @@ namespace MonS3DLL {
                 }
                 return DatoveSchrankyResult.WebServiceError;
             }
-            catch (MessageSecurityException ex) {
-                WebException webException = ex.InnerException as WebException;
+            catch (Exception ex) when (ex is MessageSecurityException || ex is WebException) {
+                WebException webException = ex as WebException ?? ex.InnerException as WebException;
                 if (((webException != null) && (webException.Status == WebExceptionStatus.ProtocolError))
                             && (((HttpWebResponse)webException.Response).StatusCode
                             == HttpStatusCode.Unauthorized)) {

@@ -113,8 +113,8 @@ namespace MonS3DLL
     }
 
     /// <summary>
-    /// Fields common to every notice. MyTypeID tells the caller which kind follows; 0 is a notice of a kind this
-    /// library does not know, which the caller skips.
+    /// Fields common to every notice. MyTypeID tells the caller which kind follows; an element of a kind this
+    /// library does not know is not read into the result.
     /// </summary>
     class DzdpnResultBase
     {
@@ -289,7 +289,7 @@ namespace MonS3DLL
                     case "trvani": item = new DzdpnResultTrvani(); break;
                     case "ukonceni": item = new DzdpnResultUkonceni(); break;
                     case "zmena": item = new DzdpnResultZmena(); break;
-                    default: item = new DzdpnResultBase(); break;
+                    default: continue;
                 }
                 item.LoadFromXML(element);
                 ResultList.Add(item);

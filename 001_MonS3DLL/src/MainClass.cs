@@ -99,7 +99,7 @@ namespace MonS3DLL {
 			GlobalsClass.logPath = Parser.GetStr();
 			GlobalsClass.logAlways = Parser.GetBool();
 			// The program directory is taken as the folder of the configuration file.
-			GlobalsClass.programPath = Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+			GlobalsClass.programPath = Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile) + Path.DirectorySeparatorChar;
 		}
 		public static void FuncReadURLAsStr(ParserClass Parser) {
 			string URL = Parser.GetStr();
@@ -664,7 +664,6 @@ namespace MonS3DLL {
 			Parser.AddStr(Result.ZamestnavatelVS);
 			Parser.AddDate(Result.IntervalNotifikaceDatumOd);
 			Parser.AddDate(Result.IntervalNotifikaceDatumDo);
-			// The count sent is the full list size, including entries that the loop then skips.
 			Parser.AddArray((uint)Result.ResultList.Count);
 			foreach(DzdpnResultBase item in Result.ResultList) {
 				// Entries whose type ID is 0 are not written.

@@ -23,6 +23,7 @@ namespace MonS3DLL
             ErrorCode = 0;
             Reason = "";
             FilePos = 0;
+            SrcText = "";
 
             CultureInfo currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             CultureInfo currentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
@@ -57,7 +58,7 @@ namespace MonS3DLL
 
                 foreach (var error in errors)
                 {
-                    var element = (XmlElement)error.SourceObject;
+                    var element = (XmlNode)error.SourceObject;
                     var schemaException = error;
                     if (schemaException != null)
                     {

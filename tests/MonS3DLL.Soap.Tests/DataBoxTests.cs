@@ -30,10 +30,8 @@ namespace MonS3DLL.Soap.Tests
             reply.Str(); reply.Str();
             Assert.Equal("Jan Novák", reply.Str());
 
-            // .NET Framework's WCF reports the HTTP 401 as MessageSecurityException (BadLogin); Mono's WCF throws the
-            // WebException itself, which reaches the caller as an exception reply.
-            byte[] refused = services.CallRaw(Call("FuncDatoveSchrankyTest", "firma01", "spatne"));
-            Assert.True(refused[4] == 255 || new Reply(refused).Byte() == BadLogin);
+            // The HTTP 401 (MessageSecurityException on .NET Framework, WebException under Mono) is a bad login.
+            Assert.Equal(BadLogin, services.Call(Call("FuncDatoveSchrankyTest", "firma01", "spatne")).Byte());
         }
 
         [Fact]

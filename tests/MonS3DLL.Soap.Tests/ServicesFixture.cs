@@ -74,8 +74,6 @@ namespace MonS3DLL.Soap.Tests
 
         public Reply Call(Request request) => new Reply(host.Call(request.ToArray()));
 
-        public byte[] CallRaw(Request request) => host.Call(request.ToArray());
-
         private void WaitForServer()
         {
             DateTime until = DateTime.Now.AddMinutes(3);

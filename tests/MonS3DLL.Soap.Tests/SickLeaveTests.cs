@@ -122,7 +122,7 @@ namespace MonS3DLL.Soap.Tests
             Assert.Equal("77", reply.Str());
             Assert.Equal(new DateTime(2024, 1, 1), reply.Date());
             Assert.Equal(new DateTime(2024, 1, 31), reply.Date());
-            Assert.Equal(2u, reply.Array());   // the unknown kind is counted but not written
+            Assert.Equal(1u, reply.Array());   // the unknown kind is left out
             Assert.Equal(3, reply.Byte());
             Assert.Equal(9, reply.Int());
             Assert.Equal(new DateTime(2024, 1, 5, 10, 20, 30), reply.DateTime());

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using MonS3DLLHost;
 using Xunit;
@@ -22,9 +23,11 @@ namespace MonS3DLL.Tests
             using (var dir = new TempDir())
             {
                 string log = dir.File("dll.log");
+                // Other tests may have initialized the library already.
+                typeof(MainClass).GetField("FuncInitializeCalled", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
                 Host.CallOk("FuncInitialize", r => r.Bool(true).Str(log).Bool(true));
                 Assert.True(GlobalsClass.isSlovak);
-                Assert.Equal(Path.GetDirectoryName((string)config[0]), GlobalsClass.programPath);
+                Assert.Equal(Path.GetDirectoryName((string)config[0]) + Path.DirectorySeparatorChar, GlobalsClass.programPath);
                 // Only the first call counts.
                 Host.CallOk("FuncInitialize", r => r.Bool(false).Str(dir.File("other.log")).Bool(false));
                 Assert.True(GlobalsClass.isSlovak);
@@ -48,7 +51,7 @@ namespace MonS3DLL.Tests
                 "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'><xsl:output method='text'/>" +
                 "<xsl:template match='/'><xsl:for-each select='//i'>0123456789</xsl:for-each></xsl:template></xsl:stylesheet>";
             string xml = "<r>" + string.Concat(Enumerable.Repeat("<i/>", 30000)) + "</r>";
-            GlobalsClass.programPath = Path.GetTempPath();
+            Host.Initialize();
 
             var first = Host.CallOk("FuncXSLTransformToString", r => r.Bool(false).Str(xml).Bool(false).Str(xsl)).Values;
             Assert.Equal(300000, first[0]);

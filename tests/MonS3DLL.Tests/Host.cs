@@ -27,6 +27,12 @@ namespace MonS3DLL.Tests
             }
         }
 
+        /// <summary>Initializes the library as the accounting program does first (a repeated call is ignored).</summary>
+        public static void Initialize()
+        {
+            CallOk("FuncInitialize", r => r.Bool(false).Str("").Bool(false));
+        }
+
         public static HostReply CallOk(string funcName, Action<HostRequest> args = null)
         {
             HostReply reply = Call(funcName, args);

@@ -60,9 +60,12 @@ namespace MonS3DLL.Tests
                 Jobs.XSLTransformToFile(true, dir.File("in.xml"), true, dir.File("main.xsl"), result);
                 Assert.Equal("[a][b]", File.ReadAllText(result));
 
-                // XML and stylesheet as text; the include resolves from the program folder.
-                GlobalsClass.programPath = dir.Path + "/";
-                Assert.Equal("[č]", Jobs.XSLTransformToString(false, "<r><i>č</i></r>", false, Xsl));
+                // XML and stylesheet as text; the include resolves from the program folder (the config file's).
+                Host.Initialize();
+                string part = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), "part.xsl");
+                File.WriteAllText(part, PartXsl);
+                try { Assert.Equal("[č]", Jobs.XSLTransformToString(false, "<r><i>č</i></r>", false, Xsl)); }
+                finally { File.Delete(part); }
             }
         }
 
@@ -120,16 +123,19 @@ namespace MonS3DLL.Tests
                     "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' targetNamespace='urn:t' xmlns='urn:t' elementFormDefault='qualified'>" +
                     "<xs:element name='r'><xs:complexType><xs:sequence>" +
                     "<xs:element name='n' type='xs:int' maxOccurs='unbounded'/>" +
-                    "</xs:sequence></xs:complexType></xs:element></xs:schema>");
-
-                object[] ok = Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'><n>1</n><n>2</n></r>");
-                Assert.Equal(0, ok[0]);
-                Assert.Equal("", ok[1]);
+                    "</xs:sequence><xs:attribute name='v' type='xs:int'/></xs:complexType></xs:element></xs:schema>");
 
                 object[] bad = Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'>\n<n>1</n>\n<n>abc</n><n>x</n></r>");
                 Assert.NotEqual(0, bad[0]);
                 Assert.Contains("abc", (string)bad[1]);
                 Assert.Equal("<n>abc</n>", bad[3]);
+
+                // A valid document after an invalid one reports nothing of the earlier error.
+                object[] ok = Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'><n>1</n><n>2</n></r>");
+                Assert.Equal(new object[] { 0, "", 0, "" }, ok);
+
+                // An attribute error names the attribute.
+                Assert.Equal("<v>x</v>", Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t' v='x'><n>1</n></r>")[3]);
 
                 Assert.ThrowsAny<Exception>(() => Jobs.XMLValidate(xsd, "urn:t", "<r xmlns='urn:t'>"));
             }
