@@ -140,7 +140,9 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Equal(80, transactions.Length);
         Assert.Equal(from, transactions[0].GetProperty("date").GetDateTime().Date);
         Assert.Equal(to, transactions[^1].GetProperty("date").GetDateTime().Date);
-        Assert.Equal("EXPENSE", transactions[^1].GetProperty("type").GetString());
+        // The bank sends unsigned amounts with a credit/debit indication: yesterday a payment in, today one out.
+        Assert.Equal(("INCOME", 'C'), (transactions[^2].GetProperty("type").GetString(), transactions[^2].GetProperty("id").GetString()![^1]));
+        Assert.Equal(("EXPENSE", 'D'), (transactions[^1].GetProperty("type").GetString(), transactions[^1].GetProperty("id").GetString()![^1]));
     }
 
     [Fact]

@@ -26,7 +26,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         private const char AmountValueCreditChar = 'C';
 
         /// <summary>
-        /// Unused by the mapping below.
+        /// The bank's credit indication; any other value is a debit.
         /// </summary>
         private const string CRDT = "CRDT";
 
@@ -59,7 +59,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
 
             // Deep member paths such as CounterParty.PostalAddress.Street are expression mappings,
             // so AutoMapper gives a default value when a link in the path is null. Amount is
-            // stored without its sign, so the sign is carried only by Type and by the id suffix.
+            // stored without its sign; Type and the id suffix follow CreditDebitIndication.
             CreateMap<Transaction, Sollaren.BankAgregator.Definition.DomainModels.Transaction>()
                 .ForMember(@_ => @_.Id, mc => mc.MapFrom(api => MapTransactionId(api)))
                 .ForMember(@_ => @_.Date, mc => mc.MapFrom(api => api.BookingDate))
@@ -81,7 +81,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
                 .ForMember(@_ => @_.ConstantSymbol, mc => mc.MapFrom(@_ => @_.EntryDetails.TransactionDetails.RemittanceInformation.CreditorReferenceInformation.Constant))
                 .ForMember(@_ => @_.VariableSymbol, mc => mc.MapFrom(@_ => @_.EntryDetails.TransactionDetails.RemittanceInformation.CreditorReferenceInformation.Variable))
                 .ForMember(@_ => @_.SpecificSymbol, mc => mc.MapFrom(@_ => @_.EntryDetails.TransactionDetails.RemittanceInformation.CreditorReferenceInformation.Specific))
-                .ForMember(@_ => @_.Type, mc => mc.MapFrom(@_ => MapType(@_.Amount.Value)))
+                .ForMember(@_ => @_.Type, mc => mc.MapFrom(@_ => MapType(@_.CreditDebitIndication)))
                 .ForMember(@_ => @_.TypeDescription, mc => mc.MapFrom(@_ => @_.CreditDebitIndication))
                 .ForMember(@_ => @_.MessageForRecipient, mc => mc.MapFrom(@_ => @_.EntryDetails.TransactionDetails.RemittanceInformation.Unstructured))
                 .ForMember(@_ => @_.UserIdentification, mc => mc.MapFrom(@_ => @_.EntryDetails.TransactionDetails.RemittanceInformation.OriginatorMessage))
@@ -96,8 +96,8 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         /// <summary>
         /// Builds a fixed 50-character id: 41 reference characters, an 8-digit yyyyMMdd booking
         /// date, and a D or C flag. Example: reference "X7" becomes 39 zeros followed by "X7", then
-        /// the date, then "C" for an amount of 12.50. The sign flag keeps a debit and a credit with
-        /// the same reference and date apart.
+        /// the date, then "C" for a credit. The flag keeps a debit and a credit with the same
+        /// reference and date apart.
         /// </summary>
         private static string MapTransactionId(Transaction transaction)
         {
@@ -109,8 +109,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // BookingDate's own offset decides the calendar day, so the same instant can give a
             // different date under another offset.
             var bookingDate = transaction.BookingDate.ToString("yyyyMMdd");
-            // A zero amount gets 'C'.
-            var amountDebetCrdt = transaction.Amount.Value < 0 ? AmountValueDebetChar : AmountValueCreditChar;
+            var amountDebetCrdt = transaction.CreditDebitIndication == CRDT ? AmountValueCreditChar : AmountValueDebetChar;
 
             return $"{entryReference}{bookingDate}{amountDebetCrdt}";
         }
@@ -128,9 +127,9 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         }
 
 
-        private static TransactionType MapType(decimal amount)
+        private static TransactionType MapType(string creditDebitIndication)
         {
-            return amount >= 0 ? TransactionType.Expense : TransactionType.Income;
+            return creditDebitIndication == CRDT ? TransactionType.Income : TransactionType.Expense;
         }
     }
 }
