@@ -43,18 +43,19 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         _client.DefaultRequestHeaders.Add("External-App-Id", Guid.NewGuid().ToString());
     }
 
-    [Theory]
-    [InlineData("ERSTE-BANK")]
-    [InlineData("TATRA-BANK")]
-    public async Task Consent_given_at_the_bank_login_page_is_reported_done_with_the_account(string bank)
+    [Fact]
+    public async Task Consents_given_one_after_the_other_at_the_bank_login_page_are_each_reported_done_with_the_account()
     {
-        var account = bank == "ERSTE-BANK" ? Erste : TatraBank;
-        var accountId = await CreateAccountAsync(account);
+        // The first consent lets go of its callback subscription while the next one is under way.
+        foreach (var account in new[] { Erste, TatraBank })
+        {
+            var accountId = await CreateAccountAsync(account);
 
-        var state = await ConsentAsync(account, accountId, "allow");
+            var state = await ConsentAsync(account, accountId, "allow");
 
-        Assert.Equal("DONE", state.GetProperty("state").GetString());
-        Assert.Equal(accountId, Assert.Single(state.GetProperty("accounts").EnumerateArray()).GetProperty("accountId").GetGuid());
+            Assert.Equal("DONE", state.GetProperty("state").GetString());
+            Assert.Equal(accountId, Assert.Single(state.GetProperty("accounts").EnumerateArray()).GetProperty("accountId").GetGuid());
+        }
     }
 
     [Fact]

@@ -12,7 +12,7 @@ public class OAuthCallBackHandler : IObservable<OAuthCallBackInfo>, IOAuthCallBa
     /// </summary>
     public IDisposable Subscribe(IObserver<OAuthCallBackInfo> observer)
     {
-        _observers.Add(observer);
+        lock (_observers) _observers.Add(observer);
         return new Unsubscriber<OAuthCallBackInfo>(_observers, observer);
     }
 
@@ -24,7 +24,7 @@ public class OAuthCallBackHandler : IObservable<OAuthCallBackInfo>, IOAuthCallBa
     {
         // The loop casts every observer to OAuthCallBackMonitor, so subscribing any other
         // IObserver type throws InvalidCastException here.
-        foreach (OAuthCallBackMonitor observer in _observers)
+        foreach (OAuthCallBackMonitor observer in Observers())
         {
             observer.OnNext(new OAuthCallBackInfo(code, error, errorDescription, state, observer.RequestedAccountIds));
         }
@@ -35,11 +35,20 @@ public class OAuthCallBackHandler : IObservable<OAuthCallBackInfo>, IOAuthCallBa
     /// </summary>
     public bool IsOAuthCallBackRegistered(Definition.AuthGuid oAuthGuid)
     {
-        foreach (OAuthCallBackMonitor observer in _observers)
+        foreach (OAuthCallBackMonitor observer in Observers())
         {
             if (observer.OAuthGuid == oAuthGuid) return true;
         }
 
         return false;
+    }
+
+    /// <summary>
+    /// A copy taken under the lock that Subscribe and Unsubscriber also take, so callbacks and
+    /// releases on other threads never meet in the set.
+    /// </summary>
+    private IObserver<OAuthCallBackInfo>[] Observers()
+    {
+        lock (_observers) return _observers.ToArray();
     }
 }

@@ -20,6 +20,6 @@ internal sealed class Unsubscriber<OAuthCallBackInfo> : IDisposable
     /// </summary>
     public void Dispose()
     {
-        _observers.Remove(_observer);
+        lock (_observers) _observers.Remove(_observer);
     }
 }

@@ -73,7 +73,7 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
         CancellationTokenSource cts = new CancellationTokenSource();
         // Add throws if the identificator is already registered, so every bank process must return
         // a new one.
-        _unsubscribers.Add(authProcess.Identificator, (unsubscriber, cts));
+        lock (_unsubscribers) _unsubscribers.Add(authProcess.Identificator, (unsubscriber, cts));
         // Runs without being awaited; when the consent completes, the callback cancels cts, which
         // stops this timer before it marks the attempt as timed out.
         _ = Task.Run(() => CheckAuthenticateTimeoutAsync(authProcess.Identificator, cts.Token), cancellationToken);
@@ -265,11 +265,12 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
     }
 
     /// <summary>
-    /// May be called by both the callback and the timer; TryGetValue makes the second call do
-    /// nothing.
+    /// May be called by both the callback and the timer, on two threads at once; under the lock
+    /// TryGetValue makes the second call do nothing.
     /// </summary>
     private void ReleaseSubscriber(AuthGuid oAuthId)
     {
+        lock (_unsubscribers)
         if (_unsubscribers.TryGetValue(oAuthId, out var subscriber))
         {
             subscriber.Item1.Dispose();
