@@ -103,7 +103,7 @@ public class Program
             });
 
 
-            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "BankAPISollaren", "Logs", "Sollaren.BankAgregator.Api.log");
+            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "BankAPISollaren", "Logs", "Sollaren.BankAgregator.Api.log");
             // Rolls daily: Serilog appends the date to the file name, e.g.
             // Sollaren.BankAgregator.Api20240101.log.
             builder.Services.AddSerilog(c => c.WriteTo.File(path, rollingInterval: RollingInterval.Day, outputTemplate: "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] {Message:lj}{NewLine}{Exception}"));

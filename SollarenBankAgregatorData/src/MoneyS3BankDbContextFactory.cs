@@ -21,7 +21,7 @@ public class MoneyS3BankDbContextFactory : IDbContextFactory<BankDbContext>
 
     public BankDbContext CreateDbContext()
     {
-        var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "BankAPISollaren", "Data");
+        var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "BankAPISollaren", "Data");
         var path = Path.Combine(folder, $"{_agendaContext.GetAgendaId()}.db");
 
         var options = new DbContextOptionsBuilder<BankDbContext>()
