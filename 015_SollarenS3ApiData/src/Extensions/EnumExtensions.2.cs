@@ -451,24 +451,25 @@ internal static partial class EnumExtensions
     }
 
     /// <summary>
-    /// Only the sign of the stored code matters: any positive number reads as canceled, any
-    /// negative number as a delete mark, and zero as not canceled. For example, 1 and 7 both give
-    /// Canceled and -1 gives Delete. This is one-way, so several stored codes collapse into one
-    /// option and the original number cannot be recovered from the result.
+    /// Only the sign of the stored code matters: any positive number reads as the canceled
+    /// document, any negative number as the canceling document, and zero as without cancel. For
+    /// example, 1 and 7 both give CanceledDocument and -1 gives CancelingDocument. This is one-way,
+    /// so several stored codes collapse into one option and the original number cannot be
+    /// recovered from the result.
     /// </summary>
     internal static Cancel ParseCancel(this int cancel)
     {
         if (cancel > 0)
         {
-            return Cancel.WithoutCancel;
+            return Cancel.CanceledDocument;
         }
         else if (cancel < 0)
         {
-            return Cancel.CanceledDocument;
+            return Cancel.CancelingDocument;
         }
         else
         {
-            return Cancel.CancelingDocument;
+            return Cancel.WithoutCancel;
         }
     }
 

@@ -337,11 +337,11 @@ public class InvoicingMapper : BaseMapper
         invoiceType switch
         {
             InvoiceType.Normal => FakturaTypeDruh.N,
-            InvoiceType.TaxDocument => FakturaTypeDruh.L,
-            InvoiceType.OldAdvance => FakturaTypeDruh.F,
-            InvoiceType.OldProforma => FakturaTypeDruh.D,
-            InvoiceType.Proforma => FakturaTypeDruh.Z,
-            InvoiceType.Advance => FakturaTypeDruh.P,
+            InvoiceType.TaxDocument => FakturaTypeDruh.D,
+            InvoiceType.OldAdvance => FakturaTypeDruh.Z,
+            InvoiceType.OldProforma => FakturaTypeDruh.P,
+            InvoiceType.Proforma => FakturaTypeDruh.F,
+            InvoiceType.Advance => FakturaTypeDruh.L,
             _ => FakturaTypeDruh.N
         };
 
@@ -517,19 +517,13 @@ public class InvoicingMapper : BaseMapper
     }
 
     /// <summary>
-    /// Map PriceType of an invoice item to PolFakturyTypeCenaTyp
+    /// Map PriceType of an invoice item to PolFakturyTypeCenaTyp through the import code of
+    /// MapPriceType, as the proforma, order, cash and stock items write it
     /// </summary>
     /// <param name="priceType">input priceType</param>
     /// <returns>result</returns>
     private PolFakturyTypeCenaTyp? MapItemPriceType(PriceType? priceType) =>
-        priceType switch
-        {
-            PriceType.WithoutVat => PolFakturyTypeCenaTyp.Item0,
-            PriceType.OnlyBase => PolFakturyTypeCenaTyp.Item1,
-            PriceType.WithVat => PolFakturyTypeCenaTyp.Item2,
-            PriceType.OnlyVat => PolFakturyTypeCenaTyp.Item3,
-            _ => null
-        };
+        priceType.HasValue ? (PolFakturyTypeCenaTyp)priceType.Value.MapPriceType() : null;
 
     /// <summary>
     /// Map List of ProformaItems from invoice to PolObjednType of MoneyData

@@ -80,8 +80,8 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.CodeList
         {
             return OriginalEntity.Type switch
             {
-                "U" => BankAccountCashBoxType.CashBox,
-                "P" => BankAccountCashBoxType.BankAccount,
+                "U" => BankAccountCashBoxType.BankAccount,
+                "P" => BankAccountCashBoxType.CashBox,
                 _ => throw new MapEnumValueException<BankAccountCashBoxType>(OriginalEntity.Type)
             };
         }
