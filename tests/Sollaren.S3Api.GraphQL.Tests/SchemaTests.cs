@@ -4,17 +4,12 @@ using Sollaren.S3Api.GraphQL.Abstraction;
 namespace Sollaren.S3Api.GraphQL.Tests;
 
 /// <summary>
-/// The schema of AddGraphQLTypes() with the host's registrations, executed in-process over the sample agenda.
+/// The schema as the S3 API program's own Startup joins it, executed in-process over the sample agenda.
 /// </summary>
 public class SchemaTests
 {
-    private static readonly (string, string)[] Rights =
-    [
-        ("SzAdresar", "CreateUpdate"), ("KmenKarty", "Read"), ("VystaveneFaktury", "Read"), ("SeznamVystavenychObj", "Read"), ("SeznamNabidek", "Read"),
-        ("UcetniDenik", "Read"), ("Strediska", "Read")
-    ];
-
-    /// <summary>One list query per query group: where + order + skip/take give the page and the filtered total.</summary>
+    /// <summary>One list query per query group, as the sample's admin (the rights the token service gives it): where +
+    /// order + skip/take give the page and the filtered total; an order kind lists its documents with their items.</summary>
     [Theory]
     [InlineData("""agendas(where: { name: { contains: "agenda" } }, order: [{ name: DESC }], skip: 0, take: 1) { totalCount items { guid } }""",
         """{"totalCount":1,"items":[{"guid":"3f2504e0-4f89-41d3-9a0c-0305e82c3301"}]}""")]
@@ -30,11 +25,13 @@ public class SchemaTests
         """{"totalCount":2,"items":[{"id":3,"srcDocumentNumber":"SrcDocumentNumber 3"},{"id":1,"srcDocumentNumber":"SrcDocumentNumber 1"}]}""")]
     [InlineData("""centres(where: { name: { contains: "Name" } }, order: [{ shortCut: DESC }], skip: 1, take: 1) { totalCount items { shortCut name } }""",
         """{"totalCount":3,"items":[{"shortCut":"ShortCut 2","name":"Name 2"}]}""")]
+    [InlineData("""receivedOrders { totalCount items { id documentNumber items { description } } }""",
+        """{"totalCount":1,"items":[{"id":4,"documentNumber":"DocumentNumber 4","items":[{"description":"Description 2"},{"description":"Description 3"}]}]}""")]
     public async Task List_query_filters_orders_and_pages(string field, string expected)
     {
         using var host = new GraphQLHost();
 
-        var result = await host.RunAsync("{ " + field + " }", GraphQLHost.User(GraphQLHost.AgendaGuid, Rights));
+        var result = await host.RunAsync("{ " + field + " }", host.SampleUser("admin"));
 
         Assert.True(result["errors"] == null, result.ToJsonString());
         var data = result["data"]!.AsObject().Single().Value!;
@@ -107,15 +104,46 @@ public class SchemaTests
         const string query = """{ companies(order: [{ id: ASC }], take: 1) { items { identificationNumber vatIdentificationNumberSk } } }""";
         var user = GraphQLHost.User(GraphQLHost.AgendaGuid, ("SzAdresar", "Read"));
 
-        using var cz = new GraphQLHost("CZ");
-        var czResult = await cz.RunAsync(query, user);
-        using var sk = new GraphQLHost("SK");
-        var skResult = await sk.RunAsync(query, user);
+        // One host at a time: two hosts' telemetry in one process trace each other's activities.
+        JsonObject czResult, skResult;
+        using (var cz = new GraphQLHost("CZ")) czResult = await cz.RunAsync(query, user);
+        using (var sk = new GraphQLHost("SK")) skResult = await sk.RunAsync(query, user);
 
         Assert.Equal("LEGISLATION_RESTRICTED_ACCESS", Code(czResult));
         Assert.Equal("""{"identificationNumber":"11111111","vatIdentificationNumberSk":null}""", czResult["data"]!["companies"]!["items"]![0]!.ToJsonString());
         Assert.Null(skResult["errors"]);
         Assert.Equal("""{"identificationNumber":"11111111","vatIdentificationNumberSk":"VatIdentificationNumberSk 1"}""", skResult["data"]!["companies"]!["items"]![0]!.ToJsonString());
+    }
+
+    /// <summary>
+    /// Codes go out and come back alike: an invoice kind queued with createIssuedInvoice, stored as queued on an issued
+    /// invoice, reads back as itself; the stored cancel code reads by its sign (0 without cancel); ONLY_VAT goes out as
+    /// the same price-type code on invoice items and proforma items.
+    /// </summary>
+    [Fact]
+    public async Task Invoice_kind_cancel_state_and_item_price_type_codes_go_out_and_read_back_alike()
+    {
+        using var host = new GraphQLHost();
+        var admin = host.SampleUser("admin");
+        var invoices = Path.Combine(host.DataPath, "Agendas", GraphQLHost.AgendaGuid.ToString().ToUpperInvariant(), "VFaktury.json");
+
+        foreach (var (kind, storno, cancel) in new[] { ("ADVANCE", 0, "WITHOUT_CANCEL"), ("PROFORMA", 1, "CANCELED_DOCUMENT"), ("TAX_DOCUMENT", -1, "CANCELING_DOCUMENT") })
+        {
+            var queued = await host.RunAsync($$"""mutation { createIssuedInvoice(issuedInvoice: { invoiceType: {{kind}}, items: [{ priceType: ONLY_VAT }], proformaItems: [{ priceType: ONLY_VAT }] }) { guid } }""", admin);
+            Assert.Null(queued["errors"]);
+            var guid = Guid.Parse(queued["data"]!["createIssuedInvoice"]!["guid"]!.GetValue<string>());
+            var xml = System.Text.Encoding.UTF8.GetString(host.Data().ImportData.AsEnumerable().Single(r => r.Guid == guid).DataContent!);
+            Assert.NotEmpty(Element(xml, "TypCeny"));
+            Assert.Equal(Element(xml, "TypCeny"), Element(xml, "CenaTyp"));
+
+            var rows = JsonNode.Parse(File.ReadAllText(invoices))!.AsArray();
+            (rows[0]!["Druh"], rows[0]!["Storno"]) = (Element(xml, "Druh"), storno);
+            File.WriteAllText(invoices, rows.ToJsonString());
+            var read = await host.RunAsync("{ issuedInvoices(where: { id: { eq: 1 } }) { items { invoiceType cancel } } }", admin);
+            Assert.Equal($$"""{"invoiceType":"{{kind}}","cancel":"{{cancel}}"}""", read["data"]!["issuedInvoices"]!["items"]![0]!.ToJsonString());
+        }
+
+        static string Element(string xml, string name) => System.Text.RegularExpressions.Regex.Match(xml, $"<{name}>([^<]*)</{name}>").Groups[1].Value;
     }
 
     private static string? Code(JsonObject result) => result["errors"]?[0]?["extensions"]?["code"]?.GetValue<string>();
