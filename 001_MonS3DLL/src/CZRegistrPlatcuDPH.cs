@@ -86,6 +86,7 @@ namespace MonS3DLL
                 // DateNespoleh keeps its previous value, by default MinValue, when the registry
                 // does not specify a date.
                 if (Inf.datumZverejneniNespolehlivostiSpecified) Item.DateNespoleh = Inf.datumZverejneniNespolehlivosti;
+                Item.Ucty.Clear();
                 if (Inf.zverejneneUcty != null)
                 {
                     Item.Ucty.Capacity = Inf.zverejneneUcty.Length;
