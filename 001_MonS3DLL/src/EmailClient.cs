@@ -128,7 +128,7 @@ namespace MonS3DLL
          if (Cfg.Zabezp == TEnumZabezp.ciZabezpSSL)
             return MailKit.Security.SecureSocketOptions.SslOnConnect;
          else if (Cfg.Zabezp == TEnumZabezp.ciZabezpTLS)
-            return MailKit.Security.SecureSocketOptions.StartTlsWhenAvailable;
+            return MailKit.Security.SecureSocketOptions.StartTls;
          else if (Cfg.Zabezp == TEnumZabezp.ciZabezpAuto)
             return MailKit.Security.SecureSocketOptions.Auto;
          else
