@@ -57,9 +57,8 @@ namespace MonS3DLL
                 }
             } else
             {
-                // CreateNew throws if dstPath already exists, so the destination must not be there
-                // yet.
-                using (var outputStream = new FileStream(dstPath, FileMode.CreateNew, FileAccess.Write))
+                // Create overwrites dstPath if it already exists.
+                using (var outputStream = new FileStream(dstPath, FileMode.Create, FileAccess.Write))
                 {
                     pdfService.AddAttachments(FilePathData.Create(srcPath), FileStreamData.Create(outputStream), null, isDocLogoOptions, listAttachment.ToArray());
                 }
