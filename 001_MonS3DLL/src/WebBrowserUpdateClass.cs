@@ -77,7 +77,9 @@ namespace MonS3DLL
         
         public static void PrepareDirectoryAndSet()
         {
-            Directory.SetCurrentDirectory(GetDriverLocation());
+            string location = GetDriverLocation();
+            Directory.CreateDirectory(location);
+            Directory.SetCurrentDirectory(location);
         }
 
         public static string GetDriverLocation()
