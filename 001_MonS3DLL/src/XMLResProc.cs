@@ -135,6 +135,8 @@ namespace MonS3DLL
                 string resText = listResItemsCZ[i].Text;
                 if (ParseText(text, resText, ref listFmtValue))
                 {
+                    if (i >= listResItemsEN.Count)
+                        return false;
                     textEN = listResItemsEN[i].Text;
                     foreach (TItemFmtValue item in listFmtValue)
                     {
