@@ -94,12 +94,12 @@ namespace MonS3DLL
                 (f.DateOfReceiving.IsGreaterThanOrEqual(FiltrDatumWzOd)) &&
                 (f.DateOfReceiving.IsLowerThan(datumUcRokZacatekUnor))) ||
                 ((((FilterItem<DateTime>)f.DateOfTaxing).IsNotEqual(cdtIDokladDatumRokNula)) &&
-                (((f.DateOfReceiving.IsGreaterThanOrEqual(FiltrDatumWzOd)) &&
+                ((f.DateOfReceiving.IsGreaterThanOrEqual(FiltrDatumWzOd)) &&
                 (f.DateOfReceiving.IsLowerThan(datumUcRokZacatekUnor)) &&
                 (f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) &&
-                (f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo))) ||
+                (f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo)))) ||
                 ((f.DateOfReceiving.IsGreaterThanOrEqual(datumUcRokZacatekUnor)) &&
-                (f.DateOfReceiving.IsLowerThanOrEqual(FiltrDatumWzDo))))));
+                (f.DateOfReceiving.IsLowerThanOrEqual(FiltrDatumWzDo))));
                     // January receipts are split at 1.2 by tax date. Anything received from
                     // February up to the end of the chosen period is taken regardless of its tax
                     // date.
