@@ -50,9 +50,9 @@ namespace MonS3DLL
             }
             else if (FiltrStahnout == Convert.ToInt32(EnumIDokStahnout.Zmeny))    //Stahnou se pouze nove nebo zmenene
             {
-                // Unlike cash vouchers and paid proformas, sales receipts in this mode match only
-                // NotExported, never Changed.
-                return (ComplexFilterExpression)(f.Exported.IsEqual(ExportedState.NotExported)
+                // Like cash vouchers and paid proformas, sales receipts in this mode match both
+                // NotExported and Changed.
+                return (ComplexFilterExpression)((f.Exported.IsEqual(ExportedState.NotExported) || f.Exported.IsEqual(ExportedState.Changed))
                                                  && f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)
                                                  && f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo));
             }
