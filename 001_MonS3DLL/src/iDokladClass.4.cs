@@ -248,7 +248,7 @@ namespace MonS3DLL
                // was passed twice, only the first entry gets the result. Entries with no matching
                // result keep the Success value they were created with.
                foreach (var itemIdSuccess in from CItemIdSuccess ic in listIdSuccess
-                                                    where ic.Id == item.Data.Id
+                                                    where item.Data != null && ic.Id == item.Data.Id
                                                     select ic)
                {
                   itemIdSuccess.Success = item.IsSuccess;
