@@ -106,15 +106,19 @@ namespace MonS3DLL
                 List<int> listIdBatch = new List<int>();
 
                 // Sends one request for the ids collected in listIdBatch and attaches each
-                // returned payment to the document whose id matches PaidDocument_Id. It always
-                // asks for page 1 with a page size of 100.
+                // returned payment to the document whose id matches PaidDocument_Id. It asks for
+                // every page in turn with a page size of 100.
                 void FuncGetPayments()
                 {
                     IdokladSdk.Response.Page<CItemUhrExpDoklUhr> page_;
+                    int pageNo = 0;
+                    do
+                    {
+                    pageNo++;
                     // .Result blocks until the request ends. An exception from it is caught by the
                     // outer catch, and the host then gets only the error block.
-                    if (mode == 1) page_ = FuncIDokladIssuedDocumentPayments_Async(1, 100, listIdBatch).Result;
-                    else if (mode == 2) page_ = FuncIDokladReceivedDocumentPayments_Async(1, 100, listIdBatch).Result;
+                    if (mode == 1) page_ = FuncIDokladIssuedDocumentPayments_Async(pageNo, 100, listIdBatch).Result;
+                    else if (mode == 2) page_ = FuncIDokladReceivedDocumentPayments_Async(pageNo, 100, listIdBatch).Result;
                     else return;
                     foreach (CItemUhrExpDoklUhr item in page_.Items)
                     {
@@ -132,6 +136,7 @@ namespace MonS3DLL
                             subItem.PaymentDocument_Id = item.PaymentDocument_Id;
                         }
                     }
+                    } while (pageNo < page_.TotalPages);
                     // Clearing the batch here lets the caller keep appending to the same list for
                     // the next group.
                     listIdBatch.Clear();
