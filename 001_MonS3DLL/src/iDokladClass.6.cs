@@ -265,7 +265,7 @@ namespace MonS3DLL
 
                         AddXmlElement(doc, elemCashVoucher_Items, "Amount", DecimalToXmlString(itemCashVoucherItemListGetItems.Amount));
                         AddXmlElement(doc, elemCashVoucher_Items, "Id", itemCashVoucherItemListGetItems.Id.ToString());
-                        AddXmlElement(doc, elemCashVoucher_Items, "IssuedTaxDocumentId", itemCashVoucherItemListGetItems.Id.ToString());
+                        AddXmlElement(doc, elemCashVoucher_Items, "IssuedTaxDocumentId", itemCashVoucherItemListGetItems.IssuedTaxDocumentId.ToString());
                         AddXmlElement(doc, elemCashVoucher_Items, "Name", itemCashVoucherItemListGetItems.Name);
                         AddXmlElement(doc, elemCashVoucher_Items, "Price", DecimalToXmlString(itemCashVoucherItemListGetItems.Price));
 

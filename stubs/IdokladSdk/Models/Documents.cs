@@ -181,6 +181,7 @@ namespace IdokladSdk.Models.CashVoucher
 {
     public class CashVoucherItemListGetModel : DocumentItemListGetModel
     {
+        public int? IssuedTaxDocumentId { get; set; }
         public decimal Price { get; set; }
         public CashVoucherItemStatus Status { get; set; }
     }
