@@ -77,11 +77,11 @@ namespace MonS3DLL
                         (((FilterItem<DateTime>)f.DateOfTaxing).IsEqual(cdtIDokladDatumRokNula) && f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) &&
                           f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor)) ||
                          (((FilterItem<DateTime>)f.DateOfTaxing).IsNotEqual(cdtIDokladDatumRokNula)
-                          && ((f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) && f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor)
-                               && f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd) && f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo))
+                          && (f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) && f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor)
+                               && f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd) && f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo)))
                               ||
                               (f.DateOfIssue.IsGreaterThanOrEqual(datumUcRokZacatekUnor) &&
-                               f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo)))));
+                               f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo)));
                 // od<31, do<31
                 if (FiltrDatumWzOd < datumUcRokZacatekUnor && FiltrDatumWzDo < datumUcRokZacatekUnor)
                     return (ComplexFilterExpression)(
