@@ -69,9 +69,9 @@ namespace MonS3DLL
                     return (ComplexFilterExpression)(
                         (f.DateOfTaxing.IsEqual(cdtIDokladDatumRokNula) & (f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) & f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor))) |
                         (f.DateOfTaxing.IsNotEqual(cdtIDokladDatumRokNula) &
-                        ((f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) & f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor) &
-                        f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd) & f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo)) |
-                        (f.DateOfIssue.IsGreaterThanOrEqual(datumUcRokZacatekUnor) & f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo)))));
+                        (f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) & f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor) &
+                        f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd) & f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo))) |
+                        (f.DateOfIssue.IsGreaterThanOrEqual(datumUcRokZacatekUnor) & f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo)));
                 }
                 else if (FiltrDatumWzOd < datumUcRokZacatekUnor & FiltrDatumWzDo < datumUcRokZacatekUnor)
                 {
