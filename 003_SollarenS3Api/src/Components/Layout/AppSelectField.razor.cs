@@ -46,13 +46,16 @@ public partial class AppSelectField<TItem>
     
     /// <summary>
     /// Looks the chosen option's key up in the current dictionary; if the dictionary was rebuilt
-    /// since rendering, the key may no longer be present and the lookup throws.
+    /// since rendering, the key may no longer be present and the change is ignored.
     /// </summary>
     private async void SelectItemChanged(ChangeEventArgs e)
     {
         if (_selectItems != null && e.Value is string key)
         {
-            var item = _selectItems[key];
+            if (!_selectItems.TryGetValue(key, out var item))
+            {
+                return;
+            }
             
             await SelectedItemChanged.InvokeAsync(item);
         }
