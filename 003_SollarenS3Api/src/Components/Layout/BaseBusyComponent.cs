@@ -12,7 +12,7 @@ public class BaseBusyComponent : ComponentBase
     public Boolean IsBusy => _isBusyCounter > 0;
     protected async void ProcessBusy(Func<Action> operation) => await ProcessBusyAsync(() =>
     {
-        operation.Invoke();
+        operation.Invoke().Invoke();
         return Task.CompletedTask;
     });
 
