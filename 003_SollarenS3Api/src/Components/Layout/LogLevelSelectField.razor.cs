@@ -25,15 +25,15 @@ public partial class LogLevelSelectField
     public EventCallback<LogLevel> SelectedItemChanged { get; set; }
 
     /// <summary>
-    /// Items and the initial selection are set once, so a later change of SelectedItem from the
-    /// parent does not update _fieldSelectedItem.
+    /// Items and the selection are set whenever parameters are set, so a later change of SelectedItem
+    /// from the parent updates _fieldSelectedItem.
     /// </summary>
-    protected override Task OnInitializedAsync()
+    protected override Task OnParametersSetAsync()
     {
         // Only these four levels are offered; Debug, Critical and None are absent from the list.
         _items = [LogLevel.Trace, LogLevel.Information, LogLevel.Warning, LogLevel.Error];
         _fieldSelectedItem = SelectedItem;
-        return base.OnInitializedAsync();
+        return base.OnParametersSetAsync();
     }
 
     /// <summary>
