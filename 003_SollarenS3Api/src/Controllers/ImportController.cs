@@ -45,7 +45,7 @@ public class ImportController: Controller
         catch (Exception e)
         {
             _logger.LogError(e, "Import result commit error");
-            return BadRequest(e);
+            return BadRequest("Import result commit error");
         }
     }
 }
