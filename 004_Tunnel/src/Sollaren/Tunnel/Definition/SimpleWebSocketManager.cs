@@ -60,10 +60,15 @@ namespace Sollaren.Tunnel.Definition
             }
         }
 
-        private async void ReadQueue()
+        private async Task ReadQueue()
         {
             while (!_cancellationTokenSource.IsCancellationRequested)
             {
+                if (!IsAlive)
+                {
+                    break;
+                }
+
                 try
                 {
                     var message = await ReadAsync();
@@ -87,13 +92,15 @@ namespace Sollaren.Tunnel.Definition
             {
                 var message = string.Empty;
                 var receiveResult= default(WebSocketReceiveResult);
+                using var stream = new MemoryStream();
                 do
                 {
                     var buffer = new byte[4096]; //4 kilobytes
                     receiveResult = await _webSocketClient.ReceiveAsync(new ArraySegment<byte>(buffer), _cancellationTokenSource.Token);
-                    message += Encoding.UTF8.GetString(buffer.AsSpan()[..receiveResult.Count]);
+                    stream.Write(buffer, 0, receiveResult.Count);
                 }
                 while (!receiveResult.EndOfMessage);
+                message = Encoding.UTF8.GetString(stream.ToArray());
 
                 return message;
             }
