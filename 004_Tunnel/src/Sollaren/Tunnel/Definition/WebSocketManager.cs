@@ -90,7 +90,7 @@ namespace Sollaren.Tunnel.Definition
             _enqueued.Set();
         }
 
-        private async void WriteQueue()
+        private async Task WriteQueue()
         {
             while (!_cancellationTokenSource.IsCancellationRequested)
             {
@@ -105,7 +105,7 @@ namespace Sollaren.Tunnel.Definition
             }
         }
 
-        private async void ReadQueue()
+        private async Task ReadQueue()
         {
             while (!_cancellationTokenSource.IsCancellationRequested)
             {
