@@ -164,7 +164,7 @@ public class OAuth2BankClient<TConfiguration> : BankClient<TConfiguration>, IOAu
 
     /// <summary>
     /// Sends the request with the current token; when refresh yields a new access token,
-    /// AuthorizationChanged runs and the request is retried by recursion.
+    /// AuthorizationChanged runs and the request is retried once.
     /// </summary>
     protected override async Task<HttpResponseMessage> AuthorizeClientAsync(IBankHttpClient bankHttpClient, Func<Task<HttpResponseMessage>> operationFunc, CancellationToken cancellationToken)
     {
@@ -205,10 +205,10 @@ public class OAuth2BankClient<TConfiguration> : BankClient<TConfiguration>, IOAu
                         await AuthorizationChanged(oldRefreshToken, authorizeResponse, cancellationToken);
                     }
 
-                    // The retry runs the same check again; if it still gets 401 or 403 it
-                    // refreshes again with the stored token, so a bank that keeps denying access
-                    // causes repeated refreshes.
-                    return await AuthorizeClientAsync(bankHttpClient, operationFunc, cancellationToken);
+                    // The retry is made once with the new access token and its response is
+                    // returned as it is, even if it is another 401 or 403.
+                    bankHttpClient.SetAuthenticationHeader(new("Bearer", _accessToken));
+                    return await operationFunc();
                 }
                 else
                 {
