@@ -22,11 +22,11 @@ internal class AccountEqualityComparer : IEqualityComparer<Account>
     }
 
     /// <summary>
-    /// The hash is case-sensitive while Equals ignores case, so accounts that differ only in case
-    /// compare equal but may hash differently.
+    /// The hash ignores case like Equals, so accounts that differ only in case
+    /// compare equal and hash the same.
     /// </summary>
     public int GetHashCode([DisallowNull] Account obj)
     {
-        return (obj.Iban + "-" + obj.Currency).GetHashCode();
+        return StringComparer.OrdinalIgnoreCase.GetHashCode(obj.Iban + "-" + obj.Currency);
     }
 }
