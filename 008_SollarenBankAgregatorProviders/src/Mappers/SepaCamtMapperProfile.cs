@@ -41,7 +41,7 @@ public class SepaCamtMapperProfile : Profile
         // time.
         CreateMap<ReportEntry2, Statement>()
             .ForMember(x => x.Id, _ => _.MapAtRuntime())
-            .ForMember(x => x.Date, _ => _.MapFrom(_ => new DateTimeOffset(_.BookgDt.Item, TimeSpan.Zero)))
+            .ForMember(x => x.Date, _ => _.MapFrom(_ => new DateTimeOffset(DateTime.SpecifyKind(_.BookgDt.Item, DateTimeKind.Unspecified), TimeSpan.Zero)))
             .ForMember(x => x.Amount, _ => _.MapFrom(_ => _.Amt.Value))
             .ForMember(x => x.Currency, _ => _.MapFrom(_ => _.Amt.Ccy))
             .ForMember(x => x.AccountName, _ => _.MapFrom(_ => MapEntryAccountName(_)))
@@ -132,7 +132,7 @@ public class SepaCamtMapperProfile : Profile
     {
         var txDtl = GetTxDtls(entry);
 
-        var symbols = txDtl?.RmtInf?.Strd;
+        var symbols = txDtl?.RmtInf?.Strd ?? Array.Empty<StructuredRemittanceInformation7>();
 
         if (symbols is null)
         {
@@ -141,7 +141,7 @@ public class SepaCamtMapperProfile : Profile
 
         foreach (var structuredRemittanceInformation in symbols)
         {
-            if (structuredRemittanceInformation.CdtrRefInf.Ref?.Contains(symbolPrefix) is true)
+            if (structuredRemittanceInformation.CdtrRefInf?.Ref?.Contains(symbolPrefix) is true)
             {
                 // Removes every occurrence of the prefix, not only a leading one; "KS:0308" gives
                 // "0308", and a Ref holding the prefix twice loses both copies.
@@ -525,7 +525,7 @@ public class SepaCamtMapperProfile : Profile
     /// </summary>
     private static ReportEntry2[] MapValidEntries(IEnumerable<ReportEntry2> entries)
     {
-        return entries.Where(a => a.Sts == EntryStatus2Code.BOOK).ToArray();
+        return (entries ?? Enumerable.Empty<ReportEntry2>()).Where(a => a.Sts == EntryStatus2Code.BOOK).ToArray();
     }
 
     /// <summary>
