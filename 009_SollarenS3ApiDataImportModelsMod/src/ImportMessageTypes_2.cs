@@ -413,7 +413,7 @@ namespace Sollaren.S3Api.Data.ImportModels.Models {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         private MsgSklDoklType[] dlPrijField;
         
-        [System.Xml.Serialization.XmlElementAttribute("DlPrij")]
+        [System.Xml.Serialization.XmlElementAttribute("DLPrij")]
         [System.ComponentModel.DataAnnotations.Required()]
         public MsgSklDoklType[] DlPrij {
             get {
