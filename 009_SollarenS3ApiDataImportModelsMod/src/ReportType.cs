@@ -276,7 +276,7 @@ public class ReportType : MessageRootType
     public bool SeznamVydejkaSpecified => SeznamVydejka != null && SeznamVydejka.Length > 0;
 
     [System.Xml.Serialization.XmlArrayAttribute("SeznamDLPrij")]
-    [System.Xml.Serialization.XmlArrayItemAttribute("DlPrij")]
+    [System.Xml.Serialization.XmlArrayItemAttribute("DLPrij")]
     public MsgSklDoklType[] SeznamDlPrij
     {
         get => this._seznamDlPrij;
