@@ -109,6 +109,8 @@ public sealed class WindowsBackgroundService : BackgroundService
 
     private async Task DeployBundle(byte[] data, string version, CancellationToken token)
     {
+        // Old content of each library replaced so far, latest first (null = the file was new).
+        var replaced = new List<(string Path, byte[]? Content)>();
         try
         {
             using var memoryStream = new MemoryStream(data);
@@ -120,17 +122,25 @@ public sealed class WindowsBackgroundService : BackgroundService
                 var targetPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Sollaren", "S3Api", entry.Name);
 
                 await entry.Open().CopyToAsync(entryStream);
+                var oldContent = File.Exists(targetPath) ? await File.ReadAllBytesAsync(targetPath, token) : null;
                 await File.WriteAllBytesAsync(targetPath, entryStream.ToArray(), token);
+                replaced.Insert(0, (targetPath, oldContent));
 
                 _logger.LogInformation($"Bundle file copied: {targetPath}");
             }
 
+            replaced.Clear();
             _configuration.UpdateAppSettings(_hostEnvironment.IsProduction(), [ (UpdateConfigPath, LocalVersion, version) ]);
             _logger.LogInformation($"Local version updated to {version}");
         }
         catch (Exception ex)
         {
             _logger.LogError(ex, $"Error deploy bundle, required version: {version}");
+            // The caller starts the service again: put the old libraries back, so it does not run on a mix of old and new.
+            foreach (var (path, content) in replaced)
+            {
+                if (content == null) File.Delete(path); else await File.WriteAllBytesAsync(path, content);
+            }
         }
     }
     private Task StopService(CancellationToken token)
