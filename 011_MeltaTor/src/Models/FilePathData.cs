@@ -58,7 +58,7 @@ namespace MeltaTor.Models
         {
             if (_outputStream == null)
             {
-                _outputStream = File.OpenWrite(Data);
+                _outputStream = new FileStream(Data, FileMode.Create, FileAccess.Write, FileShare.None);
             }
 
             return _outputStream;

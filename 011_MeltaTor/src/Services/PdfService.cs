@@ -79,8 +79,6 @@ namespace MeltaTor.Services
                     input.Dispose();
                 }
 
-                // For a FilePathData, OpenWrite does not truncate, so a shorter result leaves old
-                // trailing bytes of an existing file.
                 pdfDocument.Save(output.GetOutputStream());
             }
         }
