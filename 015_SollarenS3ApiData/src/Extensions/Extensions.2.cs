@@ -564,7 +564,7 @@ namespace Sollaren.S3Api.Data.Extensions
                 [typeof(Sollaren.S3Api.Data.Models.Agenda.AddressBook.Branch)] = new Dictionary<string, string>
                 {
                     ["ID_AdresarP"] = "Id",
-                    ["astChange"] = "LastChange",
+                    ["LastChange"] = "LastChange",
                     ["FL_AdresarF"] = "Company_FK",
                     ["FL_AdSkup"] = "AddressGroup_FK",
                     ["GUID"] = "Guid",
