@@ -153,11 +153,11 @@ public class AccountingMapper : BaseMapper
             Stred = cashVoucher.Centre?.ShortCut,
             Zakazka = cashVoucher.JobOrder?.ShortCut,
             Cinnost = cashVoucher.Operation?.ShortCut,
-            SouhrnDph = MapVatRates(cashVoucher.VatRateSummary),
+            SouhrnDph = MapVatRates(cashVoucher.VatRateSummaryHc),
             Valuty = cashVoucher.Currency != null ? new PokDoklTypeValuty
             {
                 Mena = MapCurrencyRef(cashVoucher.Currency),
-                SouhrnDph = MapVatRates(cashVoucher.VatRateSummaryHc)
+                SouhrnDph = MapVatRates(cashVoucher.VatRateSummary)
             } : null, // pokud neni valuty, neni valuty, aby nekazilo HC doklady
             StatMoss = cashVoucher.OssCountry?.Code,
             Pozn = cashVoucher.Note,
@@ -233,17 +233,22 @@ public class AccountingMapper : BaseMapper
     }
 
     /// <summary>
-    /// Every instance passed in is mapped, including one with AccountDebits and AccountCredits set,
-    /// and the result is never null. TypCena falls back to the default PriceType when none is
+    /// A null split gives a null entry, and a missing debit or credit account gives a null account.
+    /// TypCena falls back to the default PriceType when none is
     /// given, but it is only sent when PriceType has a value.
     /// </summary>
     private RozuctPolozUdType? MapAccountingItemAcc(AccountingItemAcc? accountingItemAcc)
     {
+        if (accountingItemAcc == null)
+        {
+            return null;
+        }
+
         return new RozuctPolozUdType
         {
             Popis = accountingItemAcc.Description,
-            UcMd = accountingItemAcc.AccountDebits.Account,
-            UcD = accountingItemAcc.AccountCredits.Account,
+            UcMd = accountingItemAcc.AccountDebits?.Account,
+            UcD = accountingItemAcc.AccountCredits?.Account,
             Castka = accountingItemAcc.Amount ?? default,
             CastkaSpecified = accountingItemAcc.Amount.HasValue,
             Stred = accountingItemAcc.Centre?.ShortCut,
