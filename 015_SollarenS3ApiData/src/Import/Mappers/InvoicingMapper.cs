@@ -269,15 +269,15 @@ public class InvoicingMapper : BaseMapper
         result.Cinnost = baseInvoice.Operation?.ShortCut;
         result.ZpVypDph = MapVatCalculationMethod(baseInvoice.VatCalculationMethod);
         result.ZpVypDphSpecified = baseInvoice.VatCalculationMethod.HasValue;
-        result.SouhrnDph = MapVatRates(baseInvoice.VatRateSummary);
+        result.SouhrnDph = MapVatRates(baseInvoice.VatRateSummaryHc);
         // The foreign-currency block is sent only when a Currency is set. Its VAT summary comes
-        // from VatRateSummaryHc, while the top-level SouhrnDph comes from VatRateSummary.
+        // from VatRateSummary, while the top-level SouhrnDph comes from VatRateSummaryHc.
         result.Valuty = baseInvoice.Currency is null
             ? null
             : new FakturaTypeValuty()
             {
                 Mena = MapCurrencyRef(baseInvoice.Currency),
-                SouhrnDph = MapVatRates(baseInvoice.VatRateSummaryHc)
+                SouhrnDph = MapVatRates(baseInvoice.VatRateSummary)
             };
         result.Typ = baseInvoice.DocumentType;
         result.PrikUhrady = dateOfLastPaymentOrder ?? default;
