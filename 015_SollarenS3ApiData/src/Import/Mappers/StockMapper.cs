@@ -657,7 +657,7 @@ namespace Sollaren.S3Api.Data.Import.Mappers
                 CObjednavk = inStoreDocument.OrderNumber,
                 Datum = issueDate.GetValueOrDefault(),
                 DatumSpecified = issueDate.HasValue,
-                SouhrnDph = MapVatRates(inStoreDocument.VatRateSummary),
+                SouhrnDph = MapVatRates(inStoreDocument.VatRateSummaryHc),
                 Celkem = inStoreDocument.TotalWithVatHc.GetValueOrDefault(),
                 DRada = inStoreDocument.NumericalSerie?.Prefix,
                 Stredisko = inStoreDocument.Centre?.ShortCut,
@@ -703,7 +703,7 @@ namespace Sollaren.S3Api.Data.Import.Mappers
                     {
                         Mena = MapCurrencyRef(inStoreDocument.Currency),
                         Celkem = inStoreDocument.TotalWithVat.GetValueOrDefault(),
-                        SouhrnDph = MapVatRates(inStoreDocument.VatRateSummaryHc),
+                        SouhrnDph = MapVatRates(inStoreDocument.VatRateSummary),
                     },
                 SkladProPr = MapWarehouseRef(inStoreDocument.TransferWarehouse),
                 Pojisteno = inStoreDocument.Insured.GetValueOrDefault(),
@@ -930,7 +930,7 @@ namespace Sollaren.S3Api.Data.Import.Mappers
             result.CObjednavk = inStoreDocument.OrderNumber;
             result.Datum = issueDate.GetValueOrDefault();
             result.DatumSpecified = issueDate.HasValue;
-            result.SouhrnDph = MapVatRates(inStoreDocument.VatRateSummary);
+            result.SouhrnDph = MapVatRates(inStoreDocument.VatRateSummaryHc);
             result.Celkem = inStoreDocument.TotalWithVatHc.GetValueOrDefault();
             result.DRada = inStoreDocument.NumericalSerie?.Prefix;
             result.Stredisko = inStoreDocument.Centre?.ShortCut;
@@ -978,7 +978,7 @@ namespace Sollaren.S3Api.Data.Import.Mappers
                 {
                     Mena = MapCurrencyRef(inStoreDocument.Currency),
                     Celkem = inStoreDocument.TotalWithVat.GetValueOrDefault(),
-                    SouhrnDph = MapVatRates(inStoreDocument.VatRateSummaryHc),
+                    SouhrnDph = MapVatRates(inStoreDocument.VatRateSummary),
                 };
             result.SkladProPr = MapWarehouseRef(inStoreDocument.TransferWarehouse);
             result.Pojisteno = inStoreDocument.Insured.GetValueOrDefault();
