@@ -60,7 +60,7 @@ public interface IDefinitionSalePrice
 	/// <summary>
 	/// Price calculation [2.5]
 	/// </summary>
-	[ModelWrapperMapper(WrapperFieldName = "SalePrice2_5")]
+	[ModelWrapperMapper(WrapperFieldName = "PriceCalculation2_5")]
 	DefinitionSalePricePriceCalculation2_5? PriceCalculation2_5 { get; }
 
 	/// <summary>
