@@ -61,6 +61,7 @@ namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.AddressBook
                 OriginalEntity.PostalCode,
                 OriginalEntity.CountryName,
                 OriginalEntity.CountryCode);
+            AttachedDocuments = Array.Empty<IAttachedDocument>();
         }
 
         public static IContactPerson Create(Models.Agenda.AddressBook.ContactPerson ContactPerson)
