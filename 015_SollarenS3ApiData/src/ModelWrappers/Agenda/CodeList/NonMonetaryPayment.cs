@@ -44,12 +44,13 @@ public class NonMonetaryPayment : IdentityWrapper<Models.Agenda.CodeList.NonMone
     public ICompany Issuer { get; }
 
     /// <summary>
-    /// Only hands the record to the base wrapper. Every scalar property reads the stored record on
-    /// each access, so values are never copied or cached here. Type is parsed again on every read,
+    /// Hands the record to the base wrapper and wraps its issuer. Every scalar property reads the stored record on
+    /// each access, so scalar values are never copied or cached here. Type is parsed again on every read,
     /// so an unrecognised stored code surfaces when Type is read, not when the wrapper is created.
     /// </summary>
     private NonMonetaryPayment(Models.Agenda.CodeList.NonMonetaryPayment NonMonetaryPayment) : base(NonMonetaryPayment)
     {
+        Issuer = NonMonetaryPayment.Issuer is null ? null : Company.Create(NonMonetaryPayment.Issuer);
     }
     
     /// <summary>
