@@ -69,7 +69,7 @@ public class StockTakingDocument :
     /// <summary>
     /// Vazby
     /// </summary>
-    public IEnumerable<IStockTakingDocumentItem> Items { get; }
+    public IEnumerable<IStockTakingDocumentItem> Items { get; } = Array.Empty<IStockTakingDocumentItem>();
     
     /// <summary>
     /// The constructor is private, so instances come only through Create.
