@@ -71,6 +71,28 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
             return e;
         }
 
+        private static bool IsParameterMember(Expression e)
+        {
+            while (e is MemberExpression || e?.NodeType == ExpressionType.Convert || e?.NodeType == ExpressionType.ConvertChecked)
+            {
+                e = e is MemberExpression me ? me.Expression : ((UnaryExpression)e).Operand;
+            }
+            return e is ParameterExpression;
+        }
+
+        private void VisitPredicate(Expression e, bool predicate = true)
+        {
+            Visit(e);
+
+            // A boolean field used on its own, for example x.IsActive, is read as x.IsActive == true.
+            if (predicate && e is MemberExpression && e.Type == typeof(bool) && IsParameterMember(e))
+            {
+                _catchedWhereOperators.Add(HasUnaryNotOperation ? WherePredictionOperator.NotEquals : WherePredictionOperator.Equals);
+                _catchedValues.Add(true);
+                CreateWhereCondition();
+            }
+        }
+
         protected override Expression VisitMethodCall(MethodCallExpression m)
         {
             // Queryable methods are nested outermost-last, so most branches record their own part
@@ -81,7 +103,7 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
                 {
                     Visit(m.Arguments[0]);
                     var lambda = (LambdaExpression)StripQuotes(m.Arguments[1]);
-                    Visit(lambda.Body);
+                    VisitPredicate(lambda.Body);
                     // Incrementing after each Where makes the next AddWhere wrap everything so far
                     // in brackets and join it with AND, so chained Where calls combine as one
                     // conjunction.
@@ -209,7 +231,7 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
                     // Increment and decrement around the operand keep the negation scoped to that
                     // subtree only.
                     _unaryNotOperationCounter++;
-                    Visit(u.Operand);
+                    VisitPredicate(u.Operand);
                     _unaryNotOperationCounter--;
                     break;
                 // Conversions such as enum-to-int or nullable lifting are transparent; only the
@@ -229,9 +251,28 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
             // Every binary node is bracketed, so operator precedence in the tree is preserved
             // without a priority table.
             AddBracketStart();
-            Visit(b.Left);
 
+            var left = b.Left;
+            var right = b.Right;
             var type = b.NodeType;
+            var logical = type == ExpressionType.And || type == ExpressionType.AndAlso || type == ExpressionType.Or || type == ExpressionType.OrElse;
+
+            // A value written before the field, for example 5 < x.Age, is read as x.Age > 5.
+            if (!logical && !IsParameterMember(left) && IsParameterMember(right))
+            {
+                left = b.Right;
+                right = b.Left;
+                type = type switch
+                {
+                    ExpressionType.LessThan => ExpressionType.GreaterThan,
+                    ExpressionType.LessThanOrEqual => ExpressionType.GreaterThanOrEqual,
+                    ExpressionType.GreaterThan => ExpressionType.LessThan,
+                    ExpressionType.GreaterThanOrEqual => ExpressionType.LessThanOrEqual,
+                    _ => type
+                };
+            }
+
+            VisitPredicate(left, logical);
 
             // Under negation, De Morgan's laws swap And and Or, and comparisons flip to their
             // complements. For example, !(a > 1) becomes a <= 1.
@@ -290,7 +331,7 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
                     throw new NotSupportedException(string.Format("The binary operator '{0}' is not supported", b.NodeType));
             }
 
-            Visit(b.Right);
+            VisitPredicate(right, logical);
             AddBracketEnd();
 
             return b;
