@@ -288,7 +288,7 @@ public class QueryMapper<TEntityWrapper> : IS3QueryMapper
     {
         // A string is excluded even though it is enumerable over characters, so that a string
         // stays a single value.
-        if (value is IEnumerable enumerable and not string)
+        if (value is IEnumerable enumerable and not string and not byte[])
         {
             collection = [];
             switch (value)
