@@ -33,8 +33,8 @@ public class OAuthCallBackController : ControllerBase
     [ProducesResponseType(500)]
     public IActionResult Get(
         [FromQuery] string? code,
-        [FromQuery] string error,
-        [FromQuery] string error_description,
+        [FromQuery] string? error,
+        [FromQuery] string? error_description,
         [FromQuery] AuthGuid state)
     {
         try
