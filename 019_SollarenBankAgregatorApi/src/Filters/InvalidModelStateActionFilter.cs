@@ -11,9 +11,9 @@ public class InvalidModelStateActionFilter : IAsyncActionFilter
 {
     public async Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
     {
-        // A request with exactly one model error does not enter this branch and reaches the
+        // A request with any model error enters this branch and does not reach the
         // action.
-        if (!context.ModelState.IsValid && context.ModelState.ErrorCount > 1)
+        if (!context.ModelState.IsValid)
         {
             // Only entries whose key starts with "$" are joined, so the message can be empty even
             // when errors exist.
