@@ -93,13 +93,11 @@ namespace MonS3DLL
                         ||
                         (f.DateOfTaxing.IsNotEqual(cdtIDokladDatumRokNula)
                         &&
-                        (
                             (f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd) && f.DateOfIssue.IsLowerThan(datumUcRokZacatekUnor) &&
-                                f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd) && f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo))
+                                f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd) && f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo)))
                             ||
                             (f.DateOfIssue.IsGreaterThanOrEqual(datumUcRokZacatekUnor) &&
                                 f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo))
-                        ))
                         )
                         ;
                 }
