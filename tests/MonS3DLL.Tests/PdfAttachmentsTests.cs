@@ -56,5 +56,18 @@ namespace MonS3DLL.Tests
                 Assert.Equal(new[] { dir.File("c.txt") }, Jobs.PDFGetAttachments(pdf, dir.Path));
             }
         }
+
+        [Fact]
+        public void Add_AgainOverTheEarlierOutput()
+        {
+            using (var dir = new TempDir())
+            {
+                string src = NewPdf(dir, "in.pdf");
+                File.WriteAllText(dir.File("d.txt"), "d");
+                Jobs.PDFAddAttachments(src, dir.File("out.pdf"), dir.File("d.txt"));
+                Jobs.PDFAddAttachments(src, dir.File("out.pdf"), dir.File("d.txt"));
+                Assert.Equal(new[] { dir.File("d.txt") }, Jobs.PDFGetAttachments(dir.File("out.pdf"), dir.Path));
+            }
+        }
     }
 }
