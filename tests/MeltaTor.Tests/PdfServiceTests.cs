@@ -93,6 +93,15 @@ namespace MeltaTor.Tests
         }
 
         [Fact]
+        public void AddAttachments_OverALongerExistingFile_LeavesNoOldBytes()
+        {
+            var output = Path.Combine(_dir, "old.pdf");
+            Add(NewPdf(), output, null, new Attachment { Data = FileStreamData.Create(new MemoryStream(new byte[100000])), FileName = "a.bin" });
+            Add(NewPdf(), output, null, new Attachment { Data = FileStreamData.Create(new MemoryStream(new byte[] { 4, 5 })), FileName = "b.bin" });
+            Assert.Equal(new[] { "b.bin" }, ReadBack(output).Keys);
+        }
+
+        [Fact]
         public void AddAttachments_ToPdfThatHasAttachments_KeepsThemAndStampsIsdocLogo()
         {
             var first = Path.Combine(_dir, "first.pdf");
