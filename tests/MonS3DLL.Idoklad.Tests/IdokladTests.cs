@@ -112,6 +112,14 @@ namespace MonS3DLL.Idoklad.Tests
         }
 
         [Fact]
+        public void IssuedInvoices_APeriodFromJanuary_TakeLaterOnesWithoutATaxingDate()
+        {
+            ChooseAgenda(1);
+            // 20240003 (January, taxed in 2023) stays out; 20240006 (September) has no taxing date.
+            Assert.Equal("20240004 20240005 20240006", Numbers(List("FuncIDokladIssuedInvoices", 1, 100, Period, YearFrom, new DateTime(2024, 9, 30))));
+        }
+
+        [Fact]
         public void MarkExported_InBatch_ShowsInTheExportStates_AndLeavesTheChangesList()
         {
             ChooseAgenda(2);
