@@ -204,5 +204,15 @@ namespace MonS3DLL.Idoklad.Tests
                 Ok("FuncIDokladReceivedDocumentPaymentsGet", r => r.Int(1).Int(102)));
             Assert.Equal(new object[] { 0 }, Ok("FuncIDokladReceivedDocumentPaymentsDelete", r => r.Int(1).Int(receivedId)));
         }
+
+        [Fact]
+        public void Payments_MoreThanOnePageOfThem_AllComeBack()
+        {
+            ChooseAgenda(1);
+            DateTime day = new DateTime(2024, 6, 3);
+            Ok("FuncIDokladIssuedDocumentPaymentsPost", r => { r.Int(101); for (int i = 0; i < 101; i++) r.Int(i).Date(day).Date(day).Int(103).Ext(1).Int(1); });
+            // Document count, its id, then its payment count.
+            Assert.Equal(101, Ok("FuncIDokladIssuedDocumentPaymentsGet", r => r.Int(1).Int(103))[2]);
+        }
     }
 }
