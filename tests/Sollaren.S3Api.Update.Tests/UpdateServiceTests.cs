@@ -49,6 +49,20 @@ public sealed class UpdateServiceTests : IClassFixture<AzuriteFixture>, IDisposa
         Assert.Equal([$"{ServiceName} Stopped", $"{ServiceName} Running"], File.ReadAllLines(EventsLog).Select(_ => _[(_.IndexOf(' ') + 1)..]));
     }
 
+    [Fact]
+    public async Task LibraryThatCannotBeWritten_PutsBackTheOldLibrariesAndRestartsService()
+    {
+        File.WriteAllText(Path.Combine(InstallFolder, "Sollaren.S3Api.dll"), "1.0");
+        Directory.CreateDirectory(Path.Combine(InstallFolder, "TunnelClient.dll")); // cannot be written as a file
+        await AddUpdateAsync("1.1.0", 1010000, "Production", ("Sollaren.S3Api.dll", "1.1"), ("TunnelClient.dll", "tunnel"));
+
+        await RunWorkerUntilAsync("1.0.0", "was started successfully");
+
+        Assert.Equal("1.0", File.ReadAllText(Path.Combine(InstallFolder, "Sollaren.S3Api.dll")));
+        Assert.Equal("1.0.0", LocalVersion());
+        Assert.Equal([$"{ServiceName} Stopped", $"{ServiceName} Running"], File.ReadAllLines(EventsLog).Select(_ => _[(_.IndexOf(' ') + 1)..]));
+    }
+
     [Theory]
     [InlineData("Production", 1010000)] // the local version itself, given in three parts
     [InlineData("Development", 1020000)] // newer, but of another environment
