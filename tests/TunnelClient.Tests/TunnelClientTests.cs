@@ -76,4 +76,27 @@ public class TunnelClientTests : IClassFixture<TunnelFixture>
         Assert.Equal("graphql-transport-ws", socket.SubProtocol);
         Assert.Equal("echo: hi", Encoding.UTF8.GetString(buffer, 0, result.Count));
     }
+
+    [Fact]
+    public async Task WebSocketReplyLongerThanOneReadKeepsItsCharacters()
+    {
+        using var socket = new ClientWebSocket();
+        socket.Options.SetRequestHeader("Host", $"{TunnelFixture.ClientId}.localhost");
+        await socket.ConnectAsync(new Uri($"ws://{_fixture.ServerUrl.Authority}/ws"), CancellationToken.None);
+        // The echo is 4097 bytes: its last character (two bytes in UTF-8) lies across the tunnel client's 4096-byte reads.
+        var message = new string('a', 4089) + "č";
+
+        await socket.SendAsync(Encoding.UTF8.GetBytes(message), WebSocketMessageType.Text, true, CancellationToken.None);
+        var buffer = new byte[8192];
+        var count = 0;
+        ValueWebSocketReceiveResult result;
+        do
+        {
+            result = await socket.ReceiveAsync(buffer.AsMemory(count), new CancellationTokenSource(TimeSpan.FromSeconds(10)).Token);
+            count += result.Count;
+        }
+        while (!result.EndOfMessage);
+
+        Assert.Equal("echo: " + message, Encoding.UTF8.GetString(buffer, 0, count));
+    }
 }
