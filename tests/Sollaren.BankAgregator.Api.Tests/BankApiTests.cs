@@ -75,6 +75,17 @@ public class BankApiTests : IClassFixture<WebApplicationFactory<Program>>
     }
 
     [Fact]
+    public async Task Account_of_a_bank_the_program_does_not_know_is_refused_as_an_invalid_model()
+    {
+        var body = AccountBody("CZK");
+        body["registrationBank"] = "OTHER-BANK";
+
+        var error = await ReadErrorAsync(await _client.PostAsJsonAsync("accounts", body));
+
+        Assert.Equal(109, error.GetProperty("errorCode").GetInt32());
+    }
+
+    [Fact]
     public async Task Api_key_is_created_listed_updated_and_deleted()
     {
         var accountId = await CreateAccountAsync();
