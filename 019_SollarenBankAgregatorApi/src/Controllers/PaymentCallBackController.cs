@@ -25,8 +25,8 @@ public class PaymentCallBackController : ControllerBase
     [ProducesResponseType(500)]
     public IActionResult Get(
         [FromQuery] string? code,
-        [FromQuery] string error,
-        [FromQuery] string error_description,
+        [FromQuery] string? error,
+        [FromQuery] string? error_description,
         [FromQuery] AuthGuid state)
     {
         // No handler runs here, so this request always just returns the static page.
