@@ -40,6 +40,9 @@ public class RuleTests
         // AND binds before OR; brackets change it
         Assert.Equal(new[] { 1 }, Ids(companies.Where(c => c.Id == 1 || c.Id == 3 && c.IdentificationNumber.StartsWith("1"))));
         Assert.Equal(new[] { 3 }, Ids(companies.Where(c => (c.Id == 1 || c.Id == 3) && c.IdentificationNumber.StartsWith("3"))));
+        // a boolean field alone; a value written before the field
+        Assert.Empty(Ids(companies.Where(c => c.IsVatPayer)));
+        Assert.Equal(new[] { 2, 3 }, Ids(companies.Where(c => !c.IsVatPayer && 1 < c.Id)));
     }
 
     [Fact]
