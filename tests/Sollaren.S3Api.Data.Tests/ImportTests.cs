@@ -32,6 +32,26 @@ public class ImportTests
     }
 
     [Fact]
+    public async Task Foreign_currency_invoice_writes_the_home_vat_summary_on_top_and_the_document_one_in_the_currency_block()
+    {
+        using var data = new DataLayer();
+
+        var promise = await data.Get<Data.Modifiers.Agenda.IInvoicingModifier>().CreateIssuedInvoiceAsync(
+            new Data.InputModels.Agenda.Invoicing.IssuedInvoice
+            {
+                Currency = new CurrencyRef { Code = "EUR" },
+                VatRateSummary = [new() { VatRate = 21, TotalWithoutVat = 100, TotalVat = 21 }],
+                VatRateSummaryHc = [new() { VatRate = 21, TotalWithoutVat = 2500, TotalVat = 525 }],
+            },
+            new DefinitionXMLTransferRef { ShortCut = "_FP+FV" });
+
+        var queued = data.Get<IS3DbContext>().ImportData.AsEnumerable().Single(r => r.Guid == promise.GUID);
+        var invoice = System.Xml.Linq.XDocument.Parse(Encoding.UTF8.GetString(queued.DataContent!)).Descendants("FaktVyd").Single();
+        Assert.Equal("2500", invoice.Element("SouhrnDPH")!.Descendants("Zaklad").Single().Value);
+        Assert.Equal("100", invoice.Element("Valuty")!.Element("SouhrnDPH")!.Descendants("Zaklad").Single().Value);
+    }
+
+    [Fact]
     public async Task Create_with_an_unknown_transfer_definition_queues_nothing()
     {
         using var data = new DataLayer();
