@@ -118,7 +118,7 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
                     if (m.Arguments.Count > 1)
                     {
                         var lambda = (LambdaExpression)StripQuotes(m.Arguments[1]);
-                        Visit(lambda.Body);
+                        VisitPredicate(lambda.Body);
                     }
 
                     return m;
@@ -131,7 +131,7 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
                     if (m.Arguments.Count > 1)
                     {
                         var lambda = (LambdaExpression)StripQuotes(m.Arguments[1]);
-                        Visit(lambda.Body);
+                        VisitPredicate(lambda.Body);
                     }
 
                     return m;
@@ -542,7 +542,7 @@ namespace Sollaren.S3Api.Data.Queryable.ExpressionPrediction
                 }
 
                 LambdaExpression lambda = (LambdaExpression)StripQuotes(unaryExpression);
-                Visit(lambda.Body);
+                VisitPredicate(lambda.Body);
             }
 
             _firstOrDefault = true;
