@@ -112,6 +112,14 @@ namespace MonS3DLL.Idoklad.Tests
         }
 
         [Fact]
+        public void IssuedInvoices_APeriodFromJanuary_TakeLaterOnesWithoutATaxingDate()
+        {
+            ChooseAgenda(1);
+            // 20240003 (January, taxed in 2023) stays out; 20240006 (September) has no taxing date.
+            Assert.Equal("20240004 20240005 20240006", Numbers(List("FuncIDokladIssuedInvoices", 1, 100, Period, YearFrom, new DateTime(2024, 9, 30))));
+        }
+
+        [Fact]
         public void MarkExported_InBatch_ShowsInTheExportStates_AndLeavesTheChangesList()
         {
             ChooseAgenda(2);
@@ -195,6 +203,16 @@ namespace MonS3DLL.Idoklad.Tests
             Assert.Equal(new object[] { 1, 102, 1, receivedId, 102, 102, -1, -1 },
                 Ok("FuncIDokladReceivedDocumentPaymentsGet", r => r.Int(1).Int(102)));
             Assert.Equal(new object[] { 0 }, Ok("FuncIDokladReceivedDocumentPaymentsDelete", r => r.Int(1).Int(receivedId)));
+        }
+
+        [Fact]
+        public void Payments_MoreThanOnePageOfThem_AllComeBack()
+        {
+            ChooseAgenda(1);
+            DateTime day = new DateTime(2024, 6, 3);
+            Ok("FuncIDokladIssuedDocumentPaymentsPost", r => { r.Int(101); for (int i = 0; i < 101; i++) r.Int(i).Date(day).Date(day).Int(103).Ext(1).Int(1); });
+            // Document count, its id, then its payment count.
+            Assert.Equal(101, Ok("FuncIDokladIssuedDocumentPaymentsGet", r => r.Int(1).Int(103))[2]);
         }
     }
 }
