@@ -5,7 +5,6 @@ using AccountInfo = Sollaren.BankAgregator.Definition.Dto.Accounts.Statements.Ac
 using AccountStatements = Sollaren.BankAgregator.Definition.Dto.Accounts.Statements.AccountStatements;
 using AccountTransactions = Sollaren.BankAgregator.Definition.Dto.Accounts.Transactions.AccountTransactions;
 using AccountTransactionsResult = Sollaren.BankAgregator.Definition.Dto.Accounts.Transactions.AccountTransactionsResult;
-using Statement = Sollaren.BankAgregator.Definition.Dto.Accounts.Statements.Transaction;
 using Transaction = Sollaren.BankAgregator.Definition.Dto.Accounts.Statements.Transaction;
 
 namespace Sollaren.BankAgregator.Api.Mappers
@@ -101,13 +100,12 @@ namespace Sollaren.BankAgregator.Api.Mappers
         }
         
         /// <summary>
-        /// Statement is an alias of the statements Transaction type, so this and MapTransaction
-        /// build the same response type from different domain types. A field added to one must be
-        /// added to both.
+        /// This and MapTransaction build the same statements Transaction type from different domain
+        /// types. A field added to one must be added to both.
         /// </summary>
-        private static Statement MapStatement(Definition.DomainModels.Statement statement)
+        private static Transaction MapStatement(Definition.DomainModels.Statement statement)
         {
-            return new Statement()
+            return new Transaction()
             {
                 Id = statement.Id,
                 Date = statement.Date,
