@@ -222,15 +222,12 @@ public class TatraBankClient : OAuth2BankClient<IConfiguration>, ITatraBankClien
         var uri = GetPaymentsUri(3, PaymentOrderPaymentService.BulkPayment, default);
 
 
-        var (x, httpStatusCode) = await PostApiAsync(uri, content, cancellationToken);
-        return (x, httpStatusCode);
+        return await PostApiAsync(uri, content, cancellationToken);
     }
     public async Task<(string, System.Net.HttpStatusCode)> PostPaymentAsync(PaymentType paymentType, PostPaymentInitiation postPaymentInitiation, CancellationToken cancellationToken)
     {
         Uri uri = GetPaymentsUri(3, PaymentOrderPaymentService.OneTimePayment, paymentType);
-        var (x, httpStatusCode) = await PostAsJsonApiAsync(uri, postPaymentInitiation, cancellationToken);
-        
-       return (x, httpStatusCode);
+        return await PostAsJsonApiAsync(uri, postPaymentInitiation, cancellationToken);
     }
 
     /// <summary>
