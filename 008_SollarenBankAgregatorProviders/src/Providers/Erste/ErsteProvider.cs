@@ -107,8 +107,8 @@ public class ErsteProvider :
         foreach ((string srcFormat, IEnumerable<Statement> srcStatements) in statementsList)
         {
             // Statements with an immediately available format are tried first; the filter keeps
-            // only those whose formats are default or archived availability. Enum values 2..5 of
-            // the period must also match the sequence number, and a daily period must match the
+            // only those whose formats are default or archived availability. Periods Week to
+            // SixMonths must also match the sequence number, and a daily period must match the
             // start date. The first format group that yields a match wins and its format name is
             // kept for the ABO download.
             downloadStatement = srcStatements
@@ -116,7 +116,7 @@ public class ErsteProvider :
                                 .FirstOrDefault(s =>
                                     s.Year == year &&
                                     s.Period == MapStatementPeriod(period) &&
-                                    ((int)period >= 2 && (int)period <= 5 ? s.SequenceNumber == sequence : true) &&
+                                    (period >= AccountStatementPeriod.Week && period <= AccountStatementPeriod.SixMonths ? s.SequenceNumber == sequence : true) &&
                                     (period == AccountStatementPeriod.Day ? s.DateFrom == date : true) &&
                                     s.Formats.Any(f => f.Availability == default || f.Availability == Availability.Archived));
             if (downloadStatement != null)
