@@ -108,7 +108,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
         {
             // Keeps the last 41 characters of the bank id and left-pads shorter ids with '0', so
             // this part is always exactly 41 characters. A null transactionId throws here.
-            var transactionId19 = new string(transactionId.TakeLast(41).ToArray()).PadLeft(41, '0');
+            var transactionId41 = new string(transactionId.TakeLast(41).ToArray()).PadLeft(41, '0');
             var reservationDate8 = bookingDate.ToString("yyyyMMdd");
             // A zero amount counts as credit here, the same as in the other sign-based mappers
             // below.
@@ -117,7 +117,7 @@ namespace Sollaren.BankAgregator.Providers.Mappers
             // The id is 41 + 8 + 1 = 50 characters. For example, id "ABC" booked on 2024-03-05
             // with amount -12.50 gives 38 zeros, then "ABC", "20240305" and "D". The date and the
             // sign keep ids apart when the bank id alone repeats.
-            return transactionId19 + reservationDate8 + creditDebetFlag1;
+            return transactionId41 + reservationDate8 + creditDebetFlag1;
         }
 
         private static string MapAccountName(string debtorName, string creditorName, TransactionAmount transactionAmount)
