@@ -171,7 +171,7 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
 
         var bankHttpClient = await base.CreateBankHttpClientAsync(headerValues);
         bankHttpClient.AddDefaultHeader("X-IBM-Client-Id", Configuration.ClientId);
-        bankHttpClient.AddDefaultHeader("X-Request-Id", requestId.ToString());
+        bankHttpClient.AddDefaultHeader("X-Request-Id", requestId);
         return bankHttpClient;
     }
 
@@ -317,13 +317,12 @@ public class RaiffeisenBankClient : CertificateBankClient<Interfaces.IConfigurat
     /// </summary>
     private string GetPaymentImportFormat(PaymentType paymentType)
     {
-        string paymentImportFormat = paymentType switch
+        return paymentType switch
         {
             PaymentType.DomesticPayment => "CFD",
             PaymentType.SepaPayment => "SEPA-XML",
             PaymentType.ForeignPayment => "CFA",
             _ => throw new Exception("Cannot convert paymentType to extension")
         };
-        return paymentImportFormat;
     }
 }
