@@ -51,8 +51,7 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 			var uriString = $"{PaymentsUri}/my/payments";
 			// The body is returned as text together with the status code, so the caller reads the
 			// result and decides what it means.
-			var (content, statusCode) = await PostAsJsonGetTextAsync(new Uri(uriString), postModel, null, cancellationToken);
-			return new(content, statusCode);
+			return await PostAsJsonGetTextAsync(new Uri(uriString), postModel, null, cancellationToken);
 		}
 
 		public Task<AccountList> GetAccountsAsync(CancellationToken cancellationToken)
@@ -132,22 +131,19 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 		public async Task<string> GetPaymentsStatusAsync(string paymentId, CancellationToken cancellationToken)
 		{
 			var uriString = $"{PaymentsUri}/my/payments/{paymentId}/status";
-			var content = await GetAsync(new Uri(uriString), null, cancellationToken);
-			return content;
+			return await GetAsync(new Uri(uriString), null, cancellationToken);
 		}
 
 		public async Task<string> GetPaymentsAuthStatusAsync(string authorizationId, CancellationToken cancellationToken)
 		{
 			var uriString = $"{PaymentsUri}/my/payments/sign/poll/{authorizationId}";
-			var content = await GetAsync(new Uri(uriString), null, cancellationToken);
-			return content;
+			return await GetAsync(new Uri(uriString), null, cancellationToken);
 		}
 
 		public async Task<string> GetBatchPaymentsAuthStatusAsync(string authorizationId, CancellationToken cancellationToken)
 		{
 			var uriString = $"{PaymentsUri}/my/batchpayments/sign/poll/{authorizationId}";
-			var content = await GetAsync(new Uri(uriString), null, cancellationToken);
-			return content;
+			return await GetAsync(new Uri(uriString), null, cancellationToken);
 		}
 
 		public async Task<StatementDownload> GetStatementDownloadAsync(string extAccountId, string accountStatementId, string format, CancellationToken cancellationToken, bool useWin1250Encoding = false)
@@ -168,15 +164,13 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 		public async Task<string> GetObtainAuthorizationUrlSinglePaymentAsync(string signId, string hash, CancellationToken cancellationToken)
 		{
 			var uriString = $"{PaymentsUri}/my/payments/federate/sign/{signId}/hash/{hash}";
-			var content = await GetAsync(new Uri(uriString), null, cancellationToken);
-			return content;
+			return await GetAsync(new Uri(uriString), null, cancellationToken);
 		}
 
 		public async Task<NewBatchPaymentResponse> PostNewBatchPaymentAsync(NewBatchPayment newBatchPayment, CancellationToken cancellationToken)
 		{
 			var uriString = $"{PaymentsUri}/my/batchpayments";
-			var result = await PostAsJsonGetJsonAsync<NewBatchPayment, NewBatchPaymentResponse>(new Uri(uriString), newBatchPayment, null, cancellationToken);
-			return result;
+			return await PostAsJsonGetJsonAsync<NewBatchPayment, NewBatchPaymentResponse>(new Uri(uriString), newBatchPayment, null, cancellationToken);
 		}
 
 		public async Task<string> GetObtainAuthorizationUrlBatchPaymentAsync(string signId, string hash, CancellationToken cancellationToken)
@@ -190,8 +184,7 @@ namespace Sollaren.BankAgregator.Providers.Clients.Erste
 				{ "Callback-Uri", "https://callback.example/api/payment-return" }
 			};
 
-			var content = await GetAsync(new Uri(uriString), headerValues, cancellationToken);
-			return content;
+			return await GetAsync(new Uri(uriString), headerValues, cancellationToken);
 		}
 
 		protected override async Task<IBankHttpClient> CreateBankHttpClientAsync(IDictionary<string, string> headerValues = null)
