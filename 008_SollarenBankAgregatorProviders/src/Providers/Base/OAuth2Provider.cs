@@ -168,10 +168,10 @@ public abstract class OAuth2Provider<TBankClient, TMapper>
                 string extId = ext.Identificator;
                 if (!string.IsNullOrWhiteSpace(extId))
                 {
-                    var r = externalIdentificationResolver(ext.BankAccount);
-                    ExternalIdentificationType externalIdentificationType = r.TypeIdentification;
-                    string identification = r.Identification;
-                    DateTime? birthday = r.Birthday;
+                    var resolved = externalIdentificationResolver(ext.BankAccount);
+                    ExternalIdentificationType externalIdentificationType = resolved.TypeIdentification;
+                    string identification = resolved.Identification;
+                    DateTime? birthday = resolved.Birthday;
                     // External identifications follow the same rule as consents: create the new
                     // one, then close all older valid ones.
                     ExternalIdentification externalIdentification = await DataProvider.CreateExtIdentificationAsync(new Definition.DomainModels.Create.ExternalIdentification(dbAccount.Id, externalIdentificationType, extId, identification, birthday, oAuthId.Guid), cancellationToken);
