@@ -30,8 +30,7 @@ public class AuthGuidBinder : IModelBinder
         {
             // Parse throws on a malformed GUID or an unknown bank byte; the exception is not
             // turned into a model state error here.
-            var m = AuthGuid.Parse(value);
-            bindingContext.Result = ModelBindingResult.Success(m);
+            bindingContext.Result = ModelBindingResult.Success(AuthGuid.Parse(value));
         }
         else
         {
