@@ -118,8 +118,7 @@ public class AboMapperProfile : Profile
         var msg2 = transaction.MessageForRecipientPart2;
         string[] msgParts = new[] { msg1?.FirstPart, msg1?.SecondPart, msg2?.FirstPart, msg2?.SecondPart };
         msgParts = msgParts.Where(a => !string.IsNullOrEmpty(a)).Select(a => a.Trim()).ToArray();
-        var msg = string.Join(" ", msgParts);
-        return msg;
+        return string.Join(" ", msgParts);
     }
 
     /// <summary>
