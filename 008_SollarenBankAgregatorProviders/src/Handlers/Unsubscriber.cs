@@ -1,15 +1,14 @@
 namespace Sollaren.BankAgregator.Providers.Handlers;
 
 /// <summary>
-/// The type parameter is named like the record but is an ordinary generic parameter, so it can
-/// stand for any type.
+/// Takes one observer out of the shared set when disposed.
 /// </summary>
-internal sealed class Unsubscriber<OAuthCallBackInfo> : IDisposable
+internal sealed class Unsubscriber<T> : IDisposable
 {
-    private readonly ISet<IObserver<OAuthCallBackInfo>> _observers;
-    private readonly IObserver<OAuthCallBackInfo> _observer;
+    private readonly ISet<IObserver<T>> _observers;
+    private readonly IObserver<T> _observer;
 
-    internal Unsubscriber(ISet<IObserver<OAuthCallBackInfo>> observers, IObserver<OAuthCallBackInfo> observer)
+    internal Unsubscriber(ISet<IObserver<T>> observers, IObserver<T> observer)
     {
         _observers = observers;
         _observer = observer;
