@@ -3,13 +3,13 @@ using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using System.Collections.Generic;
-using IModel_Agenda_JournalAcc = Sollaren.S3Api.Data.Models.Agenda.Accounting.JournalAcc;
+using JournalAccModel = Sollaren.S3Api.Data.Models.Agenda.Accounting.JournalAcc;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting;
 
 /// <inheritdoc cref="IJournalAcc"/>
 public class JournalAcc :
-    IdentityWrapper<IModel_Agenda_JournalAcc>,
+    IdentityWrapper<JournalAccModel>,
     IJournalAcc
 {
     /// <inheritdoc/>
@@ -95,10 +95,10 @@ public class JournalAcc :
     /// class, so they keep their default value. Company is declared non-nullable but is left null
     /// here too, so callers must not rely on it being set.
     /// </summary>
-    private JournalAcc(IModel_Agenda_JournalAcc journalAcc) : base(journalAcc)
+    private JournalAcc(JournalAccModel journalAcc) : base(journalAcc)
     {
     }
 
     /// <summary>Create IJournalAcc</summary>
-    public static IJournalAcc Create(IModel_Agenda_JournalAcc journalAcc) => new JournalAcc(journalAcc);
+    public static IJournalAcc Create(JournalAccModel journalAcc) => new JournalAcc(journalAcc);
 }

@@ -3,13 +3,13 @@ using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
 using System.Collections.Generic;
-using IModel_Agenda_JournalTr = Sollaren.S3Api.Data.Models.Agenda.Accounting.JournalTr;
+using JournalTrModel = Sollaren.S3Api.Data.Models.Agenda.Accounting.JournalTr;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting;
 
 /// <inheritdoc cref="IJournalTr"/>
 public class JournalTr :
-    IdentityWrapper<IModel_Agenda_JournalTr>,
+    IdentityWrapper<JournalTrModel>,
     IJournalTr
 {
     /// <inheritdoc/>
@@ -98,10 +98,10 @@ public class JournalTr :
     /// assigned in this class. They stay at their default, including the non-nullable Company,
     /// which is still null.
     /// </summary>
-    private JournalTr(IModel_Agenda_JournalTr journalTr) : base(journalTr)
+    private JournalTr(JournalTrModel journalTr) : base(journalTr)
     {
     }
 
     /// <summary>Create IJournalTr</summary>
-    public static IJournalTr Create(IModel_Agenda_JournalTr journalTr) => new JournalTr(journalTr);
+    public static IJournalTr Create(JournalTrModel journalTr) => new JournalTr(journalTr);
 }

@@ -2,13 +2,13 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
-using IModel_Agenda_AccountingItemAcc = Sollaren.S3Api.Data.Models.Agenda.Accounting.CashDocument.AccountingItemAcc;
+using AccountingItemAccModel = Sollaren.S3Api.Data.Models.Agenda.Accounting.CashDocument.AccountingItemAcc;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.CashDocument;
 
 /// <inheritdoc cref="IAccountingItemAcc"/>
 public class AccountingItemAcc :
-    IdentityWrapper<IModel_Agenda_AccountingItemAcc>,
+    IdentityWrapper<AccountingItemAccModel>,
     IAccountingItemAcc
 {
     /// <inheritdoc/>
@@ -67,10 +67,10 @@ public class AccountingItemAcc :
     /// never assigned here, so they stay at their default, null, even where the type says
     /// otherwise.
     /// </summary>
-    private AccountingItemAcc(IModel_Agenda_AccountingItemAcc originalEntity) : base(originalEntity)
+    private AccountingItemAcc(AccountingItemAccModel originalEntity) : base(originalEntity)
     {
     }
 
     /// <summary>Create IAccountingItemAcc</summary>
-    public static IAccountingItemAcc Create(IModel_Agenda_AccountingItemAcc originalEntity) => new AccountingItemAcc(originalEntity);
+    public static IAccountingItemAcc Create(AccountingItemAccModel originalEntity) => new AccountingItemAcc(originalEntity);
 }

@@ -2,13 +2,13 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.Accounting;
 using Sollaren.S3Api.Data.Extensions;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.CashDocument;
 using Sollaren.S3Api.Data.ModelWrappers.Bases;
-using IModel_Agenda_AccountingItemTr = Sollaren.S3Api.Data.Models.Agenda.Accounting.CashDocument.AccountingItemTr;
+using AccountingItemTrModel = Sollaren.S3Api.Data.Models.Agenda.Accounting.CashDocument.AccountingItemTr;
 
 namespace Sollaren.S3Api.Data.ModelWrappers.Agenda.Accounting.CashDocument;
 
 /// <inheritdoc cref="IAccountingItemTr"/>
 public class AccountingItemTr : 
-    IdentityWrapper<IModel_Agenda_AccountingItemTr>,
+    IdentityWrapper<AccountingItemTrModel>,
     IAccountingItemTr
 {
     /// <inheritdoc/>
@@ -62,10 +62,10 @@ public class AccountingItemTr :
     /// CashVoucher_Fk, since there is no navigation property for it. The navigation properties
     /// declared above are never set in this class, so they read as null, Company included.
     /// </summary>
-    private AccountingItemTr(IModel_Agenda_AccountingItemTr originalEntity) : base(originalEntity)
+    private AccountingItemTr(AccountingItemTrModel originalEntity) : base(originalEntity)
     {
     }
 
     /// <summary>Create IAccountingItemTr</summary>
-    public static IAccountingItemTr Create(IModel_Agenda_AccountingItemTr originalEntity) => new AccountingItemTr(originalEntity);
+    public static IAccountingItemTr Create(AccountingItemTrModel originalEntity) => new AccountingItemTr(originalEntity);
 }
