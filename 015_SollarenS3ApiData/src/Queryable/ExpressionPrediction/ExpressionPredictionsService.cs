@@ -36,15 +36,15 @@ public class ExpressionPredictionsService : IExpressionPredictionsService
             throw new ArgumentNullException(nameof(expression));
         }
         // Create an expression translator.
-        var p = new ExpressionTranslator(what, where, sort);
+        var translator = new ExpressionTranslator(what, where, sort);
         //Extract information from the expression.
-        p.Translate(expression);
+        translator.Translate(expression);
         // Copied only after Translate has finished. A null value means the query has no such
         // operator.
-        skip = p.Skip;
-        take = p.Take;
-        firstOrDefault = p.FirstOrDefault;
-        any = p.Any;
-        count = p.Count;
+        skip = translator.Skip;
+        take = translator.Take;
+        firstOrDefault = translator.FirstOrDefault;
+        any = translator.Any;
+        count = translator.Count;
     }
 }
