@@ -307,10 +307,10 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
         string description = null
     )
     {
-        var c = d.Field(member)
+        var field = d.Field(member)
             .AsAccountAssignmentTrField<IWarehouse>(w => memberRef(w));
         // Skipping an empty description keeps the call from setting a blank text.
-        if (!string.IsNullOrEmpty(description)) c.Description(description);
+        if (!string.IsNullOrEmpty(description)) field.Description(description);
     }
 
     /// <summary>
@@ -324,9 +324,9 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
         string description = null
     )
     {
-        var c = d.Field(member)
+        var field = d.Field(member)
             .AsAccountAssignmentAccField<IWarehouse>(w => memberRef(w));
-        if (!string.IsNullOrEmpty(description)) c.Description(description);
+        if (!string.IsNullOrEmpty(description)) field.Description(description);
     }
 
     /// <summary>
@@ -342,8 +342,8 @@ public class WarehouseType : BaseS3ObjectType<IWarehouse>
     {
         // memberRef is wrapped in a lambda so the resolver receives a delegate that reads the key
         // from the warehouse the field is being resolved for.
-        var c = d.Field(member)
+        var field = d.Field(member)
             .AsAccountChartField<IWarehouse>(w => memberRef(w), null);
-        if (!string.IsNullOrEmpty(description)) c.Description(description);
+        if (!string.IsNullOrEmpty(description)) field.Description(description);
     }
 }

@@ -290,10 +290,10 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
             {
                 // The parent is read into a local first, so the query compares against its Year
                 // and Id values rather than against the resolver context.
-                var cv = context.Parent<IBankStatement>();
+                var statement = context.Parent<IBankStatement>();
 
-                return s3context.BankStatementAccountingItemsAcc.Where(ni =>
-                    ni.Year == cv.Year && ni.BankStatement_Fk == cv.Id);
+                return s3context.BankStatementAccountingItemsAcc.Where(item =>
+                    item.Year == statement.Year && item.BankStatement_Fk == statement.Id);
             })
             .Description("AccountingItemsAcc");
 
@@ -303,10 +303,10 @@ public class BankStatementType : BaseS3ObjectType<IBankStatement>
             .Type<ListType<BankStatementAccountingItemTrType>>()
             .ResolveOnS3DbContext((context, s3context) =>
             {
-                var cv = context.Parent<IBankStatement>();
+                var statement = context.Parent<IBankStatement>();
 
-                return s3context.BankStatementAccountingItemsTr.Where(ni =>
-                    ni.Year == cv.Year && ni.BankStatement_Fk == cv.Id);
+                return s3context.BankStatementAccountingItemsTr.Where(item =>
+                    item.Year == statement.Year && item.BankStatement_Fk == statement.Id);
             })
             .Description("AccountingItemsTr");
 
