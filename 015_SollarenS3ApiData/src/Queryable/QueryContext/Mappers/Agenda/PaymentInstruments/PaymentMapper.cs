@@ -31,37 +31,37 @@ public class PaymentMapper : IModelMapper<Models.Agenda.PaymentInstruments.Payme
     {
         if (entity == null) throw new ArgumentNullException(nameof(entity));
         var properties = new MonS3APIDataValueList();
-        properties.AddValue("ID_Uhrady", (object)entity.Id.ConvertToApiValue());
-        properties.AddValue("CisloHDokl", (object)entity.PaidDocumentId.ConvertToApiValue());
-        properties.AddValue("TypeHDokl", (object)entity.PaidDocumentType.ConvertToApiValue());
-        properties.AddValue("HRok", (object)entity.PaidDocumentYear.ConvertToApiValue());
-        properties.AddValue("CisloUDokl", (object)entity.PaymentDocumentId.ConvertToApiValue());
-        properties.AddValue("TypeUDokl", (object)entity.PaymentDocumentType.ConvertToApiValue());
-        properties.AddValue("URok", (object)entity.PaymentDocumentYear.ConvertToApiValue());
-        properties.AddValue("Prijem", (object)entity.IsReceipt.ConvertToApiValue());
+        properties.AddValue("ID_Uhrady", entity.Id.ConvertToApiValue());
+        properties.AddValue("CisloHDokl", entity.PaidDocumentId.ConvertToApiValue());
+        properties.AddValue("TypeHDokl", entity.PaidDocumentType.ConvertToApiValue());
+        properties.AddValue("HRok", entity.PaidDocumentYear.ConvertToApiValue());
+        properties.AddValue("CisloUDokl", entity.PaymentDocumentId.ConvertToApiValue());
+        properties.AddValue("TypeUDokl", entity.PaymentDocumentType.ConvertToApiValue());
+        properties.AddValue("URok", entity.PaymentDocumentYear.ConvertToApiValue());
+        properties.AddValue("Prijem", entity.IsReceipt.ConvertToApiValue());
         // TypUhrady is carried in the Revaluation property; the column and property names differ,
         // so keep this pairing when renaming either side.
-        properties.AddValue("TypUhrady", (object)entity.Revaluation.ConvertToApiValue());
-        properties.AddValue("MenaVystav", (object)entity.PaidDocumentCurrency_FK.ConvertToApiValue());
+        properties.AddValue("TypUhrady", entity.Revaluation.ConvertToApiValue());
+        properties.AddValue("MenaVystav", entity.PaidDocumentCurrency_FK.ConvertToApiValue());
         // Castka holds the amount in home currency and CastkaVMU the same payment in the payment
         // currency; swapping them would change the booked amount.
-        properties.AddValue("Castka", (object)entity.PaymentDocumentAmountHc.ConvertToApiValue());
-        properties.AddValue("CastkaVMU", (object)entity.PaymentDocumentAmount.ConvertToApiValue());
-        properties.AddValue("MenaUhrady", (object)entity.PaymentDocumentCurrency_FK.ConvertToApiValue());
+        properties.AddValue("Castka", entity.PaymentDocumentAmountHc.ConvertToApiValue());
+        properties.AddValue("CastkaVMU", entity.PaymentDocumentAmount.ConvertToApiValue());
+        properties.AddValue("MenaUhrady", entity.PaymentDocumentCurrency_FK.ConvertToApiValue());
         // Each rate comes with a unit count (PocetDV, PocetDU): a rate of 25.5 for 100 units means
         // 0.255 per unit, so the rate is never meaningful without its count.
-        properties.AddValue("KursDV", (object)entity.PaidDocumentExchangeRate.ConvertToApiValue());
-        properties.AddValue("PocetDV", (object)entity.PaidDocumentExchangeRateAmount.ConvertToApiValue());
-        properties.AddValue("KursDU", (object)entity.PaymentDocumentExchangeRate.ConvertToApiValue());
-        properties.AddValue("PocetDU", (object)entity.PaymentDocumentExchangeRateAmount.ConvertToApiValue());
-        properties.AddValue("Valuty", (object)entity.PaidDocumentAmount.ConvertToApiValue());
-        properties.AddValue("KurzRozd", (object)entity.RateDifferenceType.ConvertToApiValue());
+        properties.AddValue("KursDV", entity.PaidDocumentExchangeRate.ConvertToApiValue());
+        properties.AddValue("PocetDV", entity.PaidDocumentExchangeRateAmount.ConvertToApiValue());
+        properties.AddValue("KursDU", entity.PaymentDocumentExchangeRate.ConvertToApiValue());
+        properties.AddValue("PocetDU", entity.PaymentDocumentExchangeRateAmount.ConvertToApiValue());
+        properties.AddValue("Valuty", entity.PaidDocumentAmount.ConvertToApiValue());
+        properties.AddValue("KurzRozd", entity.RateDifferenceType.ConvertToApiValue());
         // Id of the internal document that carries the exchange-rate difference, kept together
         // with KurzRozd, which holds its type.
-        properties.AddValue("KurzRozd_FL_IntDokl", (object)entity.RateDifferenceInternalDocumentId.ConvertToApiValue());
-        properties.AddValue("Uhrada", (object)entity.PaymentMethod.ConvertToApiValue());
-        properties.AddValue("Platidlo", (object)entity.NonMonetaryPayment_FK.ConvertToApiValue());
-        properties.AddValue("Poznamka", (object)entity.Note.ConvertToApiValue());
+        properties.AddValue("KurzRozd_FL_IntDokl", entity.RateDifferenceInternalDocumentId.ConvertToApiValue());
+        properties.AddValue("Uhrada", entity.PaymentMethod.ConvertToApiValue());
+        properties.AddValue("Platidlo", entity.NonMonetaryPayment_FK.ConvertToApiValue());
+        properties.AddValue("Poznamka", entity.Note.ConvertToApiValue());
         return properties;
     }
 
@@ -69,15 +69,13 @@ public class PaymentMapper : IModelMapper<Models.Agenda.PaymentInstruments.Payme
         MonS3APIDataSelectResult selectResult)
     {
         if (entity == null) throw new ArgumentNullException(nameof(entity));
-        // Integer columns are cast to int, so values beyond int range are truncated; string
-        // columns are copied as returned.
-        entity.Id = (int)selectResult.GetColByName("ID_Uhrady").AsInt;
-        entity.PaidDocumentId = (int)selectResult.GetColByName("CisloHDokl").AsInt;
+        entity.Id = selectResult.GetColByName("ID_Uhrady").AsInt;
+        entity.PaidDocumentId = selectResult.GetColByName("CisloHDokl").AsInt;
         entity.PaidDocumentType = selectResult.GetColByName("TypeHDokl").AsString;
-        entity.PaidDocumentYear = (int)selectResult.GetColByName("HRok").AsInt;
-        entity.PaymentDocumentId = (int)selectResult.GetColByName("CisloUDokl").AsInt;
+        entity.PaidDocumentYear = selectResult.GetColByName("HRok").AsInt;
+        entity.PaymentDocumentId = selectResult.GetColByName("CisloUDokl").AsInt;
         entity.PaymentDocumentType = selectResult.GetColByName("TypeUDokl").AsString;
-        entity.PaymentDocumentYear = (int)selectResult.GetColByName("URok").AsInt;
+        entity.PaymentDocumentYear = selectResult.GetColByName("URok").AsInt;
         entity.IsReceipt = selectResult.GetColByName("Prijem").AsBool;
         entity.Revaluation = selectResult.GetColByName("TypUhrady").AsString;
         entity.PaidDocumentCurrency_FK = selectResult.GetColByName("MenaVystav").AsString;
@@ -85,13 +83,13 @@ public class PaymentMapper : IModelMapper<Models.Agenda.PaymentInstruments.Payme
         entity.PaymentDocumentAmount = selectResult.GetColByName("CastkaVMU").AsDecimal;
         entity.PaymentDocumentCurrency_FK = selectResult.GetColByName("MenaUhrady").AsString;
         entity.PaidDocumentExchangeRate = selectResult.GetColByName("KursDV").AsDecimal;
-        entity.PaidDocumentExchangeRateAmount = (int)selectResult.GetColByName("PocetDV").AsInt;
+        entity.PaidDocumentExchangeRateAmount = selectResult.GetColByName("PocetDV").AsInt;
         entity.PaymentDocumentExchangeRate = selectResult.GetColByName("KursDU").AsDecimal;
-        entity.PaymentDocumentExchangeRateAmount = (int)selectResult.GetColByName("PocetDU").AsInt;
+        entity.PaymentDocumentExchangeRateAmount = selectResult.GetColByName("PocetDU").AsInt;
         entity.PaidDocumentAmount = selectResult.GetColByName("Valuty").AsDecimal;
         entity.RateDifferenceType = selectResult.GetColByName("KurzRozd").AsString;
-        entity.RateDifferenceInternalDocumentId = (int)selectResult.GetColByName("KurzRozd_FL_IntDokl").AsInt;
-        entity.PaymentMethod = (int)selectResult.GetColByName("Uhrada").AsInt;
+        entity.RateDifferenceInternalDocumentId = selectResult.GetColByName("KurzRozd_FL_IntDokl").AsInt;
+        entity.PaymentMethod = selectResult.GetColByName("Uhrada").AsInt;
         entity.NonMonetaryPayment_FK = selectResult.GetColByName("Platidlo").AsString;
         entity.Note = selectResult.GetColByName("Poznamka").AsString;
         return entity;

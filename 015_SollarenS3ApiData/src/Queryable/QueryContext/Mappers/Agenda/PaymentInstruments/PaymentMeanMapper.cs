@@ -29,15 +29,15 @@ public class PaymentMeanMapper : IModelMapper<Models.Agenda.PaymentInstruments.P
     {
         if (entity == null) throw new ArgumentNullException(nameof(entity));
         var properties = new MonS3APIDataValueList();
-        properties.AddValue("CDokladu", (object)entity.DocumentId.ConvertToApiValue());
-        properties.AddValue("Year", (object)entity.Year.ConvertToApiValue());
-        properties.AddValue("TypDokladu", (object)entity.DocumentType.ConvertToApiValue());
+        properties.AddValue("CDokladu", entity.DocumentId.ConvertToApiValue());
+        properties.AddValue("Year", entity.Year.ConvertToApiValue());
+        properties.AddValue("TypDokladu", entity.DocumentType.ConvertToApiValue());
         // KodMj holds the key of the non-cash payment means, stored in NonMonetaryPayment_FK.
-        properties.AddValue("KodMj", (object)entity.NonMonetaryPayment_FK.ConvertToApiValue());
+        properties.AddValue("KodMj", entity.NonMonetaryPayment_FK.ConvertToApiValue());
         // Castka is the monetary value (Price) and MnozstviMJ the quantity in units (Amount); the
         // two are separate fields and neither is derived from the other here.
-        properties.AddValue("Castka", (object)entity.Price.ConvertToApiValue());
-        properties.AddValue("MnozstviMJ", (object)entity.Amount.ConvertToApiValue());
+        properties.AddValue("Castka", entity.Price.ConvertToApiValue());
+        properties.AddValue("MnozstviMJ", entity.Amount.ConvertToApiValue());
         return properties;
     }
 
@@ -45,8 +45,8 @@ public class PaymentMeanMapper : IModelMapper<Models.Agenda.PaymentInstruments.P
         MonS3APIDataSelectResult selectResult)
     {
         if (entity == null) throw new ArgumentNullException(nameof(entity));
-        entity.DocumentId = (int)selectResult.GetColByName("CDokladu").AsInt;
-        entity.Year = (int)selectResult.GetColByName("Year").AsInt;
+        entity.DocumentId = selectResult.GetColByName("CDokladu").AsInt;
+        entity.Year = selectResult.GetColByName("Year").AsInt;
         entity.DocumentType = selectResult.GetColByName("TypDokladu").AsString;
         entity.NonMonetaryPayment_FK = selectResult.GetColByName("KodMj").AsString;
         entity.Price = selectResult.GetColByName("Castka").AsDecimal;

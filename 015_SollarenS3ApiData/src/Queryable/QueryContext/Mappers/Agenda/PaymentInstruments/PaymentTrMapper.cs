@@ -27,32 +27,32 @@ public class PaymentTrMapper : IModelMapper<Models.Agenda.PaymentInstruments.Pay
     {
         if (entity == null) throw new ArgumentNullException(nameof(entity));
         var properties = new MonS3APIDataValueList();
-        properties.AddValue("ID_PDUhrady", (object)entity.Id.ConvertToApiValue());
+        properties.AddValue("ID_PDUhrady", entity.Id.ConvertToApiValue());
         // FL_Uhrady links this breakdown line to its Payment, through the same id that
         // PaymentMapper reads from ID_Uhrady.
-        properties.AddValue("FL_Uhrady", (object)entity.Payment_FK.ConvertToApiValue());
-        properties.AddValue("Kontace", (object)entity.AccountAssignmentTr_FK.ConvertToApiValue());
-        properties.AddValue("Stredisko", (object)entity.Centre_FK.ConvertToApiValue());
-        properties.AddValue("Zakazka", (object)entity.JobOrder_FK.ConvertToApiValue());
-        properties.AddValue("Cinnost", (object)entity.Operation_FK.ConvertToApiValue());
-        properties.AddValue("Zaklad", (object)entity.BaseAmount.ConvertToApiValue());
+        properties.AddValue("FL_Uhrady", entity.Payment_FK.ConvertToApiValue());
+        properties.AddValue("Kontace", entity.AccountAssignmentTr_FK.ConvertToApiValue());
+        properties.AddValue("Stredisko", entity.Centre_FK.ConvertToApiValue());
+        properties.AddValue("Zakazka", entity.JobOrder_FK.ConvertToApiValue());
+        properties.AddValue("Cinnost", entity.Operation_FK.ConvertToApiValue());
+        properties.AddValue("Zaklad", entity.BaseAmount.ConvertToApiValue());
         // DPHZS goes to VatBasic and DPHSS to VatReduced; DPHExt3 to DPHExt6 are the further rates
         // in numbered order.
-        properties.AddValue("DPHZS", (object)entity.VatBasic.ConvertToApiValue());
-        properties.AddValue("DPHSS", (object)entity.VatReduced.ConvertToApiValue());
-        properties.AddValue("DPHExt3", (object)entity.Vat_3.ConvertToApiValue());
-        properties.AddValue("DPHExt4", (object)entity.Vat_4.ConvertToApiValue());
-        properties.AddValue("DPHExt5", (object)entity.Vat_5.ConvertToApiValue());
-        properties.AddValue("DPHExt6", (object)entity.Vat_6.ConvertToApiValue());
-        properties.AddValue("WLZaklady", (object)entity.RateDifferenceBaseAmount.ConvertToApiValue());
+        properties.AddValue("DPHZS", entity.VatBasic.ConvertToApiValue());
+        properties.AddValue("DPHSS", entity.VatReduced.ConvertToApiValue());
+        properties.AddValue("DPHExt3", entity.Vat_3.ConvertToApiValue());
+        properties.AddValue("DPHExt4", entity.Vat_4.ConvertToApiValue());
+        properties.AddValue("DPHExt5", entity.Vat_5.ConvertToApiValue());
+        properties.AddValue("DPHExt6", entity.Vat_6.ConvertToApiValue());
+        properties.AddValue("WLZaklady", entity.RateDifferenceBaseAmount.ConvertToApiValue());
         // Column order differs from the VAT fields above: WLDPH1 is the reduced-rate difference
         // and WLDPH2 the basic-rate one, so the pairs are crossed compared with DPHZS and DPHSS.
-        properties.AddValue("WLDPH1", (object)entity.RateDifferenceVatReduced.ConvertToApiValue());
-        properties.AddValue("WLDPH2", (object)entity.RateDifferenceVatBasic.ConvertToApiValue());
-        properties.AddValue("WLDPH3", (object)entity.RateDifferenceVat_3.ConvertToApiValue());
-        properties.AddValue("WLDPH4", (object)entity.RateDifferenceVat_4.ConvertToApiValue());
-        properties.AddValue("WLDPH5", (object)entity.RateDifferenceVat_5.ConvertToApiValue());
-        properties.AddValue("WLDPH6", (object)entity.RateDifferenceVat_6.ConvertToApiValue());
+        properties.AddValue("WLDPH1", entity.RateDifferenceVatReduced.ConvertToApiValue());
+        properties.AddValue("WLDPH2", entity.RateDifferenceVatBasic.ConvertToApiValue());
+        properties.AddValue("WLDPH3", entity.RateDifferenceVat_3.ConvertToApiValue());
+        properties.AddValue("WLDPH4", entity.RateDifferenceVat_4.ConvertToApiValue());
+        properties.AddValue("WLDPH5", entity.RateDifferenceVat_5.ConvertToApiValue());
+        properties.AddValue("WLDPH6", entity.RateDifferenceVat_6.ConvertToApiValue());
         return properties;
     }
 
@@ -60,8 +60,8 @@ public class PaymentTrMapper : IModelMapper<Models.Agenda.PaymentInstruments.Pay
         MonS3APIDataSelectResult selectResult)
     {
         if (entity == null) throw new ArgumentNullException(nameof(entity));
-        entity.Id = (int)selectResult.GetColByName("ID_PDUhrady").AsInt;
-        entity.Payment_FK = (int)selectResult.GetColByName("FL_Uhrady").AsInt;
+        entity.Id = selectResult.GetColByName("ID_PDUhrady").AsInt;
+        entity.Payment_FK = selectResult.GetColByName("FL_Uhrady").AsInt;
         entity.AccountAssignmentTr_FK = selectResult.GetColByName("Kontace").AsString;
         entity.Centre_FK = selectResult.GetColByName("Stredisko").AsString;
         entity.JobOrder_FK = selectResult.GetColByName("Zakazka").AsString;

@@ -35,14 +35,14 @@ public class SerialNumberPreparedMapper : IModelMapper<Models.Agenda.Product.Ser
         if (entity == null)
             throw new ArgumentNullException(nameof(entity));
 
-        var empty = new MonS3APIDataValueList();
-        empty.AddValue("Cislo", (object)entity.Id.ConvertToApiValue());
-        empty.AddValue("CKmK", (object)entity.ArticleId.ConvertToApiValue());
-        empty.AddValue("VyrobniCis", (object)entity.SerialNumber.ConvertToApiValue());
-        empty.AddValue("CarovyKod", (object)entity.BarCode.ConvertToApiValue());
-        empty.AddValue("Zakazka", (object)entity.JobOrder.ConvertToApiValue());
-        empty.AddValue("Poznamka", (object)entity.Note.ConvertToApiValue());
-        return empty;
+        var properties = new MonS3APIDataValueList();
+        properties.AddValue("Cislo", entity.Id.ConvertToApiValue());
+        properties.AddValue("CKmK", entity.ArticleId.ConvertToApiValue());
+        properties.AddValue("VyrobniCis", entity.SerialNumber.ConvertToApiValue());
+        properties.AddValue("CarovyKod", entity.BarCode.ConvertToApiValue());
+        properties.AddValue("Zakazka", entity.JobOrder.ConvertToApiValue());
+        properties.AddValue("Poznamka", entity.Note.ConvertToApiValue());
+        return properties;
 
     }
 
@@ -52,10 +52,8 @@ public class SerialNumberPreparedMapper : IModelMapper<Models.Agenda.Product.Ser
         if (entity == null)
             throw new ArgumentNullException(nameof(entity));
         
-        // Cislo and CKmK are read as integers and cast to int; a value outside int range would be
-        // truncated by the cast.
-        entity.Id = (int)selectResult.GetColByName("Cislo").AsInt;
-        entity.ArticleId = (int)selectResult.GetColByName("CKmK").AsInt;
+        entity.Id = selectResult.GetColByName("Cislo").AsInt;
+        entity.ArticleId = selectResult.GetColByName("CKmK").AsInt;
         entity.SerialNumber = selectResult.GetColByName("VyrobniCis").AsString;
         entity.BarCode = selectResult.GetColByName("CarovyKod").AsString;
         entity.JobOrder = selectResult.GetColByName("Zakazka").AsString;
