@@ -55,24 +55,6 @@ namespace MonS3API
         public static MonS3APIValue CreateDateTime(DateTime value) => new MonS3APIValue(_MonS3APIParser.ValType.ddtType, value);
         public static MonS3APIValue CreateData(byte[] value) => value == null ? CreateEmpty() : new MonS3APIValue(_MonS3APIParser.ValType.bmemType, value);
 
-        internal static MonS3APIValue FromObject(object value)
-        {
-            switch (value)
-            {
-                case null: return CreateEmpty();
-                case MonS3APIValue v: return v;
-                case bool b: return CreateBool(b);
-                case byte or short or ushort or int: return CreateInt(Convert.ToInt32(value, CultureInfo.InvariantCulture));
-                case long l: return CreateInt64(l);
-                case decimal or float or double: return CreateDecimal(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
-                case DateTime dt: return dt.TimeOfDay == TimeSpan.Zero ? CreateDate(dt) : CreateDateTime(dt);
-                case TimeSpan ts: return CreateTime(ts);
-                case byte[] data: return CreateData(data);
-                case Guid g: return CreateString(g.ToString("B").ToUpperInvariant());
-                default: return CreateString(Convert.ToString(value, CultureInfo.InvariantCulture));
-            }
-        }
-
         public int AsInt => (int)AsInt64;
 
         public long AsInt64
@@ -204,11 +186,6 @@ namespace MonS3API
         public void AddValue(string colName, MonS3APIValue value)
         {
             Add(new KeyValuePair<string, MonS3APIValue>(colName, value ?? MonS3APIValue.CreateEmpty()));
-        }
-
-        public void AddValue(string colName, object value)
-        {
-            AddValue(colName, value as MonS3APIValue ?? MonS3APIValue.FromObject(value));
         }
     }
 }
