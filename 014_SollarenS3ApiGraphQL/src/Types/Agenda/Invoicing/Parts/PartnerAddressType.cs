@@ -35,7 +35,7 @@ public class PartnerAddressType : BaseS3ObjectType<IPartnerAddress>
             .ResolveWithParent<IPartnerAddress, IContactPerson?>((parent, s3context) =>
             {
                 // The contact person key is compared with CompanyUniqueId, not with an Id column.
-                int contactPerson_FK = ((IPartnerAddress)parent).ContactPerson_FK;
+                int contactPerson_FK = parent.ContactPerson_FK;
                 // Yields null when no contact person matches.
                 return s3context.ContactPersons.FirstOrDefault(_ => _.CompanyUniqueId == contactPerson_FK);
             })
