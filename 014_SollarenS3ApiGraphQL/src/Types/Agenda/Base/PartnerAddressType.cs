@@ -6,7 +6,6 @@ using Sollaren.S3Api.Data.Queryable.Interfaces;
 using Sollaren.S3Api.GraphQL.Extensions;
 
 using AddressType = Sollaren.S3Api.GraphQL.Types.Agenda.Base.AddressType;
-using ContactPersonType = Sollaren.S3Api.GraphQL.Types.Agenda.AddressBook.ContactPersonType;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Base;
 

@@ -4,7 +4,6 @@ using Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.CodeList;
 using Sollaren.S3Api.Data.Queryable.Interfaces;
 using Sollaren.S3Api.GraphQL.Extensions;
-using Eshop = Sollaren.S3Api.Data.Models.Agenda.CodeList.Eshop;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
 

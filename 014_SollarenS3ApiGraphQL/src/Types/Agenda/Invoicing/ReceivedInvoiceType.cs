@@ -12,8 +12,6 @@ using Sollaren.S3Api.GraphQL.Types.Agenda.CodeList;
 using Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing.Parts;
 using Sollaren.S3Api.GraphQL.Types.Main.CodeList;
 using DA = Sollaren.S3Api.Data.Abstraction.Enums.ModelWrappers.Agenda;
-using IReceivedInvoiceUserField = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Invoicing.Parts.IReceivedInvoiceUserField;
-using MCL = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Main;
 using ORD = Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Order;
 
 namespace Sollaren.S3Api.GraphQL.Types.Agenda.Invoicing;
