@@ -22,7 +22,7 @@ public class WebSocketClient : IWebSocketClient, IDisposable
     {
         // Keep-alive and sub-protocols are options only a ClientWebSocket has; a wrapped server
         // socket ignores them.
-        if (_client as ClientWebSocket is ClientWebSocket webSocket)
+        if (_client is ClientWebSocket webSocket)
         {
             webSocket.Options.KeepAliveInterval = keepAliveInterval;
         }
@@ -77,7 +77,7 @@ public class WebSocketClient : IWebSocketClient, IDisposable
 
     public void AddSubProtocol(string subprotocol)
     {
-        if(_client as ClientWebSocket is ClientWebSocket webSocket)
+        if(_client is ClientWebSocket webSocket)
         {
             webSocket.Options.AddSubProtocol(subprotocol);
         }

@@ -21,7 +21,7 @@ namespace Sollaren.Tunnel.Definition
         {
             _cancellationTokenSource = new CancellationTokenSource();
             _webSocketClient = webSocket ?? throw new ArgumentNullException(nameof(webSocket));
-            _onMessageFunc = onMessageFunc ?? throw new ArgumentNullException(nameof(onMessageFunc)); ;
+            _onMessageFunc = onMessageFunc ?? throw new ArgumentNullException(nameof(onMessageFunc));
             _logger = logger ?? throw new ArgumentNullException(nameof(logger));
 
             _readTask = Task.Run(ReadQueue,_cancellationTokenSource.Token);
@@ -90,7 +90,6 @@ namespace Sollaren.Tunnel.Definition
         {
             try
             {
-                var message = string.Empty;
                 var receiveResult= default(WebSocketReceiveResult);
                 using var stream = new MemoryStream();
                 do
@@ -100,9 +99,7 @@ namespace Sollaren.Tunnel.Definition
                     stream.Write(buffer, 0, receiveResult.Count);
                 }
                 while (!receiveResult.EndOfMessage);
-                message = Encoding.UTF8.GetString(stream.ToArray());
-
-                return message;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch
             {
