@@ -282,7 +282,7 @@ namespace TunnelClient
         private async Task<byte[]> HandleTunnelMessage(byte[] message)
         {
             // A null result becomes an empty reply, as do message types that are not handled.
-            var envelop = MemoryPackSerializer.Deserialize<TunnelEnvelop>(message) ?? null!;
+            var envelop = MemoryPackSerializer.Deserialize<TunnelEnvelop>(message);
             if (envelop == null) return [];
 
             // incoming forwarded request from the tunnel server
@@ -290,16 +290,14 @@ namespace TunnelClient
             {
                 // The returned bytes are the reply to the relay for this request. A rethrown error
                 // is left to WebSocketManager to handle.
-                var forwardedRequest = MemoryPackSerializer.Deserialize<RequestInfo>(envelop.Data!) ?? null!;
+                var forwardedRequest = MemoryPackSerializer.Deserialize<RequestInfo>(envelop.Data!);
                 if (forwardedRequest == null)
                     return [];
 
                 try
                 {
                     var response = await ForwardLocalRequest(forwardedRequest);
-                    var responseBuff = MemoryPackSerializer.Serialize(response);
-
-                    return responseBuff;
+                    return MemoryPackSerializer.Serialize(response);
                 }
                 catch (Exception e)
                 {
@@ -318,7 +316,7 @@ namespace TunnelClient
                 try
                 {
 
-                    var wsRequest = MemoryPackSerializer.Deserialize<WebSocketRequestInfo>(envelop.Data!) ?? null!;
+                    var wsRequest = MemoryPackSerializer.Deserialize<WebSocketRequestInfo>(envelop.Data!);
                     Log($"Incoming websocket request: {wsRequest}");
 
                     // The first message for an unknown WebSocketClientId opens a new local
@@ -432,9 +430,9 @@ namespace TunnelClient
                 }
             }
 
-            if (System.Net.Http.Headers.MediaTypeHeaderValue.TryParse(request.ContentType, out var mth))
+            if (System.Net.Http.Headers.MediaTypeHeaderValue.TryParse(request.ContentType, out var contentType))
             {
-                httpRequest.Content.Headers.ContentType = mth;
+                httpRequest.Content.Headers.ContentType = contentType;
             }
 
             // The local server always sees "localhost" as its host, whatever host the original
@@ -444,15 +442,13 @@ namespace TunnelClient
 
             var response = await _httpClient.SendAsync(httpRequest);
 
-            var result = new ResponseInfo
+            return new ResponseInfo
             {
                 StatusCode = (int)response.StatusCode,
                 Body = await response.Content.ReadAsByteArrayAsync(),
                 Headers = GetHeaders(response.Headers, url),
                 ContentHeaders = response.Content.Headers.ToDictionary(p => p.Key, p => p.Value.ToList())
             };
-
-            return result;
         }
 
         private async Task HandleWebSocketMessage(ClientContext info, string message)
