@@ -23,7 +23,7 @@ namespace TunnelClient
 
         private IWebSocketClient                                      _tunnelWsClient;
         private Sollaren.Tunnel.Definition.WebSocketManager             _webSocketManager;
-        private CancellationTokenSource                               _ts;
+        private CancellationTokenSource                               _cancellationTokenSource;
         private SemaphoreSlim                                         _configChangeSemaphore = new SemaphoreSlim(1);
         private TimeSpan                                              _reconnectInterval;
         private readonly ILogger<Tunnel.Definition.ClientManager>     _cmLogger;
@@ -132,9 +132,9 @@ namespace TunnelClient
         private async Task AutoReconnectAsync()
         {
             // Polls the tunnel link every _reconnectInterval (10 s by default) until the current
-            // _ts is cancelled. StartAsync replaces _ts, so a loop started earlier keeps reading
-            // the new source.
-            while (!_ts.IsCancellationRequested)
+            // _cancellationTokenSource is cancelled. StartAsync replaces _cancellationTokenSource, so a
+            // loop started earlier keeps reading the new source.
+            while (!_cancellationTokenSource.IsCancellationRequested)
             {
                 try
                 {
@@ -149,7 +149,7 @@ namespace TunnelClient
 
                     // Checked again after the delay, so a StopAsync issued during the wait does
                     // not open a new link.
-                    if (!_ts.IsCancellationRequested)
+                    if (!_cancellationTokenSource.IsCancellationRequested)
                     {
                         await Reconnect(CancellationToken.None);
                     }
@@ -169,7 +169,7 @@ namespace TunnelClient
                 {
                     // A new source is created on every start, because StopAsync cancels the
                     // previous one and a cancelled source cannot be reused.
-                    _ts = new CancellationTokenSource();
+                    _cancellationTokenSource = new CancellationTokenSource();
                     // TryConnectAsync catches its own errors, so the client still starts when the
                     // first connect fails and AutoReconnectAsync retries later.
                     await TryConnectAsync(token);
@@ -183,7 +183,8 @@ namespace TunnelClient
                     // so each start subscribes once on a fresh manager.
                     _wsClientManager.ClientDisposed += OnClientDisposed;
 
-                    // Runs in the background without being awaited. It ends when _ts is cancelled.
+                    // Runs in the background without being awaited. It ends when _cancellationTokenSource is
+                    // cancelled.
                     _ = AutoReconnectAsync();
                 }
                 catch (Exception ex)
@@ -208,7 +209,7 @@ namespace TunnelClient
             {
                 try
                 {
-                    await _ts.CancelAsync();
+                    await _cancellationTokenSource.CancelAsync();
 
                     if (_webSocketManager != null)
                     {

@@ -16,7 +16,7 @@ public class ClientManager : IClientManager, IAsyncDisposable
 {
     private readonly ConcurrentDictionary<string, ClientContext> _clients = new();
     private readonly ILogger<ClientManager> _logger;
-    private readonly CancellationTokenSource _ts;
+    private readonly CancellationTokenSource _cancellationTokenSource;
     private readonly Task _disposeTask;
 
     /// <summary>
@@ -27,7 +27,7 @@ public class ClientManager : IClientManager, IAsyncDisposable
     public ClientManager(ILogger<ClientManager> logger)
     {
         _logger = logger ?? throw new ArgumentNullException(nameof(logger));
-        _ts = new CancellationTokenSource();
+        _cancellationTokenSource = new CancellationTokenSource();
         // The cleanup loop starts at construction and runs until DisposeAsync cancels the token.
         _disposeTask = Task.Run(DisposeDeadClientsAsync);
     }
@@ -118,7 +118,7 @@ public class ClientManager : IClientManager, IAsyncDisposable
 
     private async Task DisposeDeadClientsAsync()
     {
-        while (!_ts.IsCancellationRequested)
+        while (!_cancellationTokenSource.IsCancellationRequested)
         {
             try
             {
@@ -167,7 +167,7 @@ public class ClientManager : IClientManager, IAsyncDisposable
     {
         try
         {
-            _ts?.Cancel();
+            _cancellationTokenSource?.Cancel();
             // Waits at most ten seconds for the loop; a timeout throws, is logged, and skips
             // disposing the remaining clients.
             await _disposeTask.WaitAsync(TimeSpan.FromSeconds(10));
