@@ -1,4 +1,5 @@
 using HotChocolate.Subscriptions;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Sollaren.S3Api.Definition.Import;
 
@@ -17,8 +18,8 @@ public class ImportController: Controller
 
     [HttpPost]
     [Route("Import/CommitResult")]
-    [ProducesResponseType(200)]
-    [ProducesResponseType(400)]
+    [ProducesResponseType(StatusCodes.Status200OK)]
+    [ProducesResponseType(StatusCodes.Status400BadRequest)]
     public async Task<IActionResult> CommitResult([FromBody] ImportPromiseResult result)
     {
         try

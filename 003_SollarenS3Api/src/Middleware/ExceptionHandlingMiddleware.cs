@@ -40,7 +40,7 @@ namespace Sollaren.S3Api.Middleware
             {
                 // Status 423 (Locked) tells the caller the database is held exclusively. The
                 // exception message becomes the response body.
-                context.Response.StatusCode = 423;
+                context.Response.StatusCode = StatusCodes.Status423Locked;
                 await context.Response.WriteAsync(ex.Message);
             }
         }

@@ -535,8 +535,7 @@ public class Welcome : BasePage
         {
             _domainVerificationInProgress = true;
 
-            var result = await asyncOperation();
-            return result;
+            return await asyncOperation();
         }
         finally
         {
