@@ -57,8 +57,8 @@ namespace Sollaren.S3Api.IdentityServer
             }
 
             // The claim holds the decoded value, not the raw query text.
-            Claim claimIntVersion = new("appId", value);
-            context.Result.ValidatedRequest.ClientClaims.Add(claimIntVersion);
+            Claim appIdClaim = new("appId", value);
+            context.Result.ValidatedRequest.ClientClaims.Add(appIdClaim);
 
             return Task.CompletedTask;
         }

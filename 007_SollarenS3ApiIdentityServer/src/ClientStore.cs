@@ -28,15 +28,15 @@ namespace Sollaren.S3Api.IdentityServer
             try
             {
                 // Returns the first matching row; duplicate ClientIds are not detected here.
-                var module = _s3DbContext.ApiKeys.FirstOrDefault(_ => _.ClientId == clientId);
-                if (module != null)
+                var apiKey = _s3DbContext.ApiKeys.FirstOrDefault(_ => _.ClientId == clientId);
+                if (apiKey != null)
                 {
                     Client result = new()
                     {
-                        ClientId = module.ClientId,
-                        ClientSecrets = new[] { new Secret(module.ClientSecret.Sha256()) },
-                        Claims = module.UserGuid.HasValue ? new[] { new System.Security.Claims.Claim("userGuid", module.UserGuid.Value.ToString()) } : Array.Empty<System.Security.Claims.Claim>(),
-                        AllowedGrantTypes = module.UserGuid == null || module.UserGuid == Guid.Empty ? GrantTypes.ResourceOwnerPasswordAndClientCredentials : GrantTypes.ClientCredentials
+                        ClientId = apiKey.ClientId,
+                        ClientSecrets = new[] { new Secret(apiKey.ClientSecret.Sha256()) },
+                        Claims = apiKey.UserGuid.HasValue ? new[] { new System.Security.Claims.Claim("userGuid", apiKey.UserGuid.Value.ToString()) } : Array.Empty<System.Security.Claims.Claim>(),
+                        AllowedGrantTypes = apiKey.UserGuid == null || apiKey.UserGuid == Guid.Empty ? GrantTypes.ResourceOwnerPasswordAndClientCredentials : GrantTypes.ClientCredentials
                     };
                     result.AllowedScopes.Add(Config.ApiScopes.Single().Name);
                     return Task.FromResult(result);

@@ -90,8 +90,7 @@ namespace Sollaren.S3Api.IdentityServer
                 agendasResultValue = System.Text.Json.JsonSerializer.Serialize(availableAgendas.Where(c => agendasClaim.Contains(c.Ext)).Select(c => c.Guid));
             }
 
-            var result = new Claim("allowedAgendas", agendasResultValue);
-            return result;
+            return new Claim("allowedAgendas", agendasResultValue);
         }
     }
 }
