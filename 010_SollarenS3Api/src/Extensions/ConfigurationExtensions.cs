@@ -14,9 +14,9 @@ public static class ConfigurationExtensions
 
     public static void UpdateAppSettings(this IConfiguration config, bool isProduction, (string Path, string Name, object Value)[] configUpdates)
     {
-        var cross = config as IConfigurationRoot;
+        var configurationRoot = config as IConfigurationRoot;
 
-        IEnumerable<JsonConfigurationProvider> jsonProviders = cross!.Providers.OfType<JsonConfigurationProvider>();
+        IEnumerable<JsonConfigurationProvider> jsonProviders = configurationRoot!.Providers.OfType<JsonConfigurationProvider>();
         var appSettingsFile = isProduction ? AppSettingsFile : AppSettingsDevFile;
         var provider = jsonProviders.FirstOrDefault(ac => ac.Source.Path == appSettingsFile);
 

@@ -29,8 +29,6 @@ public class Program
                 cb.AddJsonFile("appsettings.Development.json", optional: true, reloadOnChange: true);
             });
 
-        var buildedHost = host.Build();
-
-        buildedHost.Run();
+        host.Build().Run();
     }
 }
