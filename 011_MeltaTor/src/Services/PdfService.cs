@@ -95,14 +95,14 @@ namespace MeltaTor.Services
         private void AddAttachments(PdfDocument pdfDocument, IsDocLogoOptions isDocLogoOptions, params Attachment[] attachments)
         {
             // Create the EmbeddedFiles if it doesn't exist
-            var names = ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.GetDictionary("/Names");
+            var names = pdfDocument.Internals.Catalog.Elements.GetDictionary("/Names");
             // The /Names, /EmbeddedFiles and /Names array are each created only when missing, so
             // existing embedded files are kept.
             if (names == null)
             {
                 names = new PdfDictionary();
                 pdfDocument.Internals.AddObject(names);
-                ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.Add("/Names", names.Reference);
+                pdfDocument.Internals.Catalog.Elements.Add("/Names", names.Reference);
             }
 
             // Each new dictionary is registered as an indirect object before its reference is
@@ -126,11 +126,11 @@ namespace MeltaTor.Services
             }
 
             // Create AF in catalog if it doesn't exist
-            var afArray = ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.GetArray("/AF");
+            var afArray = pdfDocument.Internals.Catalog.Elements.GetArray("/AF");
             if (afArray == null)
             {
                 afArray = new PdfArray();
-                ((PdfDictionary)pdfDocument.Internals.Catalog).Elements.Add("/AF", afArray);
+                pdfDocument.Internals.Catalog.Elements.Add("/AF", afArray);
             }
 
             // Add attachments to PDF
@@ -336,15 +336,15 @@ namespace MeltaTor.Services
 
                     // /UF is preferred and /F is the fallback, matching how AddAttachments writes
                     // both.
-                    PdfReference r = ef.Elements.GetReference("/UF");
-                    if (r == null)
+                    PdfReference fileReference = ef.Elements.GetReference("/UF");
+                    if (fileReference == null)
                     {
-                        r = ef.Elements.GetReference("/F");
+                        fileReference = ef.Elements.GetReference("/F");
                     }
 
-                    if (r != null)
+                    if (fileReference != null)
                     {
-                        PdfDictionary refPDF = r.Value as PdfDictionary;
+                        PdfDictionary refPDF = fileReference.Value as PdfDictionary;
                         string filter = refPDF.Elements.GetString("/Filter");
 
                         byte[] data;
