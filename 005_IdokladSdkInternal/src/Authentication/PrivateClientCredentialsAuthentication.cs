@@ -82,14 +82,12 @@ namespace IdokladSdk.Internal.Authentication
 
         private PrivateClientCredentialsTokenRequest PrepareRequest()
         {
-            var request = new PrivateClientCredentialsTokenRequest
+            return new PrivateClientCredentialsTokenRequest
             {
                 ClientId = _clientId,
                 ClientSecret = _clientSecret,
                 IdentityServerTokenUrl = Configuration.IdentityServerTokenUrl
             };
-
-            return request;
         }
 
         #endregion

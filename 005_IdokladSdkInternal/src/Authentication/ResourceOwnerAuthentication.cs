@@ -251,7 +251,7 @@ namespace IdokladSdk.Internal.Authentication
 
         private ResourceOwnerTokenRequest PrepareTokenRequest()
         {
-            var request = new ResourceOwnerTokenRequest
+            return new ResourceOwnerTokenRequest
             {
                 ClientId = _clientId,
                 ClientSecret = _clientSecret,
@@ -260,12 +260,11 @@ namespace IdokladSdk.Internal.Authentication
                 AgendaId = _agendaId,
                 IdentityServerTokenUrl = this.Configuration.IdentityServerTokenUrl
             };
-            return request;
         }
 
         private ResourceOwnerRefreshTokenRequest PrepareRefreshTokenRequest()
         {
-            var request = new ResourceOwnerRefreshTokenRequest
+            return new ResourceOwnerRefreshTokenRequest
             {
                 ClientId = _clientId,
                 ClientSecret = _clientSecret,
@@ -273,7 +272,6 @@ namespace IdokladSdk.Internal.Authentication
                 RefreshToken = RefreshToken,
                 IdentityServerTokenUrl = this.Configuration.IdentityServerTokenUrl
             };
-            return request;
         }
         #endregion
     }
