@@ -14,43 +14,43 @@ namespace MonS3DLLHost
     /// </summary>
     public class HostRequest
     {
-        private readonly MemoryStream ms = new MemoryStream();
-        private readonly BinaryWriter w;
+        private readonly MemoryStream stream = new MemoryStream();
+        private readonly BinaryWriter writer;
 
         public HostRequest(string funcName)
         {
-            w = new BinaryWriter(ms);
-            w.Write(0u);
+            writer = new BinaryWriter(stream);
+            writer.Write(0u);
             WriteStr(funcName);
         }
 
-        private void Tag(ushort t) { w.Write(t); }
+        private void Tag(ushort t) { writer.Write(t); }
 
         private void WriteStr(string s)
         {
-            byte[] b = Encoding.Unicode.GetBytes(s ?? "");
-            w.Write((uint)b.Length);
-            w.Write(b);
+            byte[] bytes = Encoding.Unicode.GetBytes(s ?? "");
+            writer.Write((uint)bytes.Length);
+            writer.Write(bytes);
         }
 
-        public HostRequest Bool(bool v) { Tag(2); w.Write((byte)(v ? 255 : 0)); return this; }
-        public HostRequest Byte(byte v) { Tag(3); w.Write(v); return this; }
-        public HostRequest Word(ushort v) { Tag(4); w.Write(v); return this; }
-        public HostRequest Int(int v) { Tag(5); w.Write(v); return this; }
-        public HostRequest Int64(long v) { Tag(6); w.Write(v); return this; }
-        public HostRequest Cardinal(uint v) { Tag(7); w.Write(v); return this; }
+        public HostRequest Bool(bool v) { Tag(2); writer.Write((byte)(v ? 255 : 0)); return this; }
+        public HostRequest Byte(byte v) { Tag(3); writer.Write(v); return this; }
+        public HostRequest Word(ushort v) { Tag(4); writer.Write(v); return this; }
+        public HostRequest Int(int v) { Tag(5); writer.Write(v); return this; }
+        public HostRequest Int64(long v) { Tag(6); writer.Write(v); return this; }
+        public HostRequest Cardinal(uint v) { Tag(7); writer.Write(v); return this; }
         public HostRequest Ext(decimal v) { Tag(8); WriteStr(v.ToString(CultureInfo.InvariantCulture)); return this; }
         public HostRequest Curr(decimal v) { Tag(9); WriteStr(v.ToString(CultureInfo.InvariantCulture)); return this; }
         public HostRequest Str(string v) { Tag(10); WriteStr(v); return this; }
-        public HostRequest Date(DateTime v) { Tag(11); w.Write((ushort)v.Year); w.Write((byte)v.Month); w.Write((byte)v.Day); return this; }
+        public HostRequest Date(DateTime v) { Tag(11); writer.Write((ushort)v.Year); writer.Write((byte)v.Month); writer.Write((byte)v.Day); return this; }
         public HostRequest Time(DateTime v) { Tag(12); WriteTime(v); return this; }
-        public HostRequest DateTime(DateTime v) { Tag(13); w.Write((ushort)v.Year); w.Write((byte)v.Month); w.Write((byte)v.Day); WriteTime(v); return this; }
-        public HostRequest Data(byte[] v) { Tag(14); w.Write((uint)v.Length); w.Write(v); return this; }
-        public HostRequest Array(uint count) { Tag(15); w.Write(count); return this; }
+        public HostRequest DateTime(DateTime v) { Tag(13); writer.Write((ushort)v.Year); writer.Write((byte)v.Month); writer.Write((byte)v.Day); WriteTime(v); return this; }
+        public HostRequest Data(byte[] v) { Tag(14); writer.Write((uint)v.Length); writer.Write(v); return this; }
+        public HostRequest Array(uint count) { Tag(15); writer.Write(count); return this; }
 
         private void WriteTime(DateTime v)
         {
-            w.Write((byte)v.Hour); w.Write((byte)v.Minute); w.Write((byte)v.Second); w.Write((ushort)v.Millisecond);
+            writer.Write((byte)v.Hour); writer.Write((byte)v.Minute); writer.Write((byte)v.Second); writer.Write((ushort)v.Millisecond);
         }
 
         /// <summary>
@@ -58,12 +58,12 @@ namespace MonS3DLLHost
         /// </summary>
         public IntPtr ToHGlobal()
         {
-            w.Flush();
-            byte[] b = ms.ToArray();
-            BitConverter.GetBytes((uint)b.Length).CopyTo(b, 0);
-            IntPtr p = Marshal.AllocHGlobal(b.Length);
-            Marshal.Copy(b, 0, p, b.Length);
-            return p;
+            writer.Flush();
+            byte[] bytes = stream.ToArray();
+            BitConverter.GetBytes((uint)bytes.Length).CopyTo(bytes, 0);
+            IntPtr memory = Marshal.AllocHGlobal(bytes.Length);
+            Marshal.Copy(bytes, 0, memory, bytes.Length);
+            return memory;
         }
     }
 
@@ -80,54 +80,54 @@ namespace MonS3DLLHost
         {
             byte[] size = new byte[4];
             Marshal.Copy(reply, size, 0, 4);
-            byte[] b = new byte[BitConverter.ToUInt32(size, 0)];
-            Marshal.Copy(reply, b, 0, b.Length);
-            BinaryReader r = new BinaryReader(new MemoryStream(b));
-            r.ReadUInt32();
+            byte[] bytes = new byte[BitConverter.ToUInt32(size, 0)];
+            Marshal.Copy(reply, bytes, 0, bytes.Length);
+            BinaryReader reader = new BinaryReader(new MemoryStream(bytes));
+            reader.ReadUInt32();
             HostReply result = new HostReply();
-            if (r.ReadByte() == 255)
+            if (reader.ReadByte() == 255)
             {
                 result.IsException = true;
-                result.ExceptionMessage = ReadStr(r);
+                result.ExceptionMessage = ReadStr(reader);
                 return result;
             }
-            while (r.BaseStream.Position < b.Length)
-                result.Values.Add(ReadValue(r));
+            while (reader.BaseStream.Position < bytes.Length)
+                result.Values.Add(ReadValue(reader));
             return result;
         }
 
-        private static string ReadStr(BinaryReader r)
+        private static string ReadStr(BinaryReader reader)
         {
-            uint n = r.ReadUInt32();
-            return n == 0 ? "" : Encoding.Unicode.GetString(r.ReadBytes((int)n));
+            uint n = reader.ReadUInt32();
+            return n == 0 ? "" : Encoding.Unicode.GetString(reader.ReadBytes((int)n));
         }
 
-        private static DateTime ReadTime(BinaryReader r, int year, int month, int day)
+        private static DateTime ReadTime(BinaryReader reader, int year, int month, int day)
         {
-            int h = r.ReadByte(), m = r.ReadByte(), s = r.ReadByte(), ms = r.ReadUInt16();
+            int h = reader.ReadByte(), m = reader.ReadByte(), s = reader.ReadByte(), ms = reader.ReadUInt16();
             return new DateTime(year, month, day, h, m, s, ms);
         }
 
-        private static object ReadValue(BinaryReader r)
+        private static object ReadValue(BinaryReader reader)
         {
-            ushort tag = r.ReadUInt16();
+            ushort tag = reader.ReadUInt16();
             switch (tag)
             {
                 case 1: return null;
-                case 2: return r.ReadByte() == 255;
-                case 3: return r.ReadByte();
-                case 4: return r.ReadUInt16();
-                case 5: return r.ReadInt32();
-                case 6: return r.ReadInt64();
-                case 7: return r.ReadUInt32();
+                case 2: return reader.ReadByte() == 255;
+                case 3: return reader.ReadByte();
+                case 4: return reader.ReadUInt16();
+                case 5: return reader.ReadInt32();
+                case 6: return reader.ReadInt64();
+                case 7: return reader.ReadUInt32();
                 case 8:
-                case 9: return decimal.Parse(ReadStr(r), CultureInfo.InvariantCulture);
-                case 10: return ReadStr(r);
-                case 11: { int y = r.ReadUInt16(), mo = r.ReadByte(), d = r.ReadByte(); return y < 1 ? new DateTime() : new DateTime(y, mo, d); }
-                case 12: return ReadTime(r, 1, 1, 1);
-                case 13: { int y = r.ReadUInt16(), mo = r.ReadByte(), d = r.ReadByte(); return ReadTime(r, y, mo, d); }
-                case 14: return r.ReadBytes((int)r.ReadUInt32());
-                case 15: return new HostArray { Count = r.ReadUInt32() };
+                case 9: return decimal.Parse(ReadStr(reader), CultureInfo.InvariantCulture);
+                case 10: return ReadStr(reader);
+                case 11: { int y = reader.ReadUInt16(), mo = reader.ReadByte(), d = reader.ReadByte(); return y < 1 ? new DateTime() : new DateTime(y, mo, d); }
+                case 12: return ReadTime(reader, 1, 1, 1);
+                case 13: { int y = reader.ReadUInt16(), mo = reader.ReadByte(), d = reader.ReadByte(); return ReadTime(reader, y, mo, d); }
+                case 14: return reader.ReadBytes((int)reader.ReadUInt32());
+                case 15: return new HostArray { Count = reader.ReadUInt32() };
                 default: throw new InvalidDataException("Unknown value type " + tag);
             }
         }
