@@ -134,11 +134,6 @@ public class SepaCamtMapperProfile : Profile
 
         var symbols = txDtl?.RmtInf?.Strd ?? Array.Empty<StructuredRemittanceInformation7>();
 
-        if (symbols is null)
-        {
-            return null;
-        }
-
         foreach (var structuredRemittanceInformation in symbols)
         {
             if (structuredRemittanceInformation.CdtrRefInf?.Ref?.Contains(symbolPrefix) is true)
