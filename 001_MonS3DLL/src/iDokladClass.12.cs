@@ -11,7 +11,7 @@ namespace MonS3DLL
     internal partial class iDokladClass
     {
         #region prikazywhere
-        private static ComplexFilterExpression FiltrPrijateFaktury(ref q kontext)
+        private static ComplexFilterExpression FiltrPrijateFaktury(ref FiltrPrijateFakturyKontext kontext)
         {
             // A document matches if any of four date windows holds. The first window takes
             // anything received from datumUcRokZacatekUnor to the year end, whatever its taxing

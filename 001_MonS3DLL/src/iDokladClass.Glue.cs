@@ -17,9 +17,9 @@ namespace MonS3DLL
         }
 
         /// <summary>
-        /// Dates of the accounting year read by FiltrPrijateFaktury (.12).
+        /// Dates of the accounting year read by FiltrPrijateFaktury.
         /// </summary>
-        private struct q
+        private struct FiltrPrijateFakturyKontext
         {
             public ReceivedInvoiceFilter f;
             public DateTime datumUcRokDoPlusDen;
