@@ -300,7 +300,7 @@ namespace MonS3DLL
 		}
 
 		/// <summary>
-		/// Same state machine for one page of credit notes, filtered by cq and sorted by Id
+		/// Same state machine for one page of credit notes, filtered by CreditNoteListFilter and sorted by Id
 		/// ascending.
 		/// </summary>
 		[StructLayout(LayoutKind.Auto)]
@@ -327,7 +327,7 @@ namespace MonS3DLL
 					{
 						// The projection copies the dates that the accounting-year rules rely on,
 						// including DateOfIssue and DateOfTaxing, and also PaymentStatus.
-						awaiter = GlobalsClass.DokladApi.CreditNoteClient.List().Page(this.page).PageSize(this.pageSize).Filter(iDokladClass.cq).Sort((CreditNoteSort x) => x.Id.Asc()).GetAsync(c => new CreditNoteListGetModel
+						awaiter = GlobalsClass.DokladApi.CreditNoteClient.List().Page(this.page).PageSize(this.pageSize).Filter(iDokladClass.CreditNoteListFilter).Sort((CreditNoteSort x) => x.Id.Asc()).GetAsync(c => new CreditNoteListGetModel
 						{
 							ConstantSymbolId = c.ConstantSymbolId,
 							CreditedInvoiceId = c.CreditedInvoiceId,

@@ -198,8 +198,8 @@ namespace MonS3DLL
         /// </summary>
         public static async Task<IdokladSdk.Response.Page<CreditNote.CreditNoteListGetModel>> FuncIDokladCreditNotes_Async(int page, int pageSize)
         {
-            // One page filtered by cq (download mode and year/period dates) in Id order.
-            var creditNote = await GlobalsClass.DokladApi.CreditNoteClient.List().Page(page).PageSize(pageSize).Filter(cq).Sort(x => x.Id.Asc()).GetAsync(c => new CreditNote.CreditNoteListGetModel
+            // One page filtered by CreditNoteListFilter (download mode and year/period dates) in Id order.
+            var creditNote = await GlobalsClass.DokladApi.CreditNoteClient.List().Page(page).PageSize(pageSize).Filter(CreditNoteListFilter).Sort(x => x.Id.Asc()).GetAsync(c => new CreditNote.CreditNoteListGetModel
             {
                 ConstantSymbolId = c.ConstantSymbolId,
                 CreditedInvoiceId = c.CreditedInvoiceId,

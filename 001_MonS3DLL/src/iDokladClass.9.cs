@@ -12,7 +12,7 @@ namespace MonS3DLL
         /// branch matches. A taxing date equal to cdtIDokladDatumRokNula is treated as having no
         /// taxable-supply date, so the issue date is used instead.
         /// </summary>
-        internal static IdokladSdk.Requests.Core.Modifiers.Filters.Common.ComplexFilterExpression cq(CreditNoteFilter f)
+        internal static IdokladSdk.Requests.Core.Modifiers.Filters.Common.ComplexFilterExpression CreditNoteListFilter(CreditNoteFilter f)
         {
             // Day after the year end, e.g. 1 Jan 2024; start of the following-year window for
             // late-issued notes.
