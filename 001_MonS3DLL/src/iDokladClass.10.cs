@@ -21,20 +21,20 @@ namespace MonS3DLL
     internal partial class iDokladClass
     {
         /// <summary>
-        /// Builds one OR of four date ranges over o.f; the first matching branch admits the
+        /// Builds one OR of four date ranges over kontext.f; the first matching branch admits the
         /// document. Issue dates run from datumUcRokZacatekUnor, or from FiltrDatumUcRokOd when tax
         /// date equals cdtIDokladDatumRokNula, up to FiltrDatumUcRokDo.
         /// </summary>
-        private static ComplexFilterExpression cr(ref o o)
+        private static ComplexFilterExpression FiltrUcetniRok(ref FiltrUcetniRokKontext kontext)
         {
             // Branches three and four only admit a document whose tax date lies inside the year.
             // Their issue windows are datumUcRokDoPlusDen to datumUcRokDoKonecLeden, and
             // FiltrDatumUcRokOd to datumUcRokKonecLedenLetos.
             return (ComplexFilterExpression)(
-                   (o.f.DateOfIssue.IsGreaterThanOrEqual(o.datumUcRokZacatekUnor) && o.f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo))
-                 || ((((FilterItem<DateTime>)o.f.DateOfTaxing).IsEqual(cdtIDokladDatumRokNula) && o.f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && o.f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo))
-                 || ((((((FilterItem<DateTime>)o.f.DateOfTaxing).IsNotEqual(cdtIDokladDatumRokNula) && o.f.DateOfIssue.IsGreaterThanOrEqual(o.datumUcRokDoPlusDen)) && o.f.DateOfIssue.IsLowerThanOrEqual(o.datumUcRokDoKonecLeden)) && o.f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && o.f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo))
-                 || ((((((FilterItem<DateTime>)o.f.DateOfTaxing).IsNotEqual(cdtIDokladDatumRokNula) && o.f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && o.f.DateOfIssue.IsLowerThanOrEqual(o.datumUcRokKonecLedenLetos)) && o.f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && o.f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo)));
+                   (kontext.f.DateOfIssue.IsGreaterThanOrEqual(kontext.datumUcRokZacatekUnor) && kontext.f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo))
+                 || ((((FilterItem<DateTime>)kontext.f.DateOfTaxing).IsEqual(cdtIDokladDatumRokNula) && kontext.f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && kontext.f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo))
+                 || ((((((FilterItem<DateTime>)kontext.f.DateOfTaxing).IsNotEqual(cdtIDokladDatumRokNula) && kontext.f.DateOfIssue.IsGreaterThanOrEqual(kontext.datumUcRokDoPlusDen)) && kontext.f.DateOfIssue.IsLowerThanOrEqual(kontext.datumUcRokDoKonecLeden)) && kontext.f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && kontext.f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo))
+                 || ((((((FilterItem<DateTime>)kontext.f.DateOfTaxing).IsNotEqual(cdtIDokladDatumRokNula) && kontext.f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && kontext.f.DateOfIssue.IsLowerThanOrEqual(kontext.datumUcRokKonecLedenLetos)) && kontext.f.DateOfTaxing.IsGreaterThanOrEqual(FiltrDatumUcRokOd)) && kontext.f.DateOfTaxing.IsLowerThanOrEqual(FiltrDatumUcRokDo)));
         }
 
 

@@ -69,7 +69,7 @@ namespace MonS3DLL
 		/// passes if any one of the four OR'd branches matches. The scope passed by ref supplies
 		/// the filter builder and the dates derived from the year bounds.
 		/// </summary>
-		private static ComplexFilterExpression BuildAccountingYearFilter(ref i scope)
+		private static ComplexFilterExpression BuildAccountingYearFilter(ref FiltrUcetniRokKontext scope)
 		{
 			// Branches in order: issued from datumUcRokZacatekUnor to the year end; untaxed
 			// (DateOfTaxing equal to cdtIDokladDatumRokNula) and issued within the year; taxed
