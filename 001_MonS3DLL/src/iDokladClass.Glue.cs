@@ -8,7 +8,7 @@ namespace MonS3DLL
         /// <summary>
         /// One agenda choice (FuncIDokladChooseAgenda) giving the new refresh token and the error text.
         /// </summary>
-        static bool ChooseAgendaWithRetryTask(int agendaId, string appVersion, string userName, string password, string refreshToken, out string newRefreshToken, out string textChyby)
+        static bool TryChooseAgenda(int agendaId, string appVersion, string userName, string password, string refreshToken, out string newRefreshToken, out string textChyby)
         {
             CRPosilaniChoosen choosen = new CRPosilaniChoosen { refreshToken = refreshToken, textChyby = "" };
             bool ok = FuncIDokladChooseAgenda(agendaId, appVersion, userName, password, refreshToken, out newRefreshToken, ref choosen);

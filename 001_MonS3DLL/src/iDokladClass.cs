@@ -286,14 +286,14 @@ namespace MonS3DLL
             string textChyby = "";
             string newRefreshToken;
             // The first attempt uses the stored refresh token if there is one.
-            bool ok = ChooseAgendaWithRetryTask(agendaId, appVersion, userName, password, refreshToken, out newRefreshToken, out textChyby);
+            bool ok = TryChooseAgenda(agendaId, appVersion, userName, password, refreshToken, out newRefreshToken, out textChyby);
             if (!ok)
             {
                 // chyba, zkusíme to znovu bez tokenu s původním heslem
                 refreshToken = "";
                 // With an empty token the retry signs in with name and password. If it succeeds it
                 // returns a fresh refresh token for the caller to store.
-                ok = ChooseAgendaWithRetryTask(agendaId, appVersion, userName, password, refreshToken, out newRefreshToken, out textChyby);
+                ok = TryChooseAgenda(agendaId, appVersion, userName, password, refreshToken, out newRefreshToken, out textChyby);
             }
             if (ok)
             {
