@@ -2,7 +2,6 @@ using System;
 using IdokladSdk.Enums;
 using IdokladSdk.Requests.CashVoucher.Filter;
 using IdokladSdk.Requests.Core.Modifiers.Filters.Common;
-using IdokladSdk.Requests.IssuedInvoice.Filter;
 using IdokladSdk.Requests.ProformaInvoice.Filter;
 using IdokladSdk.Requests.SalesReceipt.Filter;
 
@@ -106,27 +105,25 @@ namespace MonS3DLL
         {
             if (FiltrStahnout == Convert.ToInt32(EnumIDokStahnout.Vse))         //Stahnou se všechny doklady
             {
-                // The filter is cast to IssuedInvoiceFilter to reach PaymentStatus, DateOfIssue
-                // and Exported. Each branch repeats the cast.
-                return (ComplexFilterExpression)(((IssuedInvoiceFilter)f).PaymentStatus.IsEqual(PaymentStatus.Paid)
-                                                 && ((IssuedInvoiceFilter)f).DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)
-                                                 && ((IssuedInvoiceFilter)f).DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo));
+                return (ComplexFilterExpression)(f.PaymentStatus.IsEqual(PaymentStatus.Paid)
+                                                 && f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)
+                                                 && f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo));
             }
             else if (FiltrStahnout == Convert.ToInt32(EnumIDokStahnout.Zmeny))    //Stahnou se pouze nove nebo zmenene
             {
                 // Change mode accepts both NotExported and Changed, so edited proformas are
                 // fetched again.
-                return (ComplexFilterExpression)(((IssuedInvoiceFilter)f).PaymentStatus.IsEqual(PaymentStatus.Paid)
-                                                 && ((IssuedInvoiceFilter)f).DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)
-                                                 && ((IssuedInvoiceFilter)f).DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo)
-                                                 && (((IssuedInvoiceFilter)f).Exported.IsEqual(ExportedState.NotExported)
-                                                     || ((IssuedInvoiceFilter)f).Exported.IsEqual(ExportedState.Changed)));
+                return (ComplexFilterExpression)(f.PaymentStatus.IsEqual(PaymentStatus.Paid)
+                                                 && f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumUcRokOd)
+                                                 && f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumUcRokDo)
+                                                 && (f.Exported.IsEqual(ExportedState.NotExported)
+                                                     || f.Exported.IsEqual(ExportedState.Changed)));
             }
             else if (FiltrStahnout == Convert.ToInt32(EnumIDokStahnout.Obdobi)) //Stahnou se všechny doklady v rámci opdbodí
             {
-                return (ComplexFilterExpression)(((IssuedInvoiceFilter)f).PaymentStatus.IsEqual(PaymentStatus.Paid)
-                                                 && ((IssuedInvoiceFilter)f).DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd)
-                                                 && ((IssuedInvoiceFilter)f).DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo <= FiltrDatumUcRokDo ? FiltrDatumWzDo : FiltrDatumUcRokDo));
+                return (ComplexFilterExpression)(f.PaymentStatus.IsEqual(PaymentStatus.Paid)
+                                                 && f.DateOfIssue.IsGreaterThanOrEqual(FiltrDatumWzOd)
+                                                 && f.DateOfIssue.IsLowerThanOrEqual(FiltrDatumWzDo <= FiltrDatumUcRokDo ? FiltrDatumWzDo : FiltrDatumUcRokDo));
             }
             return null;
         }
