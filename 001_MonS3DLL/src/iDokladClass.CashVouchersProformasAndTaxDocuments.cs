@@ -29,7 +29,7 @@ namespace MonS3DLL
     partial class iDokladClass
     {
         #region Konstanty
-        public static readonly DateTime cdtIDokladDatumRokNula = new DateTime(1753, 1, 1);
+        public static readonly DateTime cdtIDokladDatumRokNula = new DateTime(ciIDokladRokNula, 1, 1);
         #endregion
         #region Funkce pro volani z prispevku
 
