@@ -24,13 +24,13 @@ public class S3ApiProcess : IDisposable
     protected S3ApiProcess(Action<JsonNode> configure)
     {
         Directory.CreateDirectory(Folder);
-        var settings = JsonNode.Parse(File.ReadAllText(Path.Combine(TestFolders.ProgramFolder("003_SollarenS3Api"), "appsettings.json")))!;
+        var settings = JsonNode.Parse(File.ReadAllText(Path.Combine(TestFolders.ProgramFolder("Sollaren.S3Api"), "appsettings.json")))!;
         settings["DefaultPort"] = Port;
         settings["S3ApiConfig"]!["DataPath"] = DataPath;
         configure(settings);
         File.WriteAllText(AppSettingsPath, settings.ToJsonString(new() { WriteIndented = true }));
 
-        _process = new ProgramProcess(Path.Combine(TestFolders.ProgramFolder("003_SollarenS3Api"), "Sollaren.S3Api.dll"), Folder, "s3api-last-run.log");
+        _process = new ProgramProcess(Path.Combine(TestFolders.ProgramFolder("Sollaren.S3Api"), "Sollaren.S3Api.dll"), Folder, "s3api-last-run.log");
         _process.WaitUntilListening(new Uri(BaseAddress, "css/app.css"));
     }
 

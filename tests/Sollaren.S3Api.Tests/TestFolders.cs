@@ -29,7 +29,7 @@ static class TestFolders
         var tfmDir = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
         var configuration = tfmDir.Parent!.Name;
         var root = tfmDir;
-        while (root != null && !Directory.Exists(Path.Combine(root.FullName, "003_SollarenS3Api")))
+        while (root != null && !Directory.Exists(Path.Combine(root.FullName, "Sollaren.S3Api")))
             root = root.Parent;
         return Path.Combine(root!.FullName, projectFolder, "bin", configuration, tfmDir.Name);
     }
