@@ -11,9 +11,10 @@ public class InvalidModelStateActionFilter : IAsyncActionFilter
 {
     public async Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
     {
-        // A request with any model error enters this branch and does not reach the
-        // action.
-        if (!context.ModelState.IsValid)
+        // A request whose body did not bind (an error keyed by the body or a JSON path), or with more
+        // than one model error, does not reach the action; a single error elsewhere is left to the
+        // action's validators, which answer it with their own error code.
+        if (!context.ModelState.IsValid && (context.ModelState.ErrorCount > 1 || context.ModelState.Any(a => a.Value.Errors.Count > 0 && (a.Key.Length == 0 || a.Key.StartsWith("$")))))
         {
             // Only entries whose key starts with "$" are joined, so the message can be empty even
             // when errors exist.
