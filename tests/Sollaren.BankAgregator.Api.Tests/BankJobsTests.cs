@@ -70,6 +70,19 @@ public class BankJobsTests : IClassFixture<BankServerFixture>
         Assert.Equal("The customer refused the consent", state.GetProperty("errorDescription").GetString());
     }
 
+    // Statuses Tatra banka documents besides the common ones; the program reads the answer of GET v3/consents/{id}.
+    [Theory]
+    [InlineData("partOfValidationPeriod")]
+    [InlineData("confirmedForSingleAccess")]
+    [InlineData("confirmedForAccountPeriodLimitedAccess")]
+    public async Task Tatra_banka_consent_status_is_read_for_each_documented_status(string status)
+    {
+        var consent = await JsonContent.Create(new { consentStatus = status })
+            .ReadFromJsonAsync<Providers.Clients.TatraBank.Models.Consents.GetConsentsResponse>();
+
+        Assert.Equal(status, consent!.ConsentStatus.ToString(), ignoreCase: true);
+    }
+
     [Fact]
     public async Task Transactions_for_a_date_range_come_from_every_page_of_the_bank()
     {

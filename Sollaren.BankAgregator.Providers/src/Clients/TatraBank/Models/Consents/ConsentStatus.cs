@@ -24,4 +24,10 @@ public enum ConsentStatus
     TerminatedByTpp,
     [EnumMember(Value = "partiallyAuthorised")]
     PartiallyAuthorised,
+    [EnumMember(Value = "partOfValidationPeriod")]
+    PartOfValidationPeriod,
+    [EnumMember(Value = "confirmedForSingleAccess")]
+    ConfirmedForSingleAccess,
+    [EnumMember(Value = "confirmedForAccountPeriodLimitedAccess")]
+    ConfirmedForAccountPeriodLimitedAccess,
 }
