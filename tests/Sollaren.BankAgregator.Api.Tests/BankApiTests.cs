@@ -153,6 +153,26 @@ public class BankApiTests : IClassFixture<WebApplicationFactory<Program>>
     }
 
     [Fact]
+    public async Task Kb_batch_of_more_than_100_orders_is_refused_with_the_kb_limit()
+    {
+        var body = AccountBody("CZK", contractNumber: "K-1");
+        (body["registrationBank"], body["accountNumber"], body["bankCode"], body["iban"], body["bic"]) = ("KB", "123457", "0100", "CZ7001000000000000123457", "KOMBCZPP");
+        var accountId = (await ReadJsonAsync(await _client.PostAsJsonAsync("accounts", body))).GetProperty("accountId").GetGuid();
+        await ReadJsonAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/certificates",
+            new { password = "pfx-password", certificate = CreatePfx("pfx-password", DateTimeOffset.UtcNow.AddYears(1)) }));
+        var order = new
+        {
+            header = new { paymentNumber = "P-1", date = DateTime.UtcNow.Date.AddDays(1).ToString("yyyy-MM-dd"), currency = "CZK", iban = "CZ7001000000000000123457", accountId = "123457", bankId = "0100", accountName = "Novak Trade s.r.o." },
+            items = new[] { new { paymentType = "DOMESTIC-PAYMENT", currency = "CZK", amount = 100m, itemNumber = "1", iban = ValidIban, accountId = "192000145399", bankId = "0800", accountName = "Odberatel a.s.", detailsOfCharges = "SHA" } }
+        };
+
+        var error = await ReadErrorAsync(await _client.PostAsJsonAsync($"accounts/{accountId}/paymentOrders",
+            new { language = "ENGLISH", paymentService = "ONE-TIME-PAYMENT", paymentOrders = Enumerable.Repeat(order, 101) }));
+
+        Assert.Equal(1040, error.GetProperty("errorCode").GetInt32());
+    }
+
+    [Fact]
     public async Task Refresh_token_is_uploaded_replaced_and_its_authorization_deleted()
     {
         var accountId = await CreateAccountAsync();

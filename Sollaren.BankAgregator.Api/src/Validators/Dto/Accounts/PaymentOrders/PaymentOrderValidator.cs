@@ -33,8 +33,8 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
         ];
 
         /// <summary>
-        /// This per-batch cap is applied only to Fio accounts despite its name, and it is checked
-        /// before the general cap of 400.
+        /// This per-batch cap is applied only to KB accounts, and it is checked before the general
+        /// cap of 400.
         /// </summary>
         private const int KbSendMaximum = 100;
         private const int SendMaximum = 400;
@@ -68,7 +68,7 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
             if (new[] { Banks.KB, Banks.Raiffeisenbank }.Contains(account.RegistrationBank) && ValidateCertificateAuth(authorizations) == null)
                 throw new PaymentOrderNonExistentOrExpiredCertificateException();
 
-            if (account.RegistrationBank == Banks.FIO)
+            if (account.RegistrationBank == Banks.KB)
             {
                 // A null PaymentOrders counts as zero here, though the model validator above
                 // already rejects an empty list.
@@ -78,8 +78,8 @@ namespace Sollaren.BankAgregator.Api.Validators.Dto.Accounts.PaymentOrders
                     PaymentOrderCreateMaximumReachedException.ThrowKb(KbSendMaximum);
             }
 
-            // The general cap applies to every bank, so a Fio batch must pass both: 150 orders
-            // fails the Fio limit of 100 even though it is under 400.
+            // The general cap applies to every bank, so a KB batch must pass both: 150 orders
+            // fails the KB limit of 100 even though it is under 400.
             var sendCount = postAccountPaymentOrder.PaymentOrders?.Count() ?? 0;
 
             if (sendCount > SendMaximum)
