@@ -53,10 +53,10 @@ namespace MonS3DLL
                     Request.Timeout = TimeSpan.FromMilliseconds(Token.Timeout);
                     Request.AddHeader("cache-control", "no-cache");
                     Request.AddHeader("content-type", "application/x-www-form-urlencoded");
-                    // The form body is built by plain concatenation with no URL encoding. A scope,
-                    // id or secret containing '&', '=' or '+' would change the request.
-                    Request.AddParameter("application/x-www-form-urlencoded", "grant_type=client_credentials&scope=" + Token.Scope +
-                        "&client_id=" + Token.ID + "&client_secret=" + Token.Secret, ParameterType.RequestBody);
+                    // The form body is built by concatenation, each value URL-encoded so that a
+                    // scope, id or secret containing '&', '=' or '+' reaches the server as it is.
+                    Request.AddParameter("application/x-www-form-urlencoded", "grant_type=client_credentials&scope=" + Uri.EscapeDataString(Token.Scope) +
+                        "&client_id=" + Uri.EscapeDataString(Token.ID) + "&client_secret=" + Uri.EscapeDataString(Token.Secret), ParameterType.RequestBody);
                     Response = HTTPClient.Execute(Request);
                 }
                 catch (Exception ex)

@@ -30,7 +30,9 @@ public class Registry
     public const int MaxPageSize = 100;
     public static readonly JsonSerializerOptions Json = new() { PropertyNamingPolicy = null };
 
-    public readonly List<Client> Clients = new() { new Client("ucetni-program", "Tajne.123", new[] { "vatpayer", "company" }) };
+    // The client has a second secret in the generated form (base64, with '+', '/' and '=').
+    public readonly List<Client> Clients = new() { new Client("ucetni-program", "Tajne.123", new[] { "vatpayer", "company" }),
+        new Client("ucetni-program", "q7+Vd/2sKw==", new[] { "vatpayer", "company" }) };
     private readonly ConcurrentDictionary<string, DateTime> tokens = new();
 
     public readonly List<Company> Companies = new()

@@ -83,6 +83,15 @@ namespace MonS3DLL.Outside.Tests
             Assert.Equal("Neplatný token.", reply.Next<string>());
         }
 
+        [Fact]
+        public void GeneratedClientSecretWithPlusAndEqualsTakesTheToken()
+        {
+            Token("q7+Vd/2sKw==");
+            ReplyReader reply = host.CallOk("FuncCSWVatPayer", r => r.Str(url + "api/vatpayer/status").Cardinal(Timeout).Array(1)
+                .Date(DateTime.Today).Byte(0).Str("27082440"));
+            Assert.Equal(0, reply.Next<int>());
+        }
+
         // FuncCSWAresSearchIC and FuncCSWAresGetICInfo pass their 2nd and 3rd values on as country and search text / IČ.
         [Fact]
         public void SearchByIcFindsTheCompaniesOfTheCountry()
