@@ -127,9 +127,9 @@ public class BankStatement
     
     public IEnumerable<IVatRateSummary> VatRateSummaryHc { get; }
     
-    public IEnumerable<IAccountAssignmentAcc> AccountingItemsAcc { get; }
+    public IEnumerable<IAccountingItemAcc> AccountingItemsAcc { get; }
 
-    public IEnumerable<IAccountAssignmentTr> AccountingItemsTr { get; }
+    public IEnumerable<IAccountingItemTr> AccountingItemsTr { get; }
 
     public IEnumerable<IPayment> Payments { get; }
 

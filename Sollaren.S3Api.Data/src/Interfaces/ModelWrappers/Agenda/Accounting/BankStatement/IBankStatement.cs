@@ -140,9 +140,9 @@ namespace Sollaren.S3Api.Data.Interfaces.ModelWrappers.Agenda.Accounting.BankSta
         /// <summary>
         /// Double-entry items and treasury items are separate lists; a statement may fill either.
         /// </summary>
-        IEnumerable<IAccountAssignmentAcc> AccountingItemsAcc { get; }
+        IEnumerable<IAccountingItemAcc> AccountingItemsAcc { get; }
 
-        IEnumerable<IAccountAssignmentTr> AccountingItemsTr { get; }
+        IEnumerable<IAccountingItemTr> AccountingItemsTr { get; }
 
         IEnumerable<IPayment> Payments { get; }
 
