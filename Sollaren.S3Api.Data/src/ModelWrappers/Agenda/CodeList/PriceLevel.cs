@@ -68,6 +68,8 @@ public class PriceLevel : IdentityWrapper<Models.Agenda.CodeList.PriceLevel>, IP
     /// </summary>
     private PriceLevel(Models.Agenda.CodeList.PriceLevel PriceLevel) : base(PriceLevel)
     {
+        Currency = OriginalEntity.Currency != null ? CodeList.Currency.Create(OriginalEntity.Currency) : null;
+
         // The tiers are numbered 1 to 5 in order. Tier 1 is built without a limit, so it covers
         // prices below Limit2. For example, with Limit2 = 1000, tier 1's percentage applies below
         // 1000 and tier 2's from 1000 on, if the later limits are higher.
