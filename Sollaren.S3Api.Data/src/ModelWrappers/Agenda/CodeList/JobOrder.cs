@@ -312,7 +312,12 @@ public class JobOrder : ModelWrappers.Bases.IdentityWrapper<Models.Agenda.CodeLi
     /// </summary>
     private JobOrder(Models.Agenda.CodeList.JobOrder JobOrder) : base(JobOrder)
     {
-
+        NumericalSerie = OriginalEntity.NumericalSerie != null ? CodeList.NumericalSerie.Create(OriginalEntity.NumericalSerie) : null;
+        JobOrderType = OriginalEntity.JobOrderType != null ? CodeList.JobOrderType.Create(OriginalEntity.JobOrderType) : null;
+        Company = OriginalEntity.Company != null ? AddressBook.Company.Create(OriginalEntity.Company) : null;
+        User = OriginalEntity.User != null ? ModelWrappers.Main.User.Create(OriginalEntity.User) : null;
+        Flags = OriginalEntity.Flags?.Select(FlagLink.Create);
+        Activities = OriginalEntity.Activities?.Select(Activity.Create);
     }
 
     #endregion
