@@ -31,9 +31,9 @@ namespace Sollaren.S3Api.Data
         /// </summary>
         public IDbVersion GetDbVersion(Guid agendaGuid, int defaultAgendaDbVer)
         {
-            // Both cached values are set together, so checking both being null means nothing has
-            // been read yet.
-            if (_programDbVer == null && _programApiDbVer == null)
+            // The values are read again until both are cached, so a read that threw after the
+            // program version was stored is retried on the next call.
+            if (_programDbVer == null || _programApiDbVer == null)
             {
                 var programData = MainData.GetProgramInstance();
                 var programApiData = MainData.GetProgramAPIInstance();

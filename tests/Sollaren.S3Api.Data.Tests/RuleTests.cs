@@ -128,6 +128,23 @@ public class RuleTests
     }
 
     [Fact]
+    public void A_failed_api_version_read_is_read_again()
+    {
+        using var data = new DataLayer();
+        var factsPath = Path.Combine(data.DataPath, "S3.json");
+        var facts = JsonNode.Parse(File.ReadAllText(factsPath))!.AsObject();
+        facts["ProgramApiDbVer"] = "unreadable";
+        File.WriteAllText(factsPath, facts.ToJsonString());
+        var context = data.Get<IMonS3ApiContext>();
+
+        Assert.ThrowsAny<Exception>(() => context.GetDbVersion(Guid.Empty, 5));
+        facts["ProgramApiDbVer"] = 1920;
+        File.WriteAllText(factsPath, facts.ToJsonString());
+
+        Assert.Equal(1920, context.GetDbVersion(Guid.Empty, 5).ProgramApiDbVer);
+    }
+
+    [Fact]
     public void Translated_password_finds_the_user()
     {
         using var data = new DataLayer();
