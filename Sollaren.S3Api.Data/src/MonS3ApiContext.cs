@@ -56,30 +56,33 @@ namespace Sollaren.S3Api.Data
                 }
             }
 
-            // The cache dictionary is not locked, so concurrent callers can race on Add for the
-            // same Guid.
-            if (agendaGuid != Guid.Empty && !_agendaDbVer.ContainsKey(agendaGuid))
+            // The cache dictionary is locked, so concurrent callers for the same Guid read and
+            // add its version once.
+            lock (_agendaDbVer)
             {
-                var agendaData = MainData.GetAgendaInstance();
-
-                try
+                if (agendaGuid != Guid.Empty && !_agendaDbVer.ContainsKey(agendaGuid))
                 {
-                    agendaData.SetAgenda(agendaGuid);
-                    agendaData.ConnectData();
+                    var agendaData = MainData.GetAgendaInstance();
 
-                    _agendaDbVer.Add(agendaGuid, agendaData.GetDBVersion());
+                    try
+                    {
+                        agendaData.SetAgenda(agendaGuid);
+                        agendaData.ConnectData();
+
+                        _agendaDbVer.Add(agendaGuid, agendaData.GetDBVersion());
+                    }
+                    finally
+                    {
+                        agendaData?.DisconnectData();
+                    }
                 }
-                finally
-                {
-                    agendaData?.DisconnectData();
-                }
+
+                var agendaDbVer = agendaGuid == Guid.Empty ? defaultAgendaDbVer : _agendaDbVer[agendaGuid];
+
+                // Both values were assigned in the first block unless it threw, in which case this
+                // line is not reached.
+                return DbVersion.Create(_programDbVer!.Value, agendaDbVer, _programApiDbVer!.Value);
             }
-
-            var agendaDbVer = agendaGuid == Guid.Empty ? defaultAgendaDbVer : _agendaDbVer[agendaGuid];
-
-            // Both values were assigned in the first block unless it threw, in which case this
-            // line is not reached.
-            return DbVersion.Create(_programDbVer!.Value, agendaDbVer, _programApiDbVer!.Value);
         }
 
         /// <summary>

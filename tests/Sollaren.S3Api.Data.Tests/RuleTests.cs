@@ -145,6 +145,26 @@ public class RuleTests
     }
 
     [Fact]
+    public void Concurrent_first_version_reads_of_one_company_all_succeed()
+    {
+        for (var round = 0; round < 5; round++)
+        {
+            using var data = new DataLayer();
+            var context = data.Get<IMonS3ApiContext>();
+            context.GetDbVersion(Guid.Empty, 5);
+            using var start = new Barrier(4);
+
+            var reads = Enumerable.Range(0, 4).Select(_ => Task.Factory.StartNew(() =>
+            {
+                start.SignalAndWait();
+                return context.GetDbVersion(DataLayer.AgendaGuid, 5).AgendaDbVer;
+            }, TaskCreationOptions.LongRunning)).ToArray();
+
+            Assert.All(Task.WhenAll(reads).GetAwaiter().GetResult(), v => Assert.Equal(1920, v));
+        }
+    }
+
+    [Fact]
     public void Translated_password_finds_the_user()
     {
         using var data = new DataLayer();
