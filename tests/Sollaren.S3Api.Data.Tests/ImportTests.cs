@@ -52,6 +52,19 @@ public class ImportTests
     }
 
     [Fact]
+    public async Task Bank_statement_whose_partner_lists_no_bank_accounts_is_queued()
+    {
+        using var data = new DataLayer();
+
+        var promise = await data.Get<Data.Modifiers.Agenda.IAccountingModifier>().CreateBankStatementAsync(
+            new Data.InputModels.Agenda.Accounting.BankStatement.BankStatement { PartnerAddress = new Company { Name = "Delta s.r.o." } },
+            new DefinitionXMLTransferRef { ShortCut = "_BD" });
+
+        var queued = data.Get<IS3DbContext>().ImportData.AsEnumerable().Single(r => r.Guid == promise.GUID);
+        Assert.Contains("Delta s.r.o.", Encoding.UTF8.GetString(queued.DataContent!));
+    }
+
+    [Fact]
     public async Task Create_with_an_unknown_transfer_definition_queues_nothing()
     {
         using var data = new DataLayer();

@@ -323,10 +323,10 @@ public class AccountingMapper : BaseMapper
         var dateOfVatApplication = MapNullableDateTime(bankStatement.DateOfVatApplication);
 
         // Account and bank code each take the first partner account marked UseOnDocument, so both
-        // come from the same account. They are null when there is no partner address or no account
-        // is marked.
-        var bankAccount = bankStatement.PartnerAddress?.BankAccounts.FirstOrDefault(b => b.UseOnDocument)?.AccountNumber!;
-        var bankCode = bankStatement.PartnerAddress?.BankAccounts.FirstOrDefault(b => b.UseOnDocument)?.Bank?.Code; // kod banky - AdKod
+        // come from the same account. They are null when there is no partner address, no account
+        // list or no account is marked.
+        var bankAccount = bankStatement.PartnerAddress?.BankAccounts?.FirstOrDefault(b => b.UseOnDocument)?.AccountNumber!;
+        var bankCode = bankStatement.PartnerAddress?.BankAccounts?.FirstOrDefault(b => b.UseOnDocument)?.Bank?.Code; // kod banky - AdKod
 
         // Here ZpusobUctovani is 1 only when IsNotAccounting is true. The top-level SouhrnDph
         // takes VatRateSummaryHc, and the Valuty block takes VatRateSummary, which only exists
