@@ -97,6 +97,25 @@ public class SchemaTests
         Assert.Equal(before, host.Data().ImportData.Count());
     }
 
+    /// <summary>A bank account or cash box reached from a document (an issued invoice's payOn) needs the same read right as the bankAccountCashBoxes list.</summary>
+    [Fact]
+    public async Task Bank_account_of_a_document_needs_the_bank_accounts_read_right()
+    {
+        using var host = new GraphQLHost();
+        var invoices = Path.Combine(host.DataPath, "Agendas", GraphQLHost.AgendaGuid.ToString().ToUpperInvariant(), "VFaktury.json");
+        var rows = JsonNode.Parse(File.ReadAllText(invoices))!.AsArray();
+        rows[0]!["Ucet"] = "ShortCut 1";
+        File.WriteAllText(invoices, rows.ToJsonString());
+        const string query = """{ issuedInvoices(where: { id: { eq: 1 } }) { items { payOn { accountNumber } } } }""";
+
+        var invoicesOnly = await host.RunAsync(query, GraphQLHost.User(GraphQLHost.AgendaGuid, ("VystaveneFaktury", "Read")));
+        var withAccounts = await host.RunAsync(query, GraphQLHost.User(GraphQLHost.AgendaGuid, ("VystaveneFaktury", "Read"), ("BankovniUctyAPokladn", "Read")));
+
+        Assert.Equal(ErrorCodes.Authentication.InsufficientClaims, Code(invoicesOnly));
+        Assert.Null(withAccounts["errors"]);
+        Assert.Equal("AccountNumber 1", withAccounts["data"]!["issuedInvoices"]!["items"]![0]!["payOn"]!["accountNumber"]!.GetValue<string>());
+    }
+
     /// <summary>The sample has no CZ-only output field; an SK-only one is hidden for CZ data and shown for SK data.</summary>
     [Fact]
     public async Task Legislation_directive_hides_a_field_of_the_other_legislation()

@@ -19,6 +19,9 @@ namespace Sollaren.S3Api.GraphQL.Types.Agenda.CodeList
         {
             // Base configuration runs first so the field settings below apply after it.
             base.Configure(descriptor);
+            // Applied to the whole type, so a bank account or cash box reached from a document
+            // needs the same read right as the bankAccountCashBoxes list.
+            descriptor.AuthorizeWithAgenda(BankAccountCashBoxesPolicy.ReadPolicy);
             descriptor.Field(_ => _.ShortCut)
                 .Description("Shortcut of the bank account or cash box");
             descriptor.Field(_ => _.Description)
