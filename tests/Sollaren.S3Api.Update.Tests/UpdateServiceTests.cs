@@ -77,6 +77,17 @@ public sealed class UpdateServiceTests : IClassFixture<AzuriteFixture>, IDisposa
         Assert.False(File.Exists(EventsLog));
     }
 
+    [Fact]
+    public async Task QueryThatTheStorageRefuses_IsLoggedAsAnError()
+    {
+        await AddUpdateAsync("1.1.0", 1010000, "Production", ("Sollaren.S3Api.dll", "1.1"));
+
+        await RunWorkerUntilAsync("1.0.0", "Error updating service", _storage.ConnectionString.Replace("AccountKey=E", "AccountKey=F"));
+
+        Assert.Equal("1.0.0", LocalVersion());
+        Assert.False(File.Exists(EventsLog));
+    }
+
     public void Dispose() => Directory.Delete(_folder, recursive: true);
 
     private async Task AddUpdateAsync(string version, int versionId, string environment, params (string Name, string Content)[] files)
@@ -106,10 +117,10 @@ public sealed class UpdateServiceTests : IClassFixture<AzuriteFixture>, IDisposa
     private string LocalVersion() =>
         JsonNode.Parse(File.ReadAllText(Path.Combine(RunFolder, "appsettings.json")))!["UpdateConfig"]!["LocalVersion"]!.GetValue<string>();
 
-    private async Task RunWorkerUntilAsync(string localVersion, string logText)
+    private async Task RunWorkerUntilAsync(string localVersion, string logText, string? connectionString = null)
     {
         var settings = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "appsettings.json")))!;
-        settings["Storage"]!["ConnectionString"] = _storage.ConnectionString;
+        settings["Storage"]!["ConnectionString"] = connectionString ?? _storage.ConnectionString;
         settings["UpdateConfig"]!["LocalVersion"] = localVersion;
         File.WriteAllText(Path.Combine(RunFolder, "appsettings.json"), settings.ToJsonString());
 

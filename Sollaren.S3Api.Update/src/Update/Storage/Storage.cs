@@ -49,7 +49,7 @@ public class Storage : IStorage
 
             return updates;
         }
-        catch
+        catch (OperationCanceledException)
         {
             return Enumerable.Empty<UpdateModel>();
         }
