@@ -129,6 +129,26 @@ namespace MeltaTor.Tests
                 Assert.Equal(52, rect.Width, 3);
             }
         }
+
+        [Fact]
+        public void GetPdfAttachments_NextToAReferenceToAnOutsideFile_ReturnsTheEmbeddedOnes()
+        {
+            var first = Path.Combine(_dir, "first.pdf");
+            var second = Path.Combine(_dir, "second.pdf");
+            Add(NewPdf(), first, null, new Attachment { Data = FileStreamData.Create(new MemoryStream(new byte[] { 7 })), FileName = "a.bin" });
+            using (var document = PdfReader.Open(first, PdfDocumentOpenMode.Modify))
+            {
+                // A file specification that names a file outside the PDF has no /EF.
+                var outside = new PdfDictionary(document);
+                outside.Elements.SetName("/Type", "/Filespec");
+                outside.Elements.SetString("/F", "outside.txt");
+                document.Internals.AddObject(outside);
+                document.Internals.Catalog.Elements.GetArray("/AF").Elements.Add(outside.Reference);
+                document.Save(second);
+            }
+
+            Assert.Equal(new[] { "a.bin" }, ReadBack(second).Keys);
+        }
     }
 
     internal static class StreamTestExtensions

@@ -335,11 +335,11 @@ namespace MeltaTor.Services
                     string fileName = pdfDic.Elements.GetString("/UF");
 
                     // /UF is preferred and /F is the fallback, matching how AddAttachments writes
-                    // both.
-                    PdfReference fileReference = ef.Elements.GetReference("/UF");
+                    // both. A file specification without /EF (a file outside the PDF) is skipped.
+                    PdfReference fileReference = ef?.Elements.GetReference("/UF");
                     if (fileReference == null)
                     {
-                        fileReference = ef.Elements.GetReference("/F");
+                        fileReference = ef?.Elements.GetReference("/F");
                     }
 
                     if (fileReference != null)
