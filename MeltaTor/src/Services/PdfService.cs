@@ -27,13 +27,13 @@ namespace MeltaTor.Services
         /// <inheritdoc />
         public IEnumerable<Attachment> GetPdfAttachments(IDataParameter input)
         {
-            // Opened in Modify mode; attachments are produced lazily, so each is read while the
-            // document is still open.
+            // Opened in Modify mode; the attachments are all read into a list while the document
+            // is still open.
             using (var pdfDocument = PdfReader.Open(input.GetInputStream(), PdfDocumentOpenMode.Modify))
             {
-                // The yield-based enumerator runs only when iterated, which happens after this
-                // using block has disposed the document.
-                return GetPdfAttachment(pdfDocument);
+                // ToList runs the yield-based enumerator here: returned as it is, it would run only
+                // when iterated, after this using block has disposed the document.
+                return GetPdfAttachment(pdfDocument).ToList();
             }
         }
 
