@@ -149,6 +149,22 @@ namespace MeltaTor.Tests
 
             Assert.Equal(new[] { "a.bin" }, ReadBack(second).Keys);
         }
+
+        [Fact]
+        public void GetPdfAttachments_FileSpecificationWithoutUF_TakesTheNameFromF()
+        {
+            var first = Path.Combine(_dir, "first.pdf");
+            var second = Path.Combine(_dir, "second.pdf");
+            Add(NewPdf(), first, null, new Attachment { Data = FileStreamData.Create(new MemoryStream(new byte[] { 7 })), FileName = "a.bin" });
+            using (var document = PdfReader.Open(first, PdfDocumentOpenMode.Modify))
+            {
+                // Before PDF 1.7 a file specification names its file by /F alone.
+                document.Internals.GetAllObjects().OfType<PdfDictionary>().Single(d => d.Elements.GetName("/Type") == "/Filespec").Elements.Remove("/UF");
+                document.Save(second);
+            }
+
+            Assert.Equal(new byte[] { 7 }, ReadBack(second)["a.bin"]);
+        }
     }
 
     internal static class StreamTestExtensions

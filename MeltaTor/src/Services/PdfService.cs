@@ -333,6 +333,11 @@ namespace MeltaTor.Services
                 {
                     var ef = pdfDic.Elements.GetDictionary("/EF");
                     string fileName = pdfDic.Elements.GetString("/UF");
+                    if (string.IsNullOrEmpty(fileName))
+                    {
+                        // Before PDF 1.7 a file specification names its file by /F alone.
+                        fileName = pdfDic.Elements.GetString("/F");
+                    }
 
                     // /UF is preferred and /F is the fallback, matching how AddAttachments writes
                     // both. A file specification without /EF (a file outside the PDF) is skipped.
