@@ -170,14 +170,16 @@ namespace TunnelClient
                     // A new source is created on every start, because StopAsync cancels the
                     // previous one and a cancelled source cannot be reused.
                     _cancellationTokenSource = new CancellationTokenSource();
+
+                    // Redirects are not followed, so the local server's Location headers go back
+                    // through the tunnel, where GetHeaders rewrites them. Both are made before the
+                    // connect, because the relay may forward a request as soon as the hello is sent.
+                    _httpClient      ??= new HttpClient(new HttpClientHandler() { AllowAutoRedirect = false });
+                    _wsClientManager ??= new Tunnel.Definition.ClientManager(_cmLogger);
+
                     // TryConnectAsync catches its own errors, so the client still starts when the
                     // first connect fails and AutoReconnectAsync retries later.
                     await TryConnectAsync(token);
-
-                    // Redirects are not followed, so the local server's Location headers go back
-                    // through the tunnel, where GetHeaders rewrites them.
-                    _httpClient      ??= new HttpClient(new HttpClientHandler() { AllowAutoRedirect = false });
-                    _wsClientManager ??= new Tunnel.Definition.ClientManager(_cmLogger);
 
                     // Pairs with the unsubscribe in StopAsync. StopAsync also nulls the manager,
                     // so each start subscribes once on a fresh manager.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -7,7 +8,12 @@ using System.Net.WebSockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using MemoryPack;
 using Microsoft.Extensions.Options;
+using Tunnel.Definition.Enums;
+using Tunnel.Definition.Interfaces;
+using Tunnel.Definition.Models;
+using Tunnel.WebSocketService;
 using Xunit;
 
 namespace TunnelClient.Tests;
@@ -48,6 +54,68 @@ public class TunnelClientTests : IClassFixture<TunnelFixture>
         Assert.Equal("GET", response.Headers.GetValues("X-Echo-Method").Single());
         Assert.Equal("text/plain; charset=utf-8", response.Content.Headers.ContentType.ToString());
         Assert.Equal("GET /graphql?x=1 abc ", await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task RequestForwardedAsSoonAsTheLinkOpensReachesTarget()
+    {
+        var link = new OneRequestLink();
+        var client = _fixture.CreateClient(_fixture.Config("shop2"), null, link);
+
+        await client.StartAsync(CancellationToken.None);
+        var reply = await link.Reply;
+        await client.StopAsync(CancellationToken.None);
+
+        Assert.Equal(203, MemoryPackSerializer.Deserialize<ResponseInfo>(reply).StatusCode);
+    }
+
+    /// <summary>
+    /// A tunnel link that hands the client one forwarded GET as soon as it is open and holds the connect until the
+    /// client has answered it.
+    /// </summary>
+    private sealed class OneRequestLink : IWebSocketClient, IWebSocketClientFactory
+    {
+        private readonly TaskCompletionSource<byte[]> _reply = new(TaskCreationOptions.RunContinuationsAsynchronously);
+        private byte[] _request = MemoryPackSerializer.Serialize(new WebSocketEnvelop
+        {
+            Data = MemoryPackSerializer.Serialize(new TunnelEnvelop
+            {
+                MessageType = MessageType.Request,
+                Data = MemoryPackSerializer.Serialize(new RequestInfo
+                    { Method = "GET", Url = "/first", Headers = new Dictionary<string, List<string>>(), Body = [] })
+            })
+        });
+
+        public Task<byte[]> Reply => _reply.Task;
+        public WebSocketState State { get; private set; }
+        public IWebSocketClient Create() => this;
+
+        public Task ConnectAsync(Uri uri, CancellationToken cancellationToken)
+        {
+            State = WebSocketState.Open;
+            return _reply.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        }
+
+        public async Task<WebSocketReceiveResult> ReceiveAsync(ArraySegment<byte> buffer, CancellationToken cancellationToken)
+        {
+            if (_request == null) await Task.Delay(Timeout.Infinite, cancellationToken);
+            var count = _request.Length;
+            _request.CopyTo(buffer.AsSpan());
+            _request = null;
+            return new WebSocketReceiveResult(count, WebSocketMessageType.Binary, true);
+        }
+
+        public Task SendAsync(ArraySegment<byte> buffer, WebSocketMessageType messageType, bool endOfMessage, CancellationToken cancellationToken)
+        {
+            _reply.TrySetResult(MemoryPackSerializer.Deserialize<WebSocketEnvelop>(buffer).Data);
+            return Task.CompletedTask;
+        }
+
+        public Task CloseAsync(WebSocketCloseStatus closeStatus, string statusDescription, CancellationToken cancellationToken) => Task.CompletedTask;
+        public Task CloseOutputAsync(WebSocketCloseStatus closeStatus, string statusDescription, CancellationToken cancellationToken) => Task.CompletedTask;
+        public void Abort() { }
+        public void AddSubProtocol(string subprotocol) { }
+        public void Dispose() { }
     }
 
     [Fact]

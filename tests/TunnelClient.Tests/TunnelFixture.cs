@@ -64,10 +64,11 @@ public class TunnelFixture : IAsyncLifetime
         TargetServerWsUrl = $"ws://{_targetUrl.Authority}"
     };
 
-    public TunnelClient CreateClient(TunnelClientConfig config, IOptionsMonitor<TunnelClientConfig> configMonitor) => new(
+    public TunnelClient CreateClient(TunnelClientConfig config, IOptionsMonitor<TunnelClientConfig> configMonitor,
+        Tunnel.Definition.Interfaces.IWebSocketClientFactory factory = null) => new(
         config,
         configMonitor,
-        new WebSocketClientFactory(),
+        factory ?? new WebSocketClientFactory(),
         NullLogger<TunnelClient>.Instance,
         NullLogger<ClientManager>.Instance,
         NullLogger<Sollaren.Tunnel.Definition.WebSocketManager>.Instance,
