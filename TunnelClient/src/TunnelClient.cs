@@ -129,12 +129,12 @@ namespace TunnelClient
 
         }
 
-        private async Task AutoReconnectAsync()
+        private async Task AutoReconnectAsync(CancellationToken token)
         {
-            // Polls the tunnel link every _reconnectInterval (10 s by default) until the current
-            // _cancellationTokenSource is cancelled. StartAsync replaces _cancellationTokenSource, so a
-            // loop started earlier keeps reading the new source.
-            while (!_cancellationTokenSource.IsCancellationRequested)
+            // Polls the tunnel link every _reconnectInterval (10 s by default) until the token of
+            // the start that began it is cancelled. StartAsync replaces _cancellationTokenSource, so
+            // a loop started earlier ends on its own token and does not run on beside the new one.
+            while (!token.IsCancellationRequested)
             {
                 try
                 {
@@ -149,7 +149,7 @@ namespace TunnelClient
 
                     // Checked again after the delay, so a StopAsync issued during the wait does
                     // not open a new link.
-                    if (!_cancellationTokenSource.IsCancellationRequested)
+                    if (!token.IsCancellationRequested)
                     {
                         await Reconnect(CancellationToken.None);
                     }
@@ -185,9 +185,9 @@ namespace TunnelClient
                     // so each start subscribes once on a fresh manager.
                     _wsClientManager.ClientDisposed += OnClientDisposed;
 
-                    // Runs in the background without being awaited. It ends when _cancellationTokenSource is
-                    // cancelled.
-                    _ = AutoReconnectAsync();
+                    // Runs in the background without being awaited. It ends when this start's
+                    // _cancellationTokenSource is cancelled.
+                    _ = AutoReconnectAsync(_cancellationTokenSource.Token);
                 }
                 catch (Exception ex)
                 {

@@ -119,6 +119,36 @@ public class TunnelClientTests : IClassFixture<TunnelFixture>
     }
 
     [Fact]
+    public async Task RestartLeavesOneReconnectLoop()
+    {
+        var factory = new CountingFactory();
+        var config = _fixture.Config("shop3");
+        // Nothing listens there, so each 10 s round of the reconnect loop makes a new socket.
+        config.TunnelServerUrl = "http://127.0.0.1:9";
+        var client = _fixture.CreateClient(config, null, factory);
+
+        await client.StartAsync(CancellationToken.None);
+        await client.StopAsync(CancellationToken.None);
+        await client.StartAsync(CancellationToken.None);
+        await Task.Delay(TimeSpan.FromSeconds(13));
+        await client.StopAsync(CancellationToken.None);
+
+        // The first connect and one reconnect.
+        Assert.Equal(2, factory.Created);
+    }
+
+    private sealed class CountingFactory : IWebSocketClientFactory
+    {
+        public int Created;
+
+        public IWebSocketClient Create()
+        {
+            Interlocked.Increment(ref Created);
+            return Tunnel.Definition.WebSocketClient.Create();
+        }
+    }
+
+    [Fact]
     public async Task MethodAndBodyStayAsSent()
     {
         foreach (var method in new[] { HttpMethod.Post, HttpMethod.Put })
