@@ -478,8 +478,10 @@ namespace TunnelClient
                 {
                     result.Add(header.Key, header!.Value.Select(p =>
                     {
-                        var uri = new Uri(p);
-                        return url + uri.PathAndQuery;
+                        // A relative Location already names the same path behind the tunnel, so
+                        // it goes back as sent.
+                        var uri = new Uri(p, UriKind.RelativeOrAbsolute);
+                        return uri.IsAbsoluteUri ? url + uri.PathAndQuery : p;
                     }).ToList());
                 }
                 else

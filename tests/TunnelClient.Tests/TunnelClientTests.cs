@@ -57,6 +57,17 @@ public class TunnelClientTests : IClassFixture<TunnelFixture>
     }
 
     [Fact]
+    public async Task RelativeRedirectComesBackAsSent()
+    {
+        using var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = _fixture.ServerUrl };
+
+        var response = await http.SendAsync(ThroughTunnel(HttpMethod.Get, "/moved"));
+
+        Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
+        Assert.Equal("/login?from=moved", response.Headers.Location.OriginalString);
+    }
+
+    [Fact]
     public async Task RequestForwardedAsSoonAsTheLinkOpensReachesTarget()
     {
         var link = new OneRequestLink();

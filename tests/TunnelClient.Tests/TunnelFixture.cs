@@ -45,6 +45,7 @@ public class TunnelFixture : IAsyncLifetime
         _target = builder.Build();
         _target.UseWebSockets();
         _target.Map("/ws", EchoWebSocketAsync);
+        _target.MapGet("/moved", () => Results.Redirect("/login?from=moved"));
         _target.Map("/{**path}", EchoAsync);
         await _target.StartAsync();
 
